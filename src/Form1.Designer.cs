@@ -59,6 +59,7 @@ namespace PelbeBex
             this.sYSTEMEQToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.hANAMICHICURVEToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.hANAMICHIEQToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.hANAMICHIDEMOToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.DeviceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.kTVSimToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -286,6 +287,7 @@ namespace PelbeBex
             this.sYSTEMEQToolStripMenuItem,
             this.hANAMICHICURVEToolStripMenuItem,
             this.hANAMICHIEQToolStripMenuItem,
+            this.hANAMICHIDEMOToolStripMenuItem,
             this.toolStripSeparator3,
             this.DeviceToolStripMenuItem,
             this.kTVSimToolStripMenuItem,
@@ -337,6 +339,12 @@ namespace PelbeBex
             this.kTVSimToolStripMenuItem.Name = "kTVSimToolStripMenuItem";
             resources.ApplyResources(this.kTVSimToolStripMenuItem, "kTVSimToolStripMenuItem");
             this.kTVSimToolStripMenuItem.Click += new System.EventHandler(this.kTVSimToolStripMenuItem_Click);
+            // 
+            // hANAMICHIDEMOToolStripMenuItem
+            // 
+            this.hANAMICHIDEMOToolStripMenuItem.Name = "hANAMICHIDEMOToolStripMenuItem";
+            resources.ApplyResources(this.hANAMICHIDEMOToolStripMenuItem, "hANAMICHIDEMOToolStripMenuItem");
+            this.hANAMICHIDEMOToolStripMenuItem.Click += new System.EventHandler(this.hANAMICHIDEMOToolStripMenuItem_Click);
             // 
             // toolStripSeparator7
             // 
@@ -758,6 +766,7 @@ namespace PelbeBex
         private System.Windows.Forms.Label RACButton;
         private System.Windows.Forms.ToolStripMenuItem sYSTEMEQToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem hANAMICHIEQToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem hANAMICHIDEMOToolStripMenuItem;
         private System.Windows.Forms.Button MuteButton;
         private System.Windows.Forms.PictureBox EchoOrgButton;
         private System.Windows.Forms.PictureBox SceneOrgButton;

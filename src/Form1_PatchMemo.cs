@@ -826,6 +826,14 @@ namespace PelbeBex
 
         private void mIDIDebugToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // 受信したSysExはMidiReceiver_MidiReceivedからMIDI_Rxへ渡る
+            if (mComTestForm == null)
+            {
+                mComTestForm = new FormComTest();
+                mComTestForm.FormClosed += (s, a) => mComTestForm = null;
+            }
+            mComTestForm.Show();
+            mComTestForm.Activate();
         }
 
         private void simpleModeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -848,6 +856,8 @@ namespace PelbeBex
 
         private void noiseCheckToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            FormNoiseCheck.Instance.Show();
+            FormNoiseCheck.Instance.Activate();
         }
     }
 }

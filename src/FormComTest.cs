@@ -113,7 +113,7 @@ namespace PelbeBex
             this.StartButton.TabStop = false;
             this.StartButton.Text = "START";
             this.StartButton.UseVisualStyleBackColor = true;
-            this.StartButton.Visible = false;
+            this.StartButton.Click += new System.EventHandler(this.button3_Click);
             // 
             // TestMIDIButton
             // 
@@ -125,7 +125,7 @@ namespace PelbeBex
             this.TestMIDIButton.TabStop = false;
             this.TestMIDIButton.Text = "Test";
             this.TestMIDIButton.UseVisualStyleBackColor = true;
-            this.TestMIDIButton.Visible = false;
+            this.TestMIDIButton.Click += new System.EventHandler(this.button2_Click);
             // 
             // Test232CButton
             // 
@@ -137,7 +137,7 @@ namespace PelbeBex
             this.Test232CButton.TabStop = false;
             this.Test232CButton.Text = "Test";
             this.Test232CButton.UseVisualStyleBackColor = true;
-            this.Test232CButton.Visible = false;
+            this.Test232CButton.Click += new System.EventHandler(this.button1_Click);
             // 
             // RS232CMessageBox
             // 
@@ -149,7 +149,6 @@ namespace PelbeBex
             this.RS232CMessageBox.Size = new System.Drawing.Size(252, 39);
             this.RS232CMessageBox.TabIndex = 28;
             this.RS232CMessageBox.TabStop = false;
-            this.RS232CMessageBox.Visible = false;
             // 
             // RemoconDataBox
             // 
@@ -162,7 +161,6 @@ namespace PelbeBex
             this.RemoconDataBox.TabIndex = 29;
             this.RemoconDataBox.TabStop = false;
             this.RemoconDataBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.RemoconDataBox.Visible = false;
             // 
             // RS232CTimeOutBox
             // 
@@ -175,7 +173,6 @@ namespace PelbeBex
             this.RS232CTimeOutBox.TabIndex = 30;
             this.RS232CTimeOutBox.TabStop = false;
             this.RS232CTimeOutBox.Text = "TimeOut";
-            this.RS232CTimeOutBox.Visible = false;
             // 
             // RS232CErrorBox
             // 
@@ -188,7 +185,6 @@ namespace PelbeBex
             this.RS232CErrorBox.TabIndex = 27;
             this.RS232CErrorBox.TabStop = false;
             this.RS232CErrorBox.Text = "ERROR";
-            this.RS232CErrorBox.Visible = false;
             // 
             // MIDITimeOutBox
             // 
@@ -201,7 +197,6 @@ namespace PelbeBex
             this.MIDITimeOutBox.TabIndex = 24;
             this.MIDITimeOutBox.TabStop = false;
             this.MIDITimeOutBox.Text = "TimeOut";
-            this.MIDITimeOutBox.Visible = false;
             // 
             // MIDIErrorBox
             // 
@@ -214,7 +209,6 @@ namespace PelbeBex
             this.MIDIErrorBox.TabIndex = 25;
             this.MIDIErrorBox.TabStop = false;
             this.MIDIErrorBox.Text = "ERROR";
-            this.MIDIErrorBox.Visible = false;
             // 
             // MIDIMessageBox
             // 
@@ -226,7 +220,6 @@ namespace PelbeBex
             this.MIDIMessageBox.Size = new System.Drawing.Size(252, 39);
             this.MIDIMessageBox.TabIndex = 26;
             this.MIDIMessageBox.TabStop = false;
-            this.MIDIMessageBox.Visible = false;
             // 
             // label1
             // 
@@ -238,7 +231,6 @@ namespace PelbeBex
             this.label1.Size = new System.Drawing.Size(123, 21);
             this.label1.TabIndex = 21;
             this.label1.Text = "ACK Number";
-            this.label1.Visible = false;
             // 
             // label3
             // 
@@ -250,7 +242,6 @@ namespace PelbeBex
             this.label3.Size = new System.Drawing.Size(178, 21);
             this.label3.TabIndex = 22;
             this.label3.Text = "RS-232C Message";
-            this.label3.Visible = false;
             // 
             // label2
             // 
@@ -262,17 +253,18 @@ namespace PelbeBex
             this.label2.Size = new System.Drawing.Size(134, 21);
             this.label2.TabIndex = 23;
             this.label2.Text = "MIDI Message";
-            this.label2.Visible = false;
             // 
             // serialPort1
             // 
             this.serialPort1.BaudRate = 38400;
             this.serialPort1.PortName = "COM5";
+            this.serialPort1.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.serialPort1_DataReceived);
             // 
             // timer1
             // 
             this.timer1.Enabled = true;
             this.timer1.Interval = 10;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // FormComTest
             // 

@@ -139,7 +139,7 @@ namespace PelbeBex
                 return;
             }
 
-            ChangeScene(hanaMode, chMode);
+            ChangeScene(chMode, hanaMode);
         }
 
         /// <summary>
