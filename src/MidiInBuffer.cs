@@ -27,6 +27,7 @@ namespace PelbeBex
 
         MidiHdr[] dataHeader = new MidiHdr[NUMOF_BUFFER];
         GCHandle[] dataHandle = new GCHandle[NUMOF_BUFFER];
+        GCHandle headerHandle;                          //  ドライバがヘッダのアドレスを保持するので配列ごとピン留め
 
         private object lockTarget = new object();
 
@@ -35,6 +36,7 @@ namespace PelbeBex
         /// </summary>
         internal MidiInBuffer()
         {
+            headerHandle = GCHandle.Alloc(dataHeader, GCHandleType.Pinned);
             for (int i = 0; i < NUMOF_BUFFER; i++)
             {
                 // Pinned for the life of this object, so addresses handed to the driver stay valid
@@ -74,6 +76,7 @@ namespace PelbeBex
                 {
                     dataHandle[i].Free();
                 }
+                headerHandle.Free();
             }
         }
 
