@@ -189,11 +189,11 @@ namespace PelbeBex {
                 LowCutSlider.InitParam(PrmDataBass.SearchPrm(mcLowCutAdrs[mBlock]));
                 LowCutSlider.UpdateValue(false);
 
+                // The link offset is applied after rebinding, because SetLink depends on the
+                // new mBlock.
+                SetLink();
                 if (blk < 5) {
-                    // The link offset is applied after rebinding, because SetLink depends on the
-                    // new mBlock.
                     mEqCtrl.Reset15bandParam(mBlockIdx[blk], mcLowCutAdrs[blk], mcHiCutAdrs[blk]);
-                    SetLink();
                     mEqCtrl.Visible = true;
                     mSubEqCtrl.Visible = false;
                     mEqCtrl.UpdateValue(false);
