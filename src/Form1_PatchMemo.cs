@@ -71,7 +71,7 @@ namespace PelbeBex
 		/********************************************************************
          * シーン編集の処理
          */
-		private void ResetSceneName()
+		public void ResetSceneName()
         {
             //--- シーン番号の処理 ---
             SceneNameComboBox.Items.Clear();
@@ -388,6 +388,7 @@ namespace PelbeBex
                 serialPort1.WriteBufferSize = 4096;
                 serialPort1.ReadBufferSize = 4096;
                 serialPort1.Open();
+                MIDIOut.SetSendFuncAndOpen(new MIDIOut.SendFunction(SerialDataOut));
             }
             fd.Dispose();
         }
