@@ -58,12 +58,12 @@ namespace PelbeBex
         }
 
         /// <summary>
-        /// Boxes for rowAdrs+first .. rowAdrs+count-1, in columns first .. count-1.
+        /// Boxes for rowAdrs+first .. rowAdrs+end-1, in columns first .. end-1.
         /// </summary>
-        protected void AddRow(string name, int rowAdrs, int first, int count, int row)
+        protected void AddRow(string name, int rowAdrs, int first, int end, int row)
         {
             AddLabel(name, -1, row);
-            for (int col = first; col < count; ++col)
+            for (int col = first; col < end; ++col)
             {
                 NumericUpDown box = new NumericUpDown();
                 box.Maximum = 127;

@@ -172,6 +172,7 @@ namespace PelbeBex
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "SIMPLE MODE";
             this.Load += new System.EventHandler(this.FormSimpleMode_Load);
+            this.VisibleChanged += new System.EventHandler(this.FormSimpleMode_VisibleChanged);
             this.ContentPanel.ResumeLayout(false);
             this.ContentPanel.PerformLayout();
             this.ResumeLayout(false);

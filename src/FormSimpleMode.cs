@@ -28,6 +28,15 @@ namespace PelbeBex
             MICLevel.SetMaxValPrmAdrs(24867);
         }
 
+        private void FormSimpleMode_VisibleChanged(object sender, EventArgs e)
+        {
+            // Shown again with the values of now, also where no activation follows the Show.
+            if (Visible)
+            {
+                UpdateAll(false);
+            }
+        }
+
         public override void UpdateAll(bool fMidiOut = true)
         {
             mfUpdating = true;
