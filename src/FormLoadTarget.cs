@@ -1,0 +1,96 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace PelbeBex
+{
+    /// <summary>
+    /// 設定ファイルのシーンまたはエコーをユーザーの番号に読み込むダイアログ
+    /// On OK the file's scene or echo stands in the chosen user slot, locally and on the unit, and
+    /// 24576 or 24577 selects it (slot + 9). The caller then refreshes the list and resends it.
+    /// </summary>
+    public partial class FormLoadTarget : Form
+    {
+        public enum TARGET_TYPE
+        {
+            SCENE,
+            ECHO,
+        };
+
+        // 読み込むブロックと、その名前のアドレス・長さ・現在番号のアドレス
+        PrmDataBass.BLOCK_GROUP mGroup;
+        int mNameOfst;
+        int mNameLen;
+        int mCurNumAdrs;
+
+        public FormLoadTarget(TARGET_TYPE t)
+        {
+            InitializeComponent();
+
+            if (t == TARGET_TYPE.ECHO)
+            {
+                mGroup = PrmDataBass.BLOCK_GROUP.ECHO;
+                mNameOfst = 0x5000;
+                mNameLen = 8;
+                mCurNumAdrs = 24577;
+                Text = Properties.Resources.StrLoadEcho;
+            }
+            else
+            {
+                mGroup = PrmDataBass.BLOCK_GROUP.SCENE;
+                mNameOfst = 0;
+                mNameLen = 12;
+                mCurNumAdrs = 24576;
+                Text = Properties.Resources.StrLoadScene;
+            }
+
+            for (int i = 0; i < 9; ++i)
+            {
+                SlotListBox.Items.Add("U" + (i + 1).ToString() + ": " + PrmDataBass.GetName(0x02000000 + i * 0x10000 + mNameOfst, mNameLen));
+            }
+            SlotListBox.SelectedIndex = 0;
+            OKButton.Enabled = false;
+        }
+
+        private void FileButton_Click(object sender, EventArgs e)
+        {
+            openFileDialog1.FileName = "";
+            openFileDialog1.Filter = "KSP-100 Setting File(*.kspset)|*.kspset";
+
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                FileTextBox.Text = openFileDialog1.FileName;
+            }
+        }
+
+        private void FileTextBox_TextChanged(object sender, EventArgs e)
+        {
+            // The name inside the file is shown once the file exists; OK waits for a name.
+            BlockNameLabel.Text = "";
+            if (File.Exists(FileTextBox.Text))
+            {
+                BlockNameLabel.Text = PrmDataBass.GetFileBlockName(FileTextBox.Text, mGroup);
+            }
+            OKButton.Enabled = (BlockNameLabel.Text != "");
+        }
+
+        private void OKButton_Click(object sender, EventArgs e)
+        {
+            int n = SlotListBox.SelectedIndex;
+            int blockAdrs = 0x02000000 + n * 0x10000;
+
+            // The file's block goes straight into the slot, then to the slot's address on the
+            // unit, followed by the write command.
+            if (PrmDataBass.LoadParam(FileTextBox.Text, mGroup, blockAdrs) == false)
+            {
+                return;
+            }
+            PrmDataBass.PutMidiByBlock(mGroup, blockAdrs, false);
+            MIDIOut.SendSysEx((mGroup == PrmDataBass.BLOCK_GROUP.ECHO) ? 0x7002 : 0x7000, 0);
+
+            PrmDataBass.SetCurVal(mCurNumAdrs, n + 9);
+
+            DialogResult = DialogResult.OK;
+        }
+    }
+}
