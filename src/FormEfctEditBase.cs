@@ -62,8 +62,11 @@ namespace PelbeBex
 
 		protected void FormEfctEditBase_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Closing is always cancelled so the editor and its control state survive; a top-level
+			// Closing is cancelled so the editor and its control state survive; a top-level
 			// editor is hidden and a later Show reuses it, while an MDI child stays visible.
+			// A modal dialog closes as usual: Mono leaves its owner disabled after a hidden one.
+			if( Modal )
+				return;
 			e.Cancel = true;
 			if( !IsMdiChild )
 				Hide();

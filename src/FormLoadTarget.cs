@@ -55,7 +55,7 @@ namespace PelbeBex
         private void FileButton_Click(object sender, EventArgs e)
         {
             openFileDialog1.FileName = "";
-            openFileDialog1.Filter = "KSP-100 Setting File(*.kspset)|*.kspset";
+            openFileDialog1.Filter = "Setting File(*.kspset)|*.kspset";
 
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {

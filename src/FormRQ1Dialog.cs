@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace PelbeBex
 {
     /// <summary>
-    /// KSP-100 からパラメータを RQ1 で読み込む進捗ダイアログ
+    /// ユニットからパラメータを RQ1 で読み込む進捗ダイアログ
     /// Requests go out one at a time; a request counts as answered when a DT1 arrives at its
     /// start address (Form1 has already stored the data). The dialog closes when every request
     /// is answered or has timed out.
@@ -101,9 +101,6 @@ namespace PelbeBex
 
         private void FormRQ1Dialog_Load(object sender, EventArgs e)
         {
-            // Closed for real: a modal dialog that only hides (FormEfctEditBase) leaves the windows
-            // it disabled disabled under Mono.
-            FormClosing -= FormEfctEditBase_FormClosing;
             progressBar1.Maximum = mRequest.Count / 2;
             Form1.gcForm1Instance.AddMIDIRxForm(this);
             timer1.Enabled = true;

@@ -2,25 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static PelbeBex.Tests.TheProgram;
 
 namespace PelbeBex.Tests
 {
-    // Effect edit メニューの窓: 本体 (Form1) をユニットの代役につないだまま使う
+    // Effect edit メニューの窓: Form1 のメニューから開く
+    [Collection("Program")]
     public class EffectEditMenuTests
     {
-        // Program.Main と同じ順で本体を一度だけ起こす
-        static void Started()
-        {
-            if (Form1.gcForm1Instance == null)
-            {
-                PrmDataBass.Init();
-                new Form1().Show();
-            }
-        }
-
         static IEnumerable<T> Find<T>(Control top) where T : Control
         {
             foreach (Control c in top.Controls)
@@ -30,59 +21,61 @@ namespace PelbeBex.Tests
             }
         }
 
-        static bool WaitFor(Func<bool> cond)
-        {
-            for (int i = 0; i < 300 && !cond(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            return cond();
-        }
-
         [Fact]
         public void AllParameterRowSendsItsDT1()
         {
-            Started();
-            FormEffectEdit form = new FormEffectEdit();
-            form.Show();
-            // 最初のブロックの最初の行
-            PrmDataBass.PARAMETER prm = PrmDataBass.mPrmList[PrmDataBass.mBlockInfo[0].prmIdx];
-            TrackBar bar = Find<TrackBar>(Find<PrmSliderClass>(form).First()).Single();
-            int old = bar.Value;
-            int val = (old == bar.Minimum) ? bar.Minimum + 1 : bar.Minimum;
-
-            bar.Value = val;
-            typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { EventArgs.Empty });
-
-            // ユニットが覚えた値を読み戻す
-            PrmDataBass.SetCurVal(prm.adrs, old);
-            MIDIOut.SendRQ1(prm.adrs, prm.size);
-            Assert.True(WaitFor(() => PrmDataBass.GetCurVal(prm.adrs) == val));
-            form.Dispose();
+            var r = (int[])Ui(() =>
+            {
+                Handler("allParameterToolStripMenuItem_Click");
+                FormEffectEdit form = Application.OpenForms.OfType<FormEffectEdit>().Single();
+                // 最初のブロックの最初の行
+                PrmDataBass.PARAMETER prm = PrmDataBass.mPrmList[PrmDataBass.mBlockInfo[0].prmIdx];
+                TrackBar bar = Find<TrackBar>(Find<PrmSliderClass>(form).First()).Single();
+                int val = (bar.Value == bar.Minimum) ? bar.Minimum + 1 : bar.Minimum;
+                bar.Value = val;
+                typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { EventArgs.Empty });
+                form.Close();
+                return new[] { val, OnUnit(prm.adrs) };
+            });
+            Assert.Equal(r[0], r[1]);
         }
 
         [Fact]
         public void HanaEQShowsUnitValuesAndWritesEditBack()
         {
-            Started();
-            MIDIOut.SendSysEx(0x3051, 0x21);
-            FormHanaEQ eq = new FormHanaEQ();
-            eq.Show();
-            NumericUpDown box = Find<NumericUpDown>(eq).Single(b => (int)b.Tag == 0x3051);
-            Assert.True(WaitFor(() => box.Value == 0x21));
+            var r = (int[])Ui(() =>
+            {
+                MIDIOut.SendSysEx(0x3051, 0x21);
+                int shown = 0;
+                // 開くとユニットから読み、編集は書き戻す; 開き直すと読み直す
+                Application.Idle += Edit;
+                Handler("hANAMICHIEQToolStripMenuItem_Click");
+                Application.Idle -= Edit;
+                int again = 0;
+                Application.Idle += Look;
+                Handler("hANAMICHIEQToolStripMenuItem_Click");
+                Application.Idle -= Look;
+                return new[] { shown, again };
 
-            box.Value = 0x2A;
-            eq.Close();
-
-            // 開き直すとユニットから読み直す
-            FormHanaEQ again = new FormHanaEQ();
-            again.Show();
-            NumericUpDown box2 = Find<NumericUpDown>(again).Single(b => (int)b.Tag == 0x3051);
-            Assert.True(WaitFor(() => box2.Value == 0x2A));
-            again.Close();
-            again.Dispose();
-            eq.Dispose();
+                void Edit(object s, EventArgs e)
+                {
+                    FormHanaEQ eq = Application.OpenForms.OfType<FormHanaEQ>().FirstOrDefault(f => f.Visible);
+                    NumericUpDown box = eq == null ? null : Find<NumericUpDown>(eq).Single(b => (int)b.Tag == 0x3051);
+                    if (box == null || !WaitFor(() => box.Value == 0x21)) return;
+                    shown = (int)box.Value;
+                    box.Value = 0x2A;
+                    eq.Close();
+                }
+                void Look(object s, EventArgs e)
+                {
+                    FormHanaEQ eq = Application.OpenForms.OfType<FormHanaEQ>().FirstOrDefault(f => f.Visible);
+                    NumericUpDown box = eq == null ? null : Find<NumericUpDown>(eq).Single(b => (int)b.Tag == 0x3051);
+                    if (box == null || !WaitFor(() => box.Value == 0x2A)) return;
+                    again = (int)box.Value;
+                    eq.Close();
+                }
+            });
+            Assert.Equal(new[] { 0x21, 0x2A }, r);
         }
     }
 }

@@ -3,35 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static PelbeBex.Tests.TheProgram;
 
 namespace PelbeBex.Tests
 {
-    public class EqTests
+    public class EqCurveTests
     {
         // 描画した曲線 (0.5dB単位、下向き正) を読むため
         class CurveProbe : EqControlClass
         {
             public double[] Curve { get { return mCalcY; } }
-        }
-
-        // Form1.PutMidiOutMsg が送信した DT1 ごとに呼ぶ DispReflesh でアドレスを記録する
-        class RecordingEQEdit : FormEQEdit
-        {
-            public List<int> Sent = new List<int>();
-            public override void DispReflesh(byte[] dat = null)
-            {
-                if (dat != null && dat[5] == 0x12)
-                    Sent.Add((dat[8] << 8) | dat[9]);
-                base.DispReflesh(dat);
-            }
-        }
-
-        // 主画面: Load (ユニットとの接続、子画面の生成) は行わない
-        class MainWithoutLoad : Form1
-        {
-            protected override void OnLoad(EventArgs e)
-            {
-            }
         }
 
         [Fact]
@@ -60,34 +41,34 @@ namespace PelbeBex.Tests
             Assert.Equal(-12.0, curve[peak], 1);
         }
 
+    }
+
+    [Collection("Program")]
+    public class EqTests
+    {
+        // 出力チャンネル EQ: Form1 の ChEq ボタンで開く画面、ユニットが覚えた値を読み戻す
         [Fact]
         public void EditedBandSendsItsDT1_AndWhenLinkedThePartnersToo()
         {
-            PrmDataBass.Init();
-            Form1 main = new MainWithoutLoad();
-            RecordingEQEdit form = new RecordingEQEdit();
-            form.MdiParent = main;
-            main.Show();
-            form.Show();
-            VSliderClass gain = Find(form, 0x6307);  // FL band 2 gain
+            var r = (int[])Ui(() =>
+            {
+                Handler("ChEqButton_Click");
+                FormEQEdit form = Main.MdiChildren.OfType<FormEQEdit>().Single();
+                VSliderClass gain = Find(form, 0x6307);  // FL band 2 gain
+                PrmDataBass.SetCurVal(0x6307, 30);
+                gain.UpdateValue();
+                int fl = OnUnit(0x6307), fr = OnUnit(0x6407);
 
-            PrmDataBass.SetCurVal(0x6307, 30);
-            gain.UpdateValue();
-            Assert.Equal(new[] { 0x6307 }, form.Sent);
-
-            // Link FL/FR and answer OK: FR becomes FL's copy, then edits go to both.
-            Application.Idle += ClickOK;
-            Find<CheckBox>(form, "LinkSw1").Checked = true;
-            Application.Idle -= ClickOK;
-            Assert.Equal(30, PrmDataBass.GetCurVal(0x6407));
-
-            form.Sent.Clear();
-            PrmDataBass.SetCurVal(0x6307, 40);
-            gain.UpdateValue();
-            Assert.Equal(new[] { 0x6307, 0x6407 }, form.Sent);
-            Assert.Equal(40, PrmDataBass.GetCurVal(0x6407));
-            form.Dispose();
-            main.Dispose();
+                // Link FL/FR and answer OK: FR becomes FL's copy, then edits go to both.
+                Application.Idle += ClickOK;
+                Find<CheckBox>(form, "LinkSw1").Checked = true;
+                Application.Idle -= ClickOK;
+                int copied = OnUnit(0x6407);
+                PrmDataBass.SetCurVal(0x6307, 40);
+                gain.UpdateValue();
+                return new[] { fl, fr == 30 ? 1 : 0, copied, OnUnit(0x6307), OnUnit(0x6407) };
+            });
+            Assert.Equal(new[] { 30, 0, 30, 40, 40 }, r);
         }
 
         static void ClickOK(object sender, EventArgs e)

@@ -1,86 +1,20 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static PelbeBex.Tests.TheProgram;
 
 namespace PelbeBex.Tests
 {
     // シーンの保存と読込: Form1's SAVE button and File menu handler, with their dialogs filled
-    // by a timer as a user would, against the unit's stand-in.
+    // by a timer as a user would (TheProgram.Drive).
+    [Collection("Program")]
     public class SceneStoreTests
     {
-        static Form1 sMain;
-        static int sBoxes;
-
-        // Form1 runs on a UI thread of its own, started as Program.Main starts it.
-        static object Ui(Func<object> f)
-        {
-            if (sMain == null)
-            {
-                var ready = new ManualResetEvent(false);
-                var th = new Thread(() =>
-                {
-                    Program.appconfig = new AppConfig();
-                    PrmDataBass.Init();
-                    var form = new Form1();
-                    form.Shown += (s, e) => { sMain = form; ready.Set(); };
-                    Application.Run(form);
-                });
-                th.SetApartmentState(ApartmentState.STA);
-                th.IsBackground = true;
-                th.Start();
-                Assert.True(ready.WaitOne(120000), "Form1 not shown");
-            }
-            return sMain.Invoke(f);
-        }
-
-        static void Handler(string name)
-        {
-            typeof(Form1).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(sMain, new object[] { sMain, EventArgs.Empty });
-        }
-
         static Control C(Form f, string name)
         {
             return f.Controls.Find(name, true)[0];
-        }
-
-        // Once a T is shown: fill it, press OK, and cancel it if it stays open. Message boxes
-        // meanwhile are closed and counted in sBoxes.
-        static void Drive<T>(Action<T> fill) where T : Form
-        {
-            sBoxes = 0;
-            var boxes = new System.Windows.Forms.Timer { Interval = 100 };
-            boxes.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                {
-                    sBoxes++;
-                    f.Close();
-                }
-            };
-            var dlg = new System.Windows.Forms.Timer { Interval = 100 };
-            dlg.Tick += (s, e) =>
-            {
-                T d = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (d == null)
-                {
-                    return;
-                }
-                dlg.Stop();
-                fill(d);
-                ((Button)C(d, "OKButton")).PerformClick();
-                if (d.DialogResult == DialogResult.None)
-                {
-                    d.Close();
-                }
-                boxes.Stop();
-            };
-            boxes.Start();
-            dlg.Start();
         }
 
         // The name in slot num as the unit holds it: the local copy is blanked, then read back.
@@ -99,7 +33,7 @@ namespace PelbeBex.Tests
 
         static string SceneItem(int i)
         {
-            return ((ComboBox)sMain.Controls.Find("SceneNameComboBox", true)[0]).Items[i].ToString().TrimEnd();
+            return F<ComboBox>("SceneNameComboBox").Items[i].ToString().TrimEnd();
         }
 
         [Fact]
@@ -156,7 +90,7 @@ namespace PelbeBex.Tests
                     ((ListBox)C(d, "SlotListBox")).SelectedIndex = 4;
                 });
                 Handler("SaveSceneButton_Click");
-                return new object[] { sBoxes, PrmDataBass.GetName(0x02040000, 12) == before, PrmDataBass.GetCurVal(24576) == cur };
+                return new object[] { Boxes, PrmDataBass.GetName(0x02040000, 12) == before, PrmDataBass.GetCurVal(24576) == cur };
             });
             Assert.Equal(new object[] { 1, true, true }, r);
         }
