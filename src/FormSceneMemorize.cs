@@ -4,27 +4,43 @@ using System.Windows.Forms;
 namespace PelbeBex
 {
     /// <summary>
-    /// 現在のシーンをユーザーシーンに名前を付けて保存するダイアログ
+    /// 現在のシーン(エコー)をユーザースロットに名前を付けて保存するダイアログ
     /// On OK the live scene stands in the chosen user slot, locally and on the unit, and 24576
     /// selects it (slot + 9). The caller then refreshes the list and resends 24576.
+    /// FormEchoMemorize does the same for the echo.
     /// </summary>
     public partial class FormSceneMemorize : Form
     {
-        public FormSceneMemorize()
+        readonly bool mfEcho;
+        readonly int mNameAdrs;         //  スロット内の名前の位置
+        readonly int mNameLen;
+        readonly int mCurAdrs;          //  現在のシーン(エコー)番号
+
+        public FormSceneMemorize() : this(false)
+        {
+        }
+
+        protected FormSceneMemorize(bool fEcho)
         {
             InitializeComponent();
-            NameLabel.Text = Properties.Resources.StrSceneName;
+            mfEcho = fEcho;
+            mNameAdrs = fEcho ? 0x5000 : 0;
+            mNameLen = fEcho ? 8 : 12;
+            mCurAdrs = fEcho ? 24577 : 24576;
+            NameTextBox.MaxLength = mNameLen;
+            Text = fEcho ? "ECHO SAVE" : "SCENE SAVE";
+            NameLabel.Text = fEcho ? Properties.Resources.StrEchoName : Properties.Resources.StrSceneName;
 
-            //--- ユーザーシーン ---
+            //--- ユーザースロット ---
             for (int i = 0; i < 9; ++i)
             {
-                SlotListBox.Items.Add("U" + (i + 1).ToString() + ": " + PrmDataBass.GetName(0x02000000 + i * 0x10000, 12));
+                SlotListBox.Items.Add("U" + (i + 1).ToString() + ": " + PrmDataBass.GetName(0x02000000 + i * 0x10000 + mNameAdrs, mNameLen));
             }
-            // The current user scene is offered first; a preset offers U1.
-            int cur = PrmDataBass.GetCurVal(24576);
+            // The current user slot is offered first; a preset offers U1.
+            int cur = PrmDataBass.GetCurVal(mCurAdrs);
             SlotListBox.SelectedIndex = (cur >= 9) ? cur - 9 : 0;
 
-            string name = PrmDataBass.GetName(0, 12);
+            string name = PrmDataBass.GetName(mNameAdrs, mNameLen);
             NameTextBox.Text = (name == PrmDataBass.EMPTY_NAME) ? "" : name.Trim();
         }
 
@@ -34,21 +50,21 @@ namespace PelbeBex
             string name = NameTextBox.Text.Trim();
             if (name == "")
             {
-                MessageBox.Show("The name is empty.", Properties.Resources.StrSceneName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("The name is empty.", NameLabel.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
             int n = SlotListBox.SelectedIndex;
             int blockAdrs = 0x02000000 + n * 0x10000;
 
-            // The name goes into the live scene, which is then copied into the slot and sent to
-            // the slot's address on the unit, followed by the scene write command.
-            PrmDataBass.SetName(name, 0, 12);
-            PrmDataBass.SceneEchoSave(n, false);
-            PrmDataBass.PutMidiByBlock(PrmDataBass.BLOCK_GROUP.SCENE, blockAdrs, false);
-            MIDIOut.SendSysEx(0x7000, 0);
+            // The name goes into the live scene (echo), which is then copied into the slot and sent
+            // to the slot's address on the unit, followed by the write command (0x7000 / 0x7002).
+            PrmDataBass.SetName(name, mNameAdrs, mNameLen);
+            PrmDataBass.SceneEchoSave(n, mfEcho);
+            PrmDataBass.PutMidiByBlock(mfEcho ? PrmDataBass.BLOCK_GROUP.ECHO : PrmDataBass.BLOCK_GROUP.SCENE, blockAdrs, false);
+            MIDIOut.SendSysEx(mfEcho ? 0x7002 : 0x7000, 0);
 
-            PrmDataBass.SetCurVal(24576, n + 9);
+            PrmDataBass.SetCurVal(mCurAdrs, n + 9);
 
             DialogResult = DialogResult.OK;
         }
