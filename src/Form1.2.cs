@@ -315,6 +315,10 @@ namespace PelbeBex
 
             TipsLabel.Text = Properties.Resources.StrCtrlKey;
 
+            // Mono raises no Activated without a window manager: the level sliders and the mute
+            // button take their values here as Form1_Activated sets them.
+            Form1_Activated(this, EventArgs.Empty);
+
             // Marks startup as complete. IsInitDone returns false until this point.
             mfInitialized = true;
         }

@@ -438,8 +438,9 @@ namespace PelbeBex
                 EchoModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(24577), true));     // エコーも...
             }
 
-            FormEfctEditBase ActiveForm = (FormEfctEditBase)ActiveMdiChild;
-            ActiveForm.UpdateAll();
+            // The active screen and the level sliders: Windows raises Activated as the dialog
+            // closes, Mono without a window manager does not.
+            Form1_Activated(this, EventArgs.Empty);
         }
 
         //------------------------------------------------------------------

@@ -693,6 +693,8 @@ namespace PelbeBex
                 PutMidiOutMsg(MIDIOut.SendSysEx(24583, 1));
                 mfMute = true;
             }
+            // Kept where Form1_Activated and the simple mode read the mute state.
+            PrmDataBass.SetCurVal(24583, mfMute ? 1 : 0);
         }
 
         private void SceneNameComboBox_MouseEnter(object sender, EventArgs e)

@@ -46,7 +46,7 @@ namespace PelbeBex.Tests
             }
         }
 
-        static int UnitByte(int adrs)
+        internal static int UnitByte(int adrs)
         {
             var rx = new Rx { Adrs = adrs };
             Main.AddMIDIRxForm(rx);

@@ -1,0 +1,79 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using static PelbeBex.Tests.TheProgram;
+
+namespace PelbeBex.Tests
+{
+    // メイン画面: panel1 の音量とミュート、エコー選択、システム保存
+    [Collection("Program")]
+    public class MainWindowTests
+    {
+        const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        [Fact]
+        public void MasterLevelShowsItsValueSendsItsDT1AndMuteIsKept()
+        {
+            var r = (object[])Ui(() =>
+            {
+                VSliderClass master = F<VSliderClass>("MasterLevel");
+                var label = (Label)typeof(VSliderClass).GetField("valueLabel", Own).GetValue(master);
+                string[] texts = PrmDataBass.GetValueTextTable(PrmDataBass.SearchPrm(0x6002).prmTblName);
+                int before = PrmDataBass.GetCurVal(0x6002);
+                string shown = label.Text;
+                // 上キー
+                typeof(VSliderClass).GetMethod("Class_PreviewKeyDown", Own).Invoke(master, new object[] { master, new PreviewKeyDownEventArgs(Keys.Up) });
+                Handler("MuteButton_Click");
+                int muted = PrmDataBass.GetCurVal(0x6007);
+                Handler("MuteButton_Click");
+                return new object[] { shown == texts[before], label.Text == texts[before + 1], OnUnit(0x6002) - before, muted, OnUnit(0x6007) };
+            });
+            Assert.Equal(new object[] { true, true, 1, 1, 0 }, r);
+        }
+
+        [Fact]
+        public void EmptyEchoSlotIsRefused()
+        {
+            var r = (int[])Ui(() =>
+            {
+                typeof(Form1).GetMethod("EchoModified", Own).Invoke(Main, new object[] { false });
+                // U9 のエコーは空き
+                PrmDataBass.SetCurVal(0x02085000, 0);
+                ComboBox box = F<ComboBox>("EchoNameComboBox");
+                int cur = box.SelectedIndex, boxes = 0;
+                var t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                    {
+                        boxes++;
+                        f.Close();
+                    }
+                };
+                t.Start();
+                box.SelectedIndex = 17;
+                t.Stop();
+                return new[] { boxes, box.SelectedIndex - cur, PrmDataBass.GetCurVal(24577) - cur, OnUnit(0x6001) - cur };
+            });
+            Assert.Equal(new[] { 1, 0, 0, 0 }, r);
+        }
+
+        [Fact]
+        public void SystemEditIsWrittenOnTheUnitFiveSecondsLater()
+        {
+            var r = (int[])Ui(() =>
+            {
+                // 0x7001 on the unit: anything but the 0 that a system write sends
+                MIDIOut.SendSysEx(0x7001, 0x55);
+                Main.PutMidiOutMsg(MIDIOut.SendSysEx(0x6115, (byte)(PrmDataBass.GetCurVal(0x6115) ^ 1)));
+                int soon = FileMenuTests.UnitByte(0x7001);
+                WaitFor(() => false);
+                WaitFor(() => !F<bool>("mfSystemModified"));
+                return new[] { soon, FileMenuTests.UnitByte(0x7001) };
+            });
+            Assert.Equal(new[] { 0x55, 0 }, r);
+        }
+    }
+}
