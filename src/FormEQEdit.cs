@@ -246,9 +246,10 @@ namespace PelbeBex {
                 FormLinkConfirm fConf = new FormLinkConfirm(0x6300);
                 DialogResult dres = fConf.ShowDialog();
                 // If the dialog is cancelled, the box is unchecked here, which re-enters this
-                // handler with Checked false. Both passes call SetLink.
+                // handler with Checked false; on OK the controls show the copied values. Both
+                // passes call SetLink.
                 fConf.Dispose();
-                if (dres == DialogResult.Cancel) { LinkSw1.Checked = false; }
+                if (dres == DialogResult.Cancel) { LinkSw1.Checked = false; } else { UpdateAll(false); }
             }
             SetLink();
         }
@@ -258,7 +259,7 @@ namespace PelbeBex {
                 FormLinkConfirm fConf = new FormLinkConfirm(0x6500);
                 DialogResult dres = fConf.ShowDialog();
                 fConf.Dispose();
-                if (dres == DialogResult.Cancel) { LinkSw2.Checked = false; }
+                if (dres == DialogResult.Cancel) { LinkSw2.Checked = false; } else { UpdateAll(false); }
             }
             SetLink();
         }

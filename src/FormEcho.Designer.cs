@@ -139,6 +139,7 @@ namespace PelbeBex
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(952, 750);
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F);
             this.Controls.Add(this.EchoNameLabel);
             this.Controls.Add(this.DelayLabel);
             this.Controls.Add(this.DelayPanel);

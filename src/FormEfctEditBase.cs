@@ -114,6 +114,10 @@ namespace PelbeBex
 			mDummy.BackColor = Color.Transparent;
 			Controls.Add(mDummy);
 			mDummy.Select();
+			// Mono raises an MDI child's Activated only when it is first shown; Form1's later
+			// Activate() calls reach it as the parent's MdiChildActivate.
+			if (IsMdiChild)
+				MdiParent.MdiChildActivate += (s, ev) => { if (MdiParent.ActiveMdiChild == this) OnActivated(ev); };
 		}
 
 		public virtual void RxSysEx(int adrs, byte[] dat)

@@ -93,6 +93,7 @@ namespace PelbeBex
             this.AutoScaleDimensions = new System.Drawing.SizeF( 6F , 12F );
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size( 950 , 630 );
+            this.Font = new System.Drawing.Font( "Microsoft Sans Serif" , 7F );
             this.Controls.Add( this.eq7bandClass2 );
             this.Controls.Add( this.eq7bandClass1 );
             this.Controls.Add( this.FileLoadButton );

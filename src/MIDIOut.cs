@@ -215,7 +215,6 @@ namespace PelbeBex
                     //  送信データなし
                     Thread.Sleep(5);
                 }
-                Application.DoEvents();
             }
         }
 
@@ -465,7 +464,6 @@ namespace PelbeBex
 
                 gc.Free();
                 gcLongMsg.Free();
-                Application.DoEvents();
             }
         }
 

@@ -263,6 +263,9 @@ namespace PelbeBex
 		// コントロールの上でボタンが押された
 		private void Class_MouseDown(object sender, MouseEventArgs e)
 		{
+			// Mono hands the meter the mouse events of its disabled knob and picture in their own
+			// coordinates; the pointer is read again in the meter's.
+			e = new MouseEventArgs(e.Button, e.Clicks, PointToClient(MousePosition).X, PointToClient(MousePosition).Y, e.Delta);
 			// CTRLを押しながらでデフォルトに戻す
 			if ((ModifierKeys & Keys.Control) == Keys.Control)
 			{
@@ -293,6 +296,7 @@ namespace PelbeBex
 
 		private void Class_MouseMove(object sender, MouseEventArgs e)
 		{
+			e = new MouseEventArgs(e.Button, e.Clicks, PointToClient(MousePosition).X, PointToClient(MousePosition).Y, e.Delta);
 			if ((ModifierKeys & Keys.Control) != Keys.Control  &&
 				e.Button.Equals(MouseButtons.Left)  &&
 				mClickPos != e.Y  &&

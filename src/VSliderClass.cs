@@ -758,6 +758,9 @@ namespace PelbeBex
 
 		private void Class_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			// Mono hands the slider the mouse events of its disabled knob and gridBox in their own
+			// coordinates; the pointer is read again in the slider's.
+			e = new MouseEventArgs(e.Button, e.Clicks, PointToClient(MousePosition).X, PointToClient(MousePosition).Y, e.Delta);
 			if (mpRealValTbl != null)
 			{
 				valueLabel.Visible = true;
@@ -787,6 +790,7 @@ namespace PelbeBex
 
 		private void Class_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			e = new MouseEventArgs(e.Button, e.Clicks, PointToClient(MousePosition).X, PointToClient(MousePosition).Y, e.Delta);
 			if ((ModifierKeys & Keys.Control) != Keys.Control)
 			{
 				// Dragging is ignored for selectors, which change only on press.

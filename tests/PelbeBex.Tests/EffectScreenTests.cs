@@ -1,0 +1,126 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using static PelbeBex.Tests.TheProgram;
+
+namespace PelbeBex.Tests
+{
+    // MIC 効果、システム (オートAF)、集音器 (RAC): Form1 のボタンで開く画面
+    [Collection("Program")]
+    public class EffectScreenTests
+    {
+        // What the unit holds at a command address (0x7000 and up, which Form1 does not store)
+        class Probe : FormEfctEditBase
+        {
+            public int Adrs;
+            public volatile int Val = -1;
+
+            public override void RxSysEx(int adrs, byte[] dat)
+            {
+                if (adrs == Adrs) Val = dat[10];
+            }
+        }
+
+        static int Unit(int adrs)
+        {
+            var p = new Probe { Adrs = adrs };
+            Main.AddMIDIRxForm(p);
+            MIDIOut.SendRQ1(adrs, 1);
+            WaitFor(() => p.Val >= 0);
+            Main.RemoveMIDIRxForm(p);
+            p.Dispose();
+            return p.Val;
+        }
+
+        static T C<T>(Control top, string name) where T : Control
+        {
+            return (T)top.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void MicCopyGoesToTheOtherPairWhoseScreenShowsIt()
+        {
+            var r = (object[])Ui(() =>
+            {
+                Main.MicEfxSelect();
+                PrmDataBass.SetCurVal(0x1019, 77);      // MIC1/2 Comp 1
+                C<Button>(Main.ActiveMdiChild, "CopyButton").PerformClick();
+                Main.MicEfxSelect(true);
+                string shown = C<Label>(ByTag(Main.ActiveMdiChild, "1119"), "valueLabel").Text;
+                return new object[] { shown, OnUnit(0x1119) };
+            });
+            Assert.Equal(new object[] { "77", 77 }, r);
+        }
+
+        [Fact]
+        public void AutoSetStartsTheUnitAndShowsItsResultWhenItIsDone()
+        {
+            var r = (object[])Ui(() =>
+            {
+                Handler("SystemButton_Click");
+                string freq = PrmDataBass.GetValueTextTable(0x6210)[5], status = null;
+                int start = -1;
+                bool shown = false;
+                Application.Idle += AutoSet;
+                typeof(FormSystemParam).GetMethod("AutoSetButton_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Main.ActiveMdiChild, new object[] { null, EventArgs.Empty });
+                Application.Idle -= AutoSet;
+                return new object[] { start, status, shown };
+
+                void AutoSet(object s, EventArgs e)
+                {
+                    FormAntiFeedback af = Application.OpenForms.OfType<FormAntiFeedback>().FirstOrDefault(f => f.Visible);
+                    if (af == null || start >= 0) return;
+                    start = 0;
+                    C<Button>(af, "NormalStartButton").PerformClick();
+                    start = Unit(0x7100);
+                    // ユニット: 1つ目のフィルタは周波数 5 レベル 3、それから完了
+                    MIDIOut.SendSysEx(0x6210, 5, 3);
+                    shown = WaitFor(() => af.Controls.OfType<Label>().Any(l => l.Text == freq));
+                    MIDIOut.SendSysEx(0x7101, 1);
+                    Label box = C<Label>(af, "StatusBox");
+                    WaitFor(() => box.Text == Properties.Resources.StrDone);
+                    status = box.Text;
+                    af.Close();
+                }
+            });
+            Assert.Equal(new object[] { 1, Properties.Resources.StrDone, true }, r);
+        }
+
+        [Fact]
+        public void RoomMeasureStartsTheUnitForTheChosenSpeakersAndEndsOnTheChannelEq()
+        {
+            var r = (int[])Ui(() =>
+            {
+                MIDIOut.SendSysEx(0x6004, 50);          // MIC MASTER
+                int start = -1, front = -1;
+                Application.Idle += Measure;
+                Handler("RACButton_Click");
+                Application.Idle -= Measure;
+                return new[] { start, front, OnUnit(0x6004), Main.ActiveMdiChild is FormEQEdit ? 1 : 0 };
+
+                void Measure(object s, EventArgs e)
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    FormRAC rac = Application.OpenForms.OfType<FormRAC>().FirstOrDefault(f => f.Visible);
+                    if (box != null)
+                    {
+                        ((Button)box.AcceptButton).PerformClick();
+                    }
+                    else if (rac != null && start < 0)
+                    {
+                        start = 0;
+                        C<CheckBox>(rac, "FrontSw").Checked = true;
+                        C<Button>(rac, "StartButton").PerformClick();
+                        start = Unit(0x7200);
+                        front = Unit(0x7208);
+                        rac.Close();
+                    }
+                }
+            });
+            Assert.Equal(new[] { 1, 1, 0, 1 }, r);
+        }
+    }
+}
