@@ -94,14 +94,6 @@ namespace PelbeBex
 			mDummy.Select();
 		}
 
-		// Mono raises Activated for an MDI child only now and then: a window brought to the
-		// front is refreshed here as on its Activated.
-		public new void Activate()
-		{
-			base.Activate();
-			UpdateAll(false);
-		}
-
 		private void FormEfctEditBase_Load(object sender, EventArgs e)
 		{
 			bool flag = DesignMode;
