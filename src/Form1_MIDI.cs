@@ -373,6 +373,11 @@ namespace PelbeBex
                         {
                             form.RxSysEx(prmAdr, rdata);
                         }
+                        // ノイズチェック中はメータの応答を渡す(データは10バイト目から)
+                        if (FormNoiseCheck.IsChecking())
+                        {
+                            FormNoiseCheck.Instance.RxSysEx(prmAdr, 10, rdata);
+                        }
                     }
 
                     return;

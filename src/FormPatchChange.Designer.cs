@@ -134,6 +134,7 @@ namespace PelbeBex
             this.Controls.Add(this.Hana1Label);
             this.Controls.Add(this.HanaOffLabel);
             this.Controls.Add(this.label2ch);
+            this.KeyPreview = true;
             this.MinimumSize = new System.Drawing.Size(640, 480);
             this.Name = "FormPatchChange";
             this.Text = "HANAMICHI CONTROL";
