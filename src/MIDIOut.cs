@@ -215,7 +215,6 @@ namespace PelbeBex
                     //  送信データなし
                     Thread.Sleep(5);
                 }
-                Application.DoEvents();
             }
         }
 
@@ -416,7 +415,8 @@ namespace PelbeBex
                             break;
                         }
                         Thread.Sleep(1);
-                        Application.DoEvents();
+                        // Not on the send thread: under Mono, DoEvents there handles the UI thread's windows.
+                        if (Thread.CurrentThread != mSendThread) Application.DoEvents();
                     }
                 }
 
@@ -440,7 +440,7 @@ namespace PelbeBex
                                 break;
                             }
                             Thread.Sleep(1);
-                            Application.DoEvents();
+                            if (Thread.CurrentThread != mSendThread) Application.DoEvents();
                         }
                     }
                 }
@@ -465,7 +465,7 @@ namespace PelbeBex
 
                 gc.Free();
                 gcLongMsg.Free();
-                Application.DoEvents();
+                if (Thread.CurrentThread != mSendThread) Application.DoEvents();
             }
         }
 
