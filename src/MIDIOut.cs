@@ -415,7 +415,8 @@ namespace PelbeBex
                             break;
                         }
                         Thread.Sleep(1);
-                        Application.DoEvents();
+                        // Not on the send thread: under Mono, DoEvents there handles the UI thread's windows.
+                        if (Thread.CurrentThread != mSendThread) Application.DoEvents();
                     }
                 }
 
@@ -439,7 +440,7 @@ namespace PelbeBex
                                 break;
                             }
                             Thread.Sleep(1);
-                            Application.DoEvents();
+                            if (Thread.CurrentThread != mSendThread) Application.DoEvents();
                         }
                     }
                 }
@@ -464,6 +465,7 @@ namespace PelbeBex
 
                 gc.Free();
                 gcLongMsg.Free();
+                if (Thread.CurrentThread != mSendThread) Application.DoEvents();
             }
         }
 
