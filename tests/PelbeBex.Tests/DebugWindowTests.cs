@@ -12,11 +12,6 @@ namespace PelbeBex.Tests
     [Collection("Program")]
     public class DebugWindowTests
     {
-        static Control C(Form f, string name)
-        {
-            return f.Controls.Find(name, true)[0];
-        }
-
         // The window reads and writes its files in the working folder: a folder of its own.
         static object InTemp(Func<object> f)
         {
@@ -50,9 +45,9 @@ namespace PelbeBex.Tests
             {
                 Handler("mIDIDebugToolStripMenuItem_Click");
                 Form form = Application.OpenForms.OfType<FormComTest>().Single();
-                ((Button)C(form, "TestMIDIButton")).PerformClick();
-                WaitFor(() => C(form, "MIDIMessageBox").Text == "Inquily");
-                string shown = C(form, "MIDIMessageBox").Text;
+                C<Button>(form, "TestMIDIButton").PerformClick();
+                WaitFor(() => C<Control>(form, "MIDIMessageBox").Text == "Inquily");
+                string shown = C<Control>(form, "MIDIMessageBox").Text;
                 form.Close();
                 return shown;
             });
@@ -71,11 +66,11 @@ namespace PelbeBex.Tests
                 MIDIOut.SendSysEx(0x7010, meters);
                 Handler("noiseCheckToolStripMenuItem_Click");
                 Form form = FormNoiseCheck.Instance;
-                ((Button)C(form, "StartButton")).PerformClick();
-                WaitFor(() => C(form, "LogBox").Text.Contains("F7"));
-                string log = C(form, "LogBox").Text;
+                C<Button>(form, "StartButton").PerformClick();
+                WaitFor(() => C<Control>(form, "LogBox").Text.Contains("F7"));
+                string log = C<Control>(form, "LogBox").Text;
                 int during = OnUnit(0x6202);
-                ((Button)C(form, "StopButton")).PerformClick();
+                C<Button>(form, "StopButton").PerformClick();
                 form.Close();
                 MIDIOut.SendSysEx(0x7010, new byte[14]);
                 return new object[] { log.Contains("F0 41 10 00 5A 12 00 00 62 02 01 1B F7"), log.Contains("F0 41 10 00 5A 12 00 00 60 05 00 1B F7"), during, OnUnit(0x6202) };

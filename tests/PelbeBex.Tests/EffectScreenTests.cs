@@ -11,34 +11,6 @@ namespace PelbeBex.Tests
     [Collection("Program")]
     public class EffectScreenTests
     {
-        // What the unit holds at a command address (0x7000 and up, which Form1 does not store)
-        class Probe : FormEfctEditBase
-        {
-            public int Adrs;
-            public volatile int Val = -1;
-
-            public override void RxSysEx(int adrs, byte[] dat)
-            {
-                if (adrs == Adrs) Val = dat[10];
-            }
-        }
-
-        static int Unit(int adrs)
-        {
-            var p = new Probe { Adrs = adrs };
-            Main.AddMIDIRxForm(p);
-            MIDIOut.SendRQ1(adrs, 1);
-            WaitFor(() => p.Val >= 0);
-            Main.RemoveMIDIRxForm(p);
-            p.Dispose();
-            return p.Val;
-        }
-
-        static T C<T>(Control top, string name) where T : Control
-        {
-            return (T)top.Controls.Find(name, true)[0];
-        }
-
         [Fact]
         public void MicCopyGoesToTheOtherPairWhoseScreenShowsIt()
         {
@@ -75,7 +47,7 @@ namespace PelbeBex.Tests
                     if (af == null || start >= 0) return;
                     start = 0;
                     C<Button>(af, "NormalStartButton").PerformClick();
-                    start = Unit(0x7100);
+                    start = UnitByte(0x7100);
                     // ユニット: 1つ目のフィルタは周波数 5 レベル 3、それから完了
                     MIDIOut.SendSysEx(0x6210, 5, 3);
                     shown = WaitFor(() => af.Controls.OfType<Label>().Any(l => l.Text == freq));
@@ -114,8 +86,8 @@ namespace PelbeBex.Tests
                         start = 0;
                         C<CheckBox>(rac, "FrontSw").Checked = true;
                         C<Button>(rac, "StartButton").PerformClick();
-                        start = Unit(0x7200);
-                        front = Unit(0x7208);
+                        start = UnitByte(0x7200);
+                        front = UnitByte(0x7208);
                         rac.Close();
                     }
                 }

@@ -61,7 +61,7 @@ namespace PelbeBex.Tests
 
                 // Link FL/FR and answer OK: FR becomes FL's copy, then edits go to both.
                 Application.Idle += ClickOK;
-                Find<CheckBox>(form, "LinkSw1").Checked = true;
+                C<CheckBox>(form, "LinkSw1").Checked = true;
                 Application.Idle -= ClickOK;
                 int copied = OnUnit(0x6407);
                 PrmDataBass.SetCurVal(0x6307, 40);
@@ -87,11 +87,6 @@ namespace PelbeBex.Tests
                     return s;
             }
             return null;
-        }
-
-        static T Find<T>(Control top, string name) where T : Control
-        {
-            return (T)top.Controls.Find(name, true)[0];
         }
     }
 }

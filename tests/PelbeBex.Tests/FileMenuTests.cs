@@ -33,30 +33,6 @@ namespace PelbeBex.Tests
             t.Start();
         }
 
-        // What the unit holds at a command address (Form1 keeps no copy of 0x7000 and above).
-        class Rx : FormEfctEditBase
-        {
-            public int Adrs, Val = -1;
-            public override void RxSysEx(int adrs, byte[] dat)
-            {
-                if (adrs == Adrs)
-                {
-                    Val = dat[10];
-                }
-            }
-        }
-
-        internal static int UnitByte(int adrs)
-        {
-            var rx = new Rx { Adrs = adrs };
-            Main.AddMIDIRxForm(rx);
-            MIDIOut.SendRQ1(adrs, 1);
-            WaitFor(() => rx.Val >= 0);
-            Main.RemoveMIDIRxForm(rx);
-            rx.Dispose();
-            return rx.Val;
-        }
-
         [Fact]
         public void SaveAllThenLoadAllRestoresValuesAndSendsThemToTheUnit()
         {

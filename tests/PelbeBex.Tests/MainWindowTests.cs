@@ -68,10 +68,10 @@ namespace PelbeBex.Tests
                 // 0x7001 on the unit: anything but the 0 that a system write sends
                 MIDIOut.SendSysEx(0x7001, 0x55);
                 Main.PutMidiOutMsg(MIDIOut.SendSysEx(0x6115, (byte)(PrmDataBass.GetCurVal(0x6115) ^ 1)));
-                int soon = FileMenuTests.UnitByte(0x7001);
+                int soon = UnitByte(0x7001);
                 WaitFor(() => false);
                 WaitFor(() => !F<bool>("mfSystemModified"));
-                return new[] { soon, FileMenuTests.UnitByte(0x7001) };
+                return new[] { soon, UnitByte(0x7001) };
             });
             Assert.Equal(new[] { 0x55, 0 }, r);
         }

@@ -12,11 +12,6 @@ namespace PelbeBex.Tests
     [Collection("Program")]
     public class SceneStoreTests
     {
-        static Control C(Form f, string name)
-        {
-            return f.Controls.Find(name, true)[0];
-        }
-
         // The name in slot num as the unit holds it: the local copy is blanked, then read back.
         static string NameOnUnit(int num)
         {
@@ -43,8 +38,8 @@ namespace PelbeBex.Tests
             {
                 Drive<FormSceneMemorize>(d =>
                 {
-                    C(d, "NameTextBox").Text = "STORED U2";
-                    ((ListBox)C(d, "SlotListBox")).SelectedIndex = 1;
+                    C<Control>(d, "NameTextBox").Text = "STORED U2";
+                    C<ListBox>(d, "SlotListBox").SelectedIndex = 1;
                 });
                 Handler("SaveSceneButton_Click");
                 return new object[] { SceneItem(10), PrmDataBass.GetCurVal(24576) };
@@ -65,8 +60,8 @@ namespace PelbeBex.Tests
                 PrmDataBass.SetName("LIVE", 0, 12);
                 Drive<FormLoadTarget>(d =>
                 {
-                    C(d, "FileTextBox").Text = file;
-                    ((ListBox)C(d, "SlotListBox")).SelectedIndex = 2;
+                    C<Control>(d, "FileTextBox").Text = file;
+                    C<ListBox>(d, "SlotListBox").SelectedIndex = 2;
                 });
                 Handler("loadASCENEToolStripMenuItem_Click");
                 return new object[] { SceneItem(11), PrmDataBass.GetCurVal(24576), PrmDataBass.GetName(0, 12).Trim() };
@@ -86,8 +81,8 @@ namespace PelbeBex.Tests
                 int cur = PrmDataBass.GetCurVal(24576);
                 Drive<FormSceneMemorize>(d =>
                 {
-                    C(d, "NameTextBox").Text = " ";
-                    ((ListBox)C(d, "SlotListBox")).SelectedIndex = 4;
+                    C<Control>(d, "NameTextBox").Text = " ";
+                    C<ListBox>(d, "SlotListBox").SelectedIndex = 4;
                 });
                 Handler("SaveSceneButton_Click");
                 return new object[] { Boxes, PrmDataBass.GetName(0x02040000, 12) == before, PrmDataBass.GetCurVal(24576) == cur };

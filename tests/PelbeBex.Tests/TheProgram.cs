@@ -79,6 +79,12 @@ namespace PelbeBex.Tests
                 .Invoke(Main, new object[] { Main, EventArgs.Empty });
         }
 
+        // A control of a window by its name
+        public static T C<T>(Control top, string name) where T : Control
+        {
+            return (T)top.Controls.Find(name, true)[0];
+        }
+
         public static Control ByTag(Control top, string tag)
         {
             return top.Controls.Cast<Control>().Select(c => c.Tag as string == tag ? c : ByTag(c, tag)).FirstOrDefault(c => c != null);
@@ -101,6 +107,32 @@ namespace PelbeBex.Tests
             PrmDataBass.SetCurVal(adrs, PrmDataBass.GetCurVal(adrs) ^ 1);
             Read(adrs, 1);
             return PrmDataBass.GetCurVal(adrs);
+        }
+
+        // What the unit holds at a command address (Form1 keeps no copy of 0x7000 and above).
+        class Rx : FormEfctEditBase
+        {
+            public int Adrs;
+            public volatile int Val = -1;
+
+            public override void RxSysEx(int adrs, byte[] dat)
+            {
+                if (adrs == Adrs)
+                {
+                    Val = dat[10];
+                }
+            }
+        }
+
+        public static int UnitByte(int adrs)
+        {
+            var rx = new Rx { Adrs = adrs };
+            Main.AddMIDIRxForm(rx);
+            MIDIOut.SendRQ1(adrs, 1);
+            WaitFor(() => rx.Val >= 0);
+            Main.RemoveMIDIRxForm(rx);
+            rx.Dispose();
+            return rx.Val;
         }
 
         public static int Boxes;
