@@ -21,7 +21,7 @@ $(WINMM): $(wildcard stubs/winmm/*.c stubs/winmm/*.h)
 	gcc -shared -fPIC -pthread -fvisibility=hidden -O2 -o $@ $(filter %.c,$^)
 
 test: build
-	$(XVFB) mono $(XUNIT) $(TEST_OUT)/PelbeBex.Tests.dll -parallel none -noshadow
+	timeout 1800 $(XVFB) mono $(XUNIT) $(TEST_OUT)/PelbeBex.Tests.dll -parallel none -noshadow
 
 start: build
 	cd $(OUT) && $(XVFB) mono PelbeBex.exe

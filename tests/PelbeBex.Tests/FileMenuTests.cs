@@ -18,6 +18,8 @@ namespace PelbeBex.Tests
         // Once Form1's file dialog fd shows, the path is typed into it and accepted (Mono's dialog).
         static void Give(FileDialog fd, string path)
         {
+            // Mono's dialog opens in the Desktop folder and stops on a message box where it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
             var t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
