@@ -8,11 +8,18 @@ namespace PelbeBex
     /// (the addresses PrmDataBass.SaveHanaEqParam writes): read from the unit and written back
     /// as FormHanamichiEdit does for the whole detail area.
     /// </summary>
-    public partial class FormHanaEQ : FormHanamichiEdit
+    public class FormHanaEQ : FormHanamichiEdit
     {
         public FormHanaEQ() : base(false)
         {
-            InitializeComponent();
+            // A modal dialog over the base form's layout
+            ClientSize = new System.Drawing.Size(735, 90);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MinimizeBox = false;
+            Name = "FormHanaEQ";
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            Text = "HANAMICHI EQ";
             for (int i = 0; i < 14; ++i)
             {
                 AddLabel((i + 1).ToString(), i, -1);
