@@ -159,8 +159,6 @@ namespace PelbeBex
             //--- KSPに現在選択しているシーンをしらせる ---
             PutMidiOutMsg(MIDIOut.SendSysEx(24576, (byte)sn));
 
-            SceneModified(false);
-
             //--- 現在のフォームに対して画面更新を行う ---
             ActiveForm = (FormEfctEditBase)ActiveMdiChild;
             // Scene-related views are refreshed in place. Any other view is switched to Routing.
@@ -175,6 +173,8 @@ namespace PelbeBex
             {   // ルーティングの表示に移る
                 RoutingButton_Click(this, EventArgs.Empty);
             }
+            // After the refresh, whose resent values would mark the new scene modified again.
+            SceneModified(false);
 
             // フォーカスも戻す
             SceneNameComboBox.Select();
@@ -263,6 +263,14 @@ namespace PelbeBex
             EchoNameComboBox.SelectedIndex = mCurEchoNum;
         }
 
+        /*
+         * The simple mode chooses a scene or an echo as the combo boxes here do.
+         */
+        public void SelectSceneEcho(int num, bool fEcho)
+        {
+            (fEcho ? EchoNameComboBox : SceneNameComboBox).SelectedIndex = num;
+        }
+
         /* 
         * シーンをプルダウンメニューで変更する
         */
@@ -300,8 +308,6 @@ namespace PelbeBex
             PutMidiOutMsg(MIDIOut.SendSysEx(24577, (byte)sn));
             mCurEchoNum = sn;
 
-            EchoModified(false);
-
             //--- 現在のフォームに対して画面更新を行う ---
             ActiveForm = (FormEfctEditBase)ActiveMdiChild;
             // Only the echo view is refreshed in place. Otherwise the echo view is activated.
@@ -313,6 +319,7 @@ namespace PelbeBex
             {   // SpecifiedMode では EchoFormにはならないので以下の動作となる
                 MicEchoButton_Click(this, EventArgs.Empty);
             }
+            EchoModified(false);
 
             // フォーカスも戻す
             EchoNameComboBox.Select();

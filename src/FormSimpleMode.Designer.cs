@@ -167,6 +167,7 @@ namespace PelbeBex
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1024, 768);
             this.Controls.Add(this.ContentPanel);
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "FormSimpleMode";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;

@@ -6,8 +6,8 @@ namespace PelbeBex
     /// <summary>
     /// Full-screen simple operating window over the remote-control block 0x6000-0x6007: scene,
     /// echo, master/music/MIC/echo level, input select and mute. It reads the values again each
-    /// time it comes to the front, and a scene or echo chosen here is shown by the main window's
-    /// combo boxes too.
+    /// time it comes to the front, and a scene or echo chosen here is chosen through the main
+    /// window's combo boxes.
     /// </summary>
     public partial class FormSimpleMode : FormEfctEditBase
     {
@@ -73,42 +73,27 @@ namespace PelbeBex
 
         private void SceneComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (ChangeSceneEcho(SceneComboBox.SelectedIndex, false))
-            {
-                Form1.gcForm1Instance.ResetSceneName();
-            }
+            ChangeSceneEcho(SceneComboBox.SelectedIndex, false);
         }
 
         private void EchoComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (ChangeSceneEcho(EchoComboBox.SelectedIndex, true))
-            {
-                Form1.gcForm1Instance.ResetEchoName();
-            }
+            ChangeSceneEcho(EchoComboBox.SelectedIndex, true);
         }
 
         /// <summary>
-        /// As the main window changes them: an empty slot is refused, otherwise the slot is
-        /// recalled locally and its number sent.
+        /// The main window's own choice makes the change (its unsaved-edit question, the refusal
+        /// of an empty slot, the send and the modified flags); this window then shows what the
+        /// main window holds.
         /// </summary>
-        private bool ChangeSceneEcho(int num, bool fEcho)
+        private void ChangeSceneEcho(int num, bool fEcho)
         {
-            int adrs = fEcho ? MidiAdrs.ECHO_TYPE : MidiAdrs.SCENE_NUMBER;
-            if (mfUpdating || num == PrmDataBass.GetCurVal(adrs))
+            if (mfUpdating)
             {
-                return false;
+                return;
             }
-            if (PrmDataBass.SceneEchoChange(num, fEcho) == false)
-            {
-                MessageBox.Show(fEcho ? Properties.Resources.StrEchoNotExist : Properties.Resources.StrSceneNotExist,
-                                fEcho ? Properties.Resources.StrEchoEmpty : Properties.Resources.StrSceneEmpty,
-                                MessageBoxButtons.OK, MessageBoxIcon.Information);
-                UpdateAll(false);
-                return false;
-            }
-            PrmDataBass.SetCurVal(adrs, num);
-            Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(adrs, (byte)num));
-            return true;
+            Form1.gcForm1Instance.SelectSceneEcho(num, fEcho);
+            UpdateAll(false);
         }
 
         private void MuteButton_Click(object sender, EventArgs e)

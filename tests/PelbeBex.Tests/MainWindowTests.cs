@@ -42,22 +42,35 @@ namespace PelbeBex.Tests
                 // U9 のエコーは空き
                 PrmDataBass.SetCurVal(0x02085000, 0);
                 ComboBox box = F<ComboBox>("EchoNameComboBox");
-                int cur = box.SelectedIndex, boxes = 0;
-                var t = new Timer { Interval = 100 };
-                t.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                    {
-                        boxes++;
-                        f.Close();
-                    }
-                };
-                t.Start();
-                box.SelectedIndex = 17;
-                t.Stop();
+                int cur = box.SelectedIndex;
+                int boxes = Answered(true, () => box.SelectedIndex = 17).Count;
                 return new[] { boxes, box.SelectedIndex - cur, PrmDataBass.GetCurVal(24577) - cur, OnUnit(0x6001) - cur };
             });
             Assert.Equal(new[] { 1, 0, 0, 0 }, r);
+        }
+
+        // U2 chosen in the simple mode, the main window's question answered OK or Cancel: the
+        // boxes shown, the scene the main window holds, the simple mode's choice, the unsaved flag
+        static object[] SimpleModeChoice(bool ok)
+        {
+            ComboBox box = C<ComboBox>(Application.OpenForms.OfType<FormSimpleMode>().Single(), "SceneComboBox");
+            int boxes = Answered(ok, () => box.SelectedIndex = 10).Count;
+            return new object[] { boxes, PrmDataBass.GetCurVal(24576), box.SelectedIndex, F<bool>("mfSceneModified") };
+        }
+
+        [Fact]
+        public void SceneChosenInSimpleModeGoesThroughTheMainWindowsQuestion()
+        {
+            var r = (object[])Ui(() =>
+            {
+                Answered(true, () => F<ComboBox>("SceneNameComboBox").SelectedIndex = 0);
+                Handler("simpleModeToolStripMenuItem_Click");
+                typeof(Form1).GetMethod("SceneModified", Own).Invoke(Main, new object[] { true });
+                object[] cancel = SimpleModeChoice(false), ok = SimpleModeChoice(true);
+                Application.OpenForms.OfType<FormSimpleMode>().Single().Close();
+                return cancel.Concat(ok).Concat(new object[] { UnitByte(24576) }).ToArray();
+            });
+            Assert.Equal(new object[] { 1, 0, 0, true, 1, 10, 10, false, 10 }, r);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -133,6 +134,26 @@ namespace PelbeBex.Tests
             Main.RemoveMIDIRxForm(rx);
             rx.Dispose();
             return rx.Val;
+        }
+
+        // Runs f, answering each message box it shows with OK (its AcceptButton) or Cancel (its
+        // CancelButton); the captions of the boxes come back.
+        public static List<string> Answered(bool ok, Action f)
+        {
+            var captions = new List<string>();
+            var t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    captions.Add(box.Text);
+                    ((Button)(ok ? box.AcceptButton : box.CancelButton)).PerformClick();
+                }
+            };
+            t.Start();
+            f();
+            t.Stop();
+            return captions;
         }
 
         public static int Boxes;
