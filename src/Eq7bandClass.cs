@@ -168,9 +168,11 @@ namespace PelbeBex
             mDispXMagni = 1.5;
             mDispVsFreq = (int)(2.00 * mDispXMagni);
             mGainOffset = 30;
-            mDispYMagni = 3;
+            // 0.1 dB steps, drawn 36 px per dB as the gain labels are
+            mGainStep = 0.1;
+            mDispYMagni = 18;
             // mCenterY 108 is half the 216-px height, so 0 dB is at the vertical centre.
-            mCenterY = 12 * mDispYMagni * 3;
+            mCenterY = 108;
         }
 
         protected override bool IsGEQ()

@@ -47,9 +47,13 @@ namespace PelbeBex
         /// </summary>
         protected int mDispVsFreq;
         /// <summary>
-        /// Raw gain value that means 0 dB. Gains are in 0.5 dB steps.
+        /// Raw gain value that means 0 dB.
         /// </summary>
         protected int mGainOffset;
+        /// <summary>
+        /// dB per raw gain step.
+        /// </summary>
+        protected double mGainStep = 0.5;
         /// <summary>
         /// Pixels per 0.5 dB.
         /// </summary>
@@ -396,7 +400,7 @@ namespace PelbeBex
                 int gain = PrmDataBass.GetCurVal(GetGainAdrs(band, isGEQ)) - mGainOffset;
                 int fob = isGEQ ? mGeq2PeqTbl[band] : PrmDataBass.GetCurVal(GetFreqAdrs(band));
                 mMarkX[band] = fob * mDispVsFreq;
-                markY[band] = mCenterY - gain * mDispYMagni;
+                markY[band] = mCenterY - (int)Math.Round(gain * mGainStep * 2 * mDispYMagni);
                 if ((sw == 0) || (gain == 0))
                     continue;
 
@@ -421,7 +425,7 @@ namespace PelbeBex
                     double q = realQ[Math.Min(PrmDataBass.GetCurVal(GetFreqAdrs(band) + 2), realQ.Length - 1)];
                     for (int curX = 0; curX < samples; curX++)
                     {
-                        mCalcY[curX] += -(calcPkg(20 * Math.Pow(1000, curX / 240.0), 20 * Math.Pow(1000, fob / 120.0), q, gain * 0.5) * 2.00);
+                        mCalcY[curX] += -(calcPkg(20 * Math.Pow(1000, curX / 240.0), 20 * Math.Pow(1000, fob / 120.0), q, gain * mGainStep) * 2.00);
                     }
                 }
                 else
@@ -431,9 +435,9 @@ namespace PelbeBex
                     {
                         int idx = 88 + ((band == 0) ? fob * 2 - curX : curX - fob * 2);
                         if (idx >= mcShelEQCurve.Length)
-                            mCalcY[curX] += -gain;
+                            mCalcY[curX] += -(gain * mGainStep * 2);
                         else if (idx >= 0)
-                            mCalcY[curX] += -(mcShelEQCurve[idx] * gain);
+                            mCalcY[curX] += -(mcShelEQCurve[idx] * gain * mGainStep * 2);
                     }
                 }
             }

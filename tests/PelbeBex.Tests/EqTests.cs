@@ -71,6 +71,29 @@ namespace PelbeBex.Tests
             Assert.Equal(new[] { 30, 0, 30, 40, 40 }, r);
         }
 
+        // システムEQ: MIC パネル, band 4 at +3.0 dB (0.1 dB steps), the other bands at 0 dB
+        [Fact]
+        public void SystemEqBandPeaksAtTheHeightOfItsDb()
+        {
+            var r = (int[])Ui(() =>
+            {
+                Handler("sYSTEMEQToolStripMenuItem_Click");
+                Eq7bandClass eq = C<Eq7bandClass>(Main.ActiveMdiChild, "eq7bandClass1");
+                PrmDataBass.SetCurVal(0x6130, 1);
+                foreach (int adrs in new[] { 0x6133, 0x6136, 0x6139, 0x613F, 0x6142, 0x6146 })
+                    PrmDataBass.SetCurVal(adrs, 30);
+                PrmDataBass.SetCurVal(0x613C, 0x3C);
+                Main.PutMidiOutMsg(MIDIOut.SendSysEx(0x613C, 0x3C));
+
+                double[] curve = Field<double[]>(eq, typeof(EqControlClass), "mCalcY");
+                int peak = (int)Math.Round(curve.Min() * Field<int>(eq, typeof(EqControlClass), "mDispYMagni")) + Field<int>(eq, typeof(EqControlClass), "mCenterY")
+                    + Field<PictureBox>(eq, typeof(EqControlClass), "pictureBox1").Parent.Top;
+                Label plus3 = eq.Controls.OfType<Label>().Single(l => l.Text == "+3dB");
+                return new[] { peak, plus3.Top + plus3.Height / 2 };
+            });
+            Assert.Equal(r[1], r[0]);
+        }
+
         static void ClickOK(object sender, EventArgs e)
         {
             Form dlg = Application.OpenForms.OfType<FormLinkConfirm>().FirstOrDefault();

@@ -70,7 +70,7 @@ namespace PelbeBex.Tests
         // Form1's own control (a private field)
         public static T F<T>(string name)
         {
-            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main);
+            return Field<T>(Main, typeof(Form1), name);
         }
 
         // Form1's own handler of a button or menu item
@@ -154,6 +154,12 @@ namespace PelbeBex.Tests
             f();
             t.Stop();
             return captions;
+        }
+
+        // A private field of one of the program's objects
+        public static T Field<T>(object o, Type type, string name)
+        {
+            return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         public static int Boxes;
