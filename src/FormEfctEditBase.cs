@@ -47,6 +47,7 @@ namespace PelbeBex
 
 		protected List<UserControlBase> mCtrl = new List<UserControlBase>();
 		private Label mDummy = new Label();
+		private bool mfMdiActive = false;
 
 
 		protected void GetMyCtrlList(Control top)
@@ -114,10 +115,16 @@ namespace PelbeBex
 			mDummy.BackColor = Color.Transparent;
 			Controls.Add(mDummy);
 			mDummy.Select();
-			// Mono raises an MDI child's Activated only when it is first shown; Form1's later
-			// Activate() calls reach it as the parent's MdiChildActivate.
+			// Mono raises an MDI child's Activated only when it is first shown, and no Deactivate
+			// when another child comes to the front; Form1's later Activate() calls reach it as the
+			// parent's MdiChildActivate.
 			if (IsMdiChild)
-				MdiParent.MdiChildActivate += (s, ev) => { if (MdiParent.ActiveMdiChild == this) OnActivated(ev); };
+				MdiParent.MdiChildActivate += (s, ev) =>
+				{
+					if (MdiParent.ActiveMdiChild == this) OnActivated(ev);
+					else if (mfMdiActive) OnDeactivate(ev);
+					mfMdiActive = (MdiParent.ActiveMdiChild == this);
+				};
 		}
 
 		public virtual void RxSysEx(int adrs, byte[] dat)

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -24,6 +25,34 @@ namespace PelbeBex.Tests
                 return new object[] { shown, OnUnit(0x1119) };
             });
             Assert.Equal(new object[] { "77", 77 }, r);
+        }
+
+        [Fact]
+        public void RoutingMetersPollTheUnitOnlyWhileRoutingIsInFront()
+        {
+            var r = (bool[])Ui(() =>
+            {
+                Handler("RoutingButton_Click");
+                Form routing = Main.ActiveMdiChild;
+                CheckBox meterSw = C<CheckBox>(routing, "LevelCheckSw");
+                Label lowest = C<Label>(C<LevelMeter>(routing, "levelMeter0"), "Indicator0");
+                Func<bool> lit = () => lowest.BackColor != Color.DarkGray;
+                MIDIOut.SendSysEx(0x7010, Enumerable.Repeat((byte)0x7F, 14).ToArray());
+                meterSw.Checked = true;
+                bool shown = WaitFor(lit);
+                // ECHO chosen with the focus in the main window, as after a scene is chosen
+                F<ComboBox>("SceneNameComboBox").Select();
+                Main.MicEchoSelect();
+                WaitFor(() => false);
+                // ユニットのメータが下がっても、他の画面の間は問い合わせない
+                MIDIOut.SendSysEx(0x7010, new byte[14]);
+                bool elsewhere = !WaitFor(() => !lit());
+                Handler("RoutingButton_Click");
+                bool back = WaitFor(() => !lit());
+                meterSw.Checked = false;
+                return new[] { shown, elsewhere, back };
+            });
+            Assert.Equal(new[] { true, true, true }, r);
         }
 
         [Fact]
