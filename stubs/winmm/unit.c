@@ -9,18 +9,19 @@
  * STUB_UNIT_LOG names a file where every received message is appended as one line of hex.
  * STUB_UNIT_ALL names a file in the program's ALL-file format (PrmDataBass.SaveALLParam: a
  * 16-byte header, then 6-byte records of address and 16-bit value) that fills the memory at start.
- * STUB_UNIT_OFF, when set, makes it a unit that is switched off: it answers and stores nothing.
+ * STUB_UNIT_OFF names a file: while that file exists, the unit is switched off and answers and
+ * stores nothing.
  */
 #include <pthread.h>
 #include <stdio.h>
 #include <stdlib.h>
+#include <unistd.h>
 #include "unit.h"
 
 static unsigned char mem[3][9][0x8000];
 static unsigned char msg[0x10000];
 static int msg_len = -1;          /* -1: outside a SysEx */
 static FILE *logf;
-static int off;                   /* STUB_UNIT_OFF */
 static pthread_mutex_t unit_mtx = PTHREAD_MUTEX_INITIALIZER;
 
 static unsigned char *cell(unsigned adrs)
@@ -72,7 +73,8 @@ static void handle(const unsigned char *m, int n)
     static const unsigned char id_reply[] = {
         0xF0, 0x7E, 0x10, 0x06, 0x02, 0x41, 0x5A, 0x01, 0x01, 0x00, 0x01, 0x10, 0x00, 0x00, 0xF7
     };
-    if (off) return;
+    const char *off = getenv("STUB_UNIT_OFF");
+    if (off && *off && access(off, F_OK) == 0) return;
     if (n == 6 && m[1] == 0x7E && m[3] == 0x06 && m[4] == 0x01) {
         midi_in_put(id_reply, sizeof id_reply);
     } else if (n >= 12 && m[1] == 0x41 && m[3] == 0x00 && m[4] == 0x5A) {
@@ -129,6 +131,5 @@ __attribute__((constructor)) static void unit_start(void)
 {
     const char *log = getenv("STUB_UNIT_LOG"), *all = getenv("STUB_UNIT_ALL");
     if (log && *log) logf = fopen(log, "a");
-    off = getenv("STUB_UNIT_OFF") != NULL;
     if (all && *all) load_all(all);
 }

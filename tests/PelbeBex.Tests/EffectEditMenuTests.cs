@@ -41,6 +41,27 @@ namespace PelbeBex.Tests
         }
 
         [Fact]
+        public void ActiveSensingGoesOutOnlyWhileChecked()
+        {
+            var r = (int[])Ui(() =>
+            {
+                ToolStripMenuItem item = F<ToolStripMenuItem>("activeSensingToolStripMenuItem");
+                int[] sent = new int[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    MIDIOut.SendSysEx(0x707F, 0);
+                    DateTime until = DateTime.Now.AddSeconds(1.5);
+                    WaitFor(() => DateTime.Now > until);
+                    sent[i] = UnitByte(0x707F);
+                    item.Checked = false;
+                }
+                item.Checked = true;
+                return sent;
+            });
+            Assert.Equal(new[] { 0x5A, 0 }, r);
+        }
+
+        [Fact]
         public void HanaEQShowsUnitValuesAndWritesEditBack()
         {
             var r = (int[])Ui(() =>

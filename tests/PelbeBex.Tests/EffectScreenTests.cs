@@ -56,6 +56,30 @@ namespace PelbeBex.Tests
         }
 
         [Fact]
+        public void MusicEqEditSendsItsDT1AndTheCurveFollows()
+        {
+            var r = (double[])Ui(() =>
+            {
+                Handler("MusicEfxButton_Click");
+                EqControlClass eq = C<EqControlClass>(Main.ActiveMdiChild, "eqControlClass1");
+                VSliderClass gain = EqTests.Find(eq, 0x2029);   // band 8 gain
+                double[] curve = Field<double[]>(eq, typeof(EqControlClass), "mCalcY");
+                // EQ on
+                PrmDataBass.SetCurVal(0x2010, 1);
+                Main.PutMidiOutMsg(MIDIOut.SendSysEx(0x2010, 1));
+                int before = PrmDataBass.GetCurVal(0x2029), x = PrmDataBass.GetCurVal(0x2028) * 2;
+                double at = curve[x];
+                // 上キー
+                typeof(VSliderClass).GetMethod("Class_PreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(gain, new object[] { gain, new PreviewKeyDownEventArgs(Keys.Up) });
+                double moved = Math.Round(curve[x] - at, 6);
+                return new double[] { OnUnit(0x2029) - before, moved };
+            });
+            // 0.5 dB up: the curve (0.5 dB steps, downward) one step up at the band's frequency
+            Assert.Equal(new double[] { 1, -1 }, r);
+        }
+
+        [Fact]
         public void AutoSetStartsTheUnitAndShowsItsResultWhenItIsDone()
         {
             var r = (object[])Ui(() =>

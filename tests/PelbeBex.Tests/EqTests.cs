@@ -101,7 +101,7 @@ namespace PelbeBex.Tests
                 ((Button)dlg.AcceptButton).PerformClick();
         }
 
-        static VSliderClass Find(Control top, int adrs)
+        public static VSliderClass Find(Control top, int adrs)
         {
             foreach (Control c in top.Controls)
             {

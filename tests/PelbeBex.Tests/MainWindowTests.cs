@@ -74,6 +74,56 @@ namespace PelbeBex.Tests
         }
 
         [Fact]
+        public void OriginalPlaysTheStoredSceneAndGreysTheEditScreensUntilOffAgain()
+        {
+            var r = (object[])Ui(() =>
+            {
+                int cur = PrmDataBass.GetCurVal(24576);
+                int stored = (cur < 9 ? 0x01000000 + cur * 0x10000 : 0x02000000 + (cur - 9) * 0x10000) + 0x2029;
+                PrmDataBass.SetCurVal(stored, 10);
+                // 編集: MUSIC EQ band 8 gain
+                PrmDataBass.SetCurVal(0x2029, 20);
+                Main.PutMidiOutMsg(MIDIOut.SendSysEx(0x2029, 20));
+                CheckBox routing = C<CheckBox>(Main.MdiChildren.OfType<FormRouting>().Single(), "LevelCheckSw");
+                Handler("SceneOrgButton_Click");
+                object[] on = { UnitByte(0x2029), routing.Enabled };
+                // The read stored the unit's value locally: the edit is put back.
+                PrmDataBass.SetCurVal(0x2029, 20);
+                Handler("SceneOrgButton_Click");
+                return on.Concat(new object[] { UnitByte(0x2029), routing.Enabled }).ToArray();
+            });
+            Assert.Equal(new object[] { 10, false, 20, true }, r);
+        }
+
+        [Fact]
+        public void SelectOnMouseGivesTheHoveredSliderTheFocus()
+        {
+            var r = (bool[])Ui(() =>
+            {
+                ToolStripMenuItem item = F<ToolStripMenuItem>("selectOnMouseToolStripMenuItem");
+                VSliderClass slider = F<VSliderClass>("MusicMasterLevel");
+                bool before = slider.ContainsFocus;
+                item.PerformClick();
+                typeof(Control).GetMethod("OnMouseEnter", Own).Invoke(slider, new object[] { EventArgs.Empty });
+                item.PerformClick();
+                return new[] { before, slider.ContainsFocus };
+            });
+            Assert.Equal(new[] { false, true }, r);
+        }
+
+        [Fact]
+        public void ClosingWithAnUnsavedEditAsksAndCancelKeepsTheProgram()
+        {
+            var r = (object[])Ui(() =>
+            {
+                typeof(Form1).GetMethod("SceneModified", Own).Invoke(Main, new object[] { true });
+                var boxes = Answered(false, Main.Close);
+                return new object[] { string.Join("|", boxes), Main.IsDisposed, Main.Visible };
+            });
+            Assert.Equal(new object[] { Properties.Resources.StrCaution, false, true }, r);
+        }
+
+        [Fact]
         public void SystemEditIsWrittenOnTheUnitFiveSecondsLater()
         {
             var r = (int[])Ui(() =>

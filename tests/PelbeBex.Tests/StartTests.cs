@@ -48,6 +48,54 @@ namespace PelbeBex.Tests
             Assert.Equal(new[] { r[0], r[0], r[0], 1 }, r);
         }
 
+        static object[] Menus()
+        {
+            return new object[] { F<ToolStripMenuItem>("readFromKSPToolStripMenuItem").Text }.Concat(
+                new[] { "saveALLToolStripMenuItem", "saveCurrentToolStripMenuItem", "factoryResetResetAllToolStripMenuItem", "eraseSCENEResetEChoToolStripMenuItem" }
+                .Select(n => (object)F<ToolStripMenuItem>(n).Enabled)).ToArray();
+        }
+
+        // Form1_Load's ConnectToKSP with the unit switched off; the unit on again afterwards.
+        [Fact]
+        public void UnitThatDoesNotAnswerGivesCannotConnectAndOfflineMenus()
+        {
+            var r = (object[])Ui(() =>
+            {
+                UnitOff(true);
+                try
+                {
+                    Main.CloseMidi();
+                    var boxes = Answered(true, () => typeof(Form1).GetMethod("ConnectToKSP", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main, null));
+                    return new object[] { string.Join("|", boxes) }.Concat(Menus()).ToArray();
+                }
+                finally
+                {
+                    UnitOff(false);
+                    Handler("readFromKSPToolStripMenuItem_Click");
+                }
+            });
+            Assert.Equal(new object[] { Properties.Resources.StrCannotConnect, Properties.Resources.StrConnectToKSP, false, false, false, false }, r);
+        }
+
+        // Offline with the unit off, then the unit on and Option > Connect to the unit
+        [Fact]
+        public void ConnectFindsTheUnitSwitchedOnLaterAndReadsIt()
+        {
+            var r = (object[])Ui(() =>
+            {
+                MIDIOut.SendSysEx(0x6122, 0x2B);
+                UnitByte(0x6122);   // written before the unit goes off
+                UnitOff(true);
+                Main.CloseMidi();
+                Answered(true, () => Handler("readFromKSPToolStripMenuItem_Click"));
+                PrmDataBass.SetCurVal(0x6122, 0);
+                UnitOff(false);
+                int boxes = Answered(true, () => Handler("readFromKSPToolStripMenuItem_Click")).Count;
+                return new object[] { boxes, PrmDataBass.GetCurVal(0x6122), MIDIOut.IsOpen() }.Concat(Menus()).ToArray();
+            });
+            Assert.Equal(new object[] { 0, 0x2B, true, Properties.Resources.StrReadFromKSP, true, true, true, true }, r);
+        }
+
         [Fact]
         public void ReadWithUnansweredRequestIsNotAllDone()
         {

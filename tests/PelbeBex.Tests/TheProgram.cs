@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -20,8 +21,12 @@ namespace PelbeBex.Tests
     {
         public static Form1 Main;
 
+        // The unit's stand-in is switched off while this file exists (STUB_UNIT_OFF).
+        static readonly string OffFile = Path.Combine(Path.GetTempPath(), "pelbebex-unit-off-" + Guid.NewGuid().ToString("N"));
+
         public TheProgram()
         {
+            Environment.SetEnvironmentVariable("STUB_UNIT_OFF", OffFile);
             Seed();
             var ready = new ManualResetEvent(false);
             var th = new Thread(() =>
@@ -134,6 +139,18 @@ namespace PelbeBex.Tests
             Main.RemoveMIDIRxForm(rx);
             rx.Dispose();
             return rx.Val;
+        }
+
+        public static void UnitOff(bool off)
+        {
+            if (off)
+            {
+                File.WriteAllText(OffFile, "");
+            }
+            else
+            {
+                File.Delete(OffFile);
+            }
         }
 
         // Runs f, answering each message box it shows with OK (its AcceptButton) or Cancel (its
