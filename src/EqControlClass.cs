@@ -398,9 +398,11 @@ namespace PelbeBex
             for (int band = 0; band < mBands; band++)
             {
                 int gain = PrmDataBass.GetCurVal(GetGainAdrs(band, isGEQ)) - mGainOffset;
+                // The gain in the curve's 0.5 dB steps
+                double halfDb = gain * mGainStep * 2;
                 int fob = isGEQ ? mGeq2PeqTbl[band] : PrmDataBass.GetCurVal(GetFreqAdrs(band));
                 mMarkX[band] = fob * mDispVsFreq;
-                markY[band] = mCenterY - (int)Math.Round(gain * mGainStep * 2 * mDispYMagni);
+                markY[band] = mCenterY - (int)Math.Round(halfDb * mDispYMagni);
                 if ((sw == 0) || (gain == 0))
                     continue;
 
@@ -425,7 +427,7 @@ namespace PelbeBex
                     double q = realQ[Math.Min(PrmDataBass.GetCurVal(GetFreqAdrs(band) + 2), realQ.Length - 1)];
                     for (int curX = 0; curX < samples; curX++)
                     {
-                        mCalcY[curX] += -(calcPkg(20 * Math.Pow(1000, curX / 240.0), 20 * Math.Pow(1000, fob / 120.0), q, gain * mGainStep) * 2.00);
+                        mCalcY[curX] += -(calcPkg(20 * Math.Pow(1000, curX / 240.0), 20 * Math.Pow(1000, fob / 120.0), q, halfDb * 0.5) * 2.00);
                     }
                 }
                 else
@@ -435,9 +437,9 @@ namespace PelbeBex
                     {
                         int idx = 88 + ((band == 0) ? fob * 2 - curX : curX - fob * 2);
                         if (idx >= mcShelEQCurve.Length)
-                            mCalcY[curX] += -(gain * mGainStep * 2);
+                            mCalcY[curX] += -halfDb;
                         else if (idx >= 0)
-                            mCalcY[curX] += -(mcShelEQCurve[idx] * gain * mGainStep * 2);
+                            mCalcY[curX] += -(mcShelEQCurve[idx] * halfDb);
                     }
                 }
             }
