@@ -180,6 +180,7 @@ namespace PelbeBex
             {   // COMポート指定ファイルがあれば、シリアルで接続する
                 StreamReader sr = new StreamReader(@"use_com.set");
                 string target_port = sr.ReadLine();
+                sr.Close();
                 string[] comList = SerialPort.GetPortNames();
                 bool compareResult = false;
                 string comPortString = string.Empty;

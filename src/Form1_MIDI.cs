@@ -217,9 +217,10 @@ namespace PelbeBex
                     m232cSysEx.Add(a);
                     mf232cSysExRx = true;
                 }
-                else if (a == 0xf7)
+                else if (a == 0xf7 && mf232cSysExRx == true)
                 {
-                    // F7 closes the frame, and the whole frame from F0 to F7 is parsed.
+                    // F7 closes an open frame, and the whole frame from F0 to F7 is parsed. An F7
+                    // with no frame open is dropped below.
                     m232cSysEx.Add(a);
                     mf232cSysExRx = false;
 
@@ -304,7 +305,7 @@ namespace PelbeBex
                                 // Setting KSPVer to 0 or more ends the wait loop in VerCheck. For
                                 // example, bytes 0x01 and 0x10 give 0x0110.
                                 KSPVer = (rdata[10] * 0x100 + rdata[11]);       // KSPのバージョンを更新
-                                VersionLabel.Text = "KSP-100 Version : " + rdata[10].ToString("X") + "." + rdata[11].ToString("X2");
+                                BeginInvoke(new Action(() => VersionLabel.Text = "KSP-100 Version : " + rdata[10].ToString("X") + "." + rdata[11].ToString("X2")));
                             }
                         }
                     }

@@ -314,10 +314,16 @@ namespace PelbeBex
                 {
                     serialPort1.PortName = Program.appconfig.ComPort;
                     serialPort1.BaudRate = 38400;
-                    // Opened only if the configured port exists; otherwise the serial test stays
-                    // disabled and the start button is never enabled.
-                    serialPort1.Open();
-                    Test232CButton.Enabled = true;
+                    // Opened only if the configured port exists; otherwise, or if the port is in
+                    // use, the serial test stays disabled and the start button is never enabled.
+                    try
+                    {
+                        serialPort1.Open();
+                        Test232CButton.Enabled = true;
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
+                    }
                     break;
                 }
             }

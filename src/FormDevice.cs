@@ -118,8 +118,8 @@ namespace PelbeBex
 
         private void buttonAply_Click_1(object sender, EventArgs e)
         {
-            // SelectedItem is null when nothing is chosen, so ComPort then becomes null.
-            Program.appconfig.ComPort = (string)this.comboBoxComPort.SelectedItem;
+            // SelectedItem is null when nothing is chosen, and ComPort then keeps the saved port.
+            if (this.comboBoxComPort.SelectedItem != null) Program.appconfig.ComPort = (string)this.comboBoxComPort.SelectedItem;
             this.Close();
         }
 

@@ -152,6 +152,8 @@ namespace PelbeBex
 
                 for (int i = 0; i < dat.Length; i++)
                 {
+                    // A full FIFO waits for the running sender, so unsent bytes are not overwritten.
+                    while (mSendThread != null && mfThreadActive && (ushort)(mWritePtr + 1) == mReadPtr) Thread.Sleep(1);
                     mFIFO[mWritePtr++] = dat[i];
                 }
             }
@@ -173,7 +175,7 @@ namespace PelbeBex
             while (mfThreadActive)
             {
                 // Bytes are cut into messages that end at 0xF7; if 0xF7 has not arrived yet, the
-                // loop waits 1 ms at a time for the rest.
+                // loop waits 1 ms at a time for the rest, and a stop ends the wait.
                 if (mReadPtr != mWritePtr)
                 {
                     ushort readBackup = mReadPtr;
@@ -182,6 +184,7 @@ namespace PelbeBex
                     {
                         if (mReadPtr == mWritePtr)
                         {
+                            if (mfThreadActive == false) return;
                             Thread.Sleep(1);        // 後続データ待ち 1ms
                             continue;
                         }

@@ -213,12 +213,13 @@ namespace PelbeBex
       string aStr = "";
       for (int i=0; i<length; i++) {
         int aDat = GetCurVal (topAdrs + i);
-        // Codes below 0x20 are skipped, and so are the space codes SetName pads with. A name made
-        // only of such codes reads back as EMPTY_NAME.
+        // Codes below 0x20 are skipped, and the space codes SetName pads with are trimmed below.
+        // A name made only of such codes reads back as EMPTY_NAME.
         if (aDat >= 0x20) {
           aStr += (char)aDat;
         }
       }
+      aStr = aStr.TrimEnd (' ');
       if (aStr == "") {
         aStr = EMPTY_NAME;
       }
@@ -467,6 +468,7 @@ namespace PelbeBex
           }
         }
       }
+      aParser.Dispose ();
 
       // for Control Parameters
       int aOldAdrs;

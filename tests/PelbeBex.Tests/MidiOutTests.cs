@@ -1,3 +1,4 @@
+using System.Threading;
 using Xunit;
 
 // MIDIOut, PrmDataBass and Form1 hold static state: the tests run one at a time.
@@ -18,6 +19,23 @@ namespace PelbeBex.Tests
             Assert.Equal(new byte[] { 0xf0, 0x41, 0x10, 0x00, 0x5a, 0x12, 0x02, 0x01, 0x00, 0x00, 0x40, 0x3d, 0x00, 0xf7 },
                          MIDIOut.SendSysEx(0x02010000, new byte[] { 0x40, 0x3d }));
             MIDIOut.ThreadClear();
+        }
+
+        // 送信スレッドは F7 を待つ途中でも止まり、次の ThreadStart が待ちきれる
+        [Fact]
+        public void SenderWaitingForTheRestOfAMessageStops()
+        {
+            MIDIOut.ThreadStart(false);
+            MIDIOut.SendLongMsgWithFifo(new byte[] { 0xf0, 0x41 });
+            Thread.Sleep(50);
+            var restart = new Thread(() => MIDIOut.ThreadStart(false)) { IsBackground = true };
+            restart.Start();
+            bool joined = restart.Join(3000);
+            // the rest, should the old sender still wait for it
+            MIDIOut.SendLongMsgWithFifo(new byte[] { 0xf7 });
+            restart.Join();
+            MIDIOut.ThreadStop();
+            Assert.True(joined);
         }
     }
 }

@@ -50,7 +50,11 @@ namespace PelbeBex.Tests
             Assert.False(PrmDataBass.SceneEchoChange(9 + 2, false));
             Assert.Equal(PrmDataBass.EMPTY_NAME, PrmDataBass.GetName(0x2020000, 12));
 
+            // SetName の埋めた空白は名前に残らない
+            PrmDataBass.SetName("", 0, 12);
+            Assert.Equal(PrmDataBass.EMPTY_NAME, PrmDataBass.GetName(0, 12));
             PrmDataBass.SetName("ABC", 0, 12);
+            Assert.Equal("ABC", PrmDataBass.GetName(0, 12));
             PrmDataBass.SetCurVal(0x1023, 50);
             PrmDataBass.SceneEchoSave(2, false);
             Assert.False(PrmDataBass.CheckSceneEchoModify(9 + 2, false));

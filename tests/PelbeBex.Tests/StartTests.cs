@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static PelbeBex.Tests.TheProgram;
@@ -90,10 +91,16 @@ namespace PelbeBex.Tests
                 Answered(true, () => Handler("readFromKSPToolStripMenuItem_Click"));
                 PrmDataBass.SetCurVal(0x6122, 0);
                 UnitOff(false);
+                // The version shown from the identity reply is set on the UI thread.
+                var version = F<ToolStripStatusLabel>("VersionLabel");
+                version.Text = "";
+                int shownOn = 0;
+                version.TextChanged += (s, e) => shownOn = Thread.CurrentThread.ManagedThreadId;
                 int boxes = Answered(true, () => Handler("readFromKSPToolStripMenuItem_Click")).Count;
-                return new object[] { boxes, PrmDataBass.GetCurVal(0x6122), MIDIOut.IsOpen() }.Concat(Menus()).ToArray();
+                WaitFor(() => shownOn != 0);
+                return new object[] { boxes, PrmDataBass.GetCurVal(0x6122), MIDIOut.IsOpen(), shownOn == Thread.CurrentThread.ManagedThreadId }.Concat(Menus()).ToArray();
             });
-            Assert.Equal(new object[] { 0, 0x2B, true, Properties.Resources.StrReadFromKSP, true, true, true, true }, r);
+            Assert.Equal(new object[] { 0, 0x2B, true, true, Properties.Resources.StrReadFromKSP, true, true, true, true }, r);
         }
 
         [Fact]
