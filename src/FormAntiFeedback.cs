@@ -341,6 +341,7 @@ namespace PelbeBex
             if (rect.Height == 0 || this.ClientRectangle.Width == 0) return;
             Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle, Color.LightGray, Color.Gray, 10);
             e.Graphics.FillRectangle(b, this.ClientRectangle);
+            b.Dispose();
         }
     }
 }

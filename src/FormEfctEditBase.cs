@@ -63,10 +63,11 @@ namespace PelbeBex
 
 		protected void FormEfctEditBase_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Closing is cancelled so the editor and its control state survive; a top-level
+			// A user's close is cancelled so the editor and its control state survive; a top-level
 			// editor is hidden and a later Show reuses it, while an MDI child stays visible.
 			// A modal dialog closes as usual: Mono leaves its owner disabled after a hidden one.
-			if( Modal )
+			// So does any editor when its MDI parent, the application or Windows closes.
+			if( Modal || e.CloseReason != CloseReason.UserClosing )
 				return;
 			e.Cancel = true;
 			if( !IsMdiChild )
@@ -179,6 +180,7 @@ namespace PelbeBex
 			LinearGradientBrush brs = 
 				new LinearGradientBrush(ClientRectangle, Color.SlateGray, Color.Black, 30f);
 			e.Graphics.FillRectangle(brs, ClientRectangle);
+			brs.Dispose();
 
 			if (mLine.Count > 0)
 			{
@@ -200,6 +202,7 @@ namespace PelbeBex
 					}
 					e.Graphics.DrawLine(pen, ln.pos1, ln.pos2);
 				}
+				pen.Dispose();
 			}
 		}
 

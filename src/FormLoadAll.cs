@@ -559,7 +559,12 @@ namespace PelbeBex
         private void label_Click(object sender, EventArgs e)
         {
             // In erase mode, mNum 0..8 selects a scene and 9..17 selects an echo. The previous
-            // selection's colour is reset before the new selection is marked.
+            // selection's colour is reset before the new selection is marked. In load mode mNum
+            // is the upload step, and a click selects nothing.
+            if (mFileName != "")
+            {
+                return;
+            }
             if (mNum >= 0)
             {
                 if (mNum < 9)

@@ -124,7 +124,7 @@ namespace PelbeBex
             {
                 AudioDevCombo.Items.Add(WaveIn.GetDevName(i));
             }
-            AudioDevCombo.SelectedIndex = 0;
+            if (AudioDevCombo.Items.Count > 0) AudioDevCombo.SelectedIndex = 0;
 
             mChkList.Add(new NoiseCheck_AF_Dyna());
 
@@ -150,10 +150,12 @@ namespace PelbeBex
         }
 
         /// <summary>
-        /// Closing only hides the form so the singleton instance and its state stay alive.
+        /// A user's close only hides the form so the singleton instance and its state stay alive;
+        /// the application's or Windows' close goes through.
         /// </summary>
         private void FormNoiseCheck_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             this.Hide();
         }
@@ -297,6 +299,12 @@ namespace PelbeBex
                 {
                     mWaveIn.StopRecording();
                 }
+            }
+            // An NG found just before the stop still gets its WAV.
+            if (mSaveFileName != "")
+            {
+                WavFileSave(mSaveFileName);
+                mSaveFileName = "";
             }
             RecEnableButton.Enabled = true;
 
@@ -782,6 +790,11 @@ namespace PelbeBex
                 {
                     components.Dispose();
                 }
+            }
+            if (mWaveIn != null)
+            {
+                mWaveIn.Close();
+                mWaveIn = null;
             }
             base.Dispose(disposing);
         }

@@ -226,11 +226,12 @@ namespace PelbeBex
         }
 
         /// <summary>
-        /// Closing only hides the form, so the loaded patches and current modes survive until it is
-        /// shown again.
+        /// A user's close only hides the form, so the loaded patches and current modes survive until
+        /// it is shown again; the application's or Windows' close goes through.
         /// </summary>
         private void FormPatchChange_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             Hide();
         }
@@ -246,9 +247,13 @@ namespace PelbeBex
             for (int i = 0; i < 4; i++)
             {
                 mChModeLabel[i].SetBounds((int)(30 * wRate), (int)((30 + 100 * i) * hRate), (int)(200 * wRate), (int)(70 * hRate));
+                Font old = mChModeLabel[i].Font;
                 mChModeLabel[i].Font = new Font(mChModeLabel[i].Font.Name, (float)(48 * rRate));
+                old.Dispose();
                 mHanaModeLabel[i].SetBounds((int)(280 * wRate), (int)((30 + 100 * i) * hRate), (int)(310 * wRate), (int)(70 * hRate));
+                old = mHanaModeLabel[i].Font;
                 mHanaModeLabel[i].Font = new Font(mHanaModeLabel[i].Font.Name, (float)(48 * rRate));
+                old.Dispose();
             }
             Invalidate();
         }
@@ -302,6 +307,7 @@ namespace PelbeBex
                     patchList[idx].Add(new PatchPrm(adr, size, val));
                 }
             }
+            parser.Close();
         }
     }
 }

@@ -470,6 +470,7 @@ namespace PelbeBex
             var Brush = new System.Drawing.Drawing2D.LinearGradientBrush(
                 ClientRectangle, Color.LightGray, Color.Gray, 10.0f);
             e.Graphics.FillRectangle(Brush, ClientRectangle);
+            Brush.Dispose();
         }
 
         private void AnalyzeSw_CheckedChanged(object sender, EventArgs e)

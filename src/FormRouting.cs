@@ -394,6 +394,7 @@ namespace PelbeBex
                 e.Graphics.DrawLine(pen, X_POS, Y_POS, X_POS, Y_POS + LENGHT);
                 X_POS += X_STEP;
             }
+            pen.Dispose();
         }
 
         private void OutputChannelChange(int val)

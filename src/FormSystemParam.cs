@@ -335,7 +335,9 @@ namespace PelbeBex
 
                     FilterCalc(false, tmpNfNum);   //Static
                     Pen pen = new Pen(Color.Yellow, 2);
-                    Bitmap bm = new Bitmap(Properties.Resources.AF_back);
+                    Bitmap back = Properties.Resources.AF_back;
+                    Bitmap bm = new Bitmap(back);
+                    back.Dispose();
                     Graphics gg = Graphics.FromImage(bm);
                     gg.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                     // The static curve is drawn in yellow first, then the dynamic curve in white

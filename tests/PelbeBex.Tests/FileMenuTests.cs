@@ -50,14 +50,36 @@ namespace PelbeBex.Tests
                 PrmDataBass.SetName("OTHER", 0x02070000, 12);
                 PrmDataBass.SetCurVal(0x6111, 0x11);
                 Give(F<OpenFileDialog>("openFileDialog1"), file);
+                // U1 clicked late in the upload (step 18 and on) selects nothing
+                string click = null;
+                var t = new Timer { Interval = 50 };
+                t.Tick += (s, e) =>
+                {
+                    FormLoadAll d = Application.OpenForms.OfType<FormLoadAll>().FirstOrDefault(f => f.Visible);
+                    if (d == null || Field<int>(d, typeof(FormLoadAll), "mNum") < 18)
+                    {
+                        return;
+                    }
+                    t.Stop();
+                    try
+                    {
+                        typeof(Control).GetMethod("OnClick", Own).Invoke(d.Controls.Find("label1", true)[0], new object[] { EventArgs.Empty });
+                        click = Field<int>(d, typeof(FormLoadAll), "mNum") >= 18 ? "kept" : "restarted";
+                    }
+                    catch (TargetInvocationException ex)
+                    {
+                        click = ex.InnerException.GetType().Name;
+                    }
+                };
+                t.Start();
                 Handler("loadALLToolStripMenuItem_Click");
 
                 string item = F<ComboBox>("SceneNameComboBox").Items[16].ToString().TrimEnd();
                 PrmDataBass.SetName("", 0x02070000, 12);
                 Read(0x02070000, 12);
-                return new object[] { item, PrmDataBass.GetName(0x02070000, 12).Trim(), PrmDataBass.GetCurVal(0x6111), OnUnit(0x6111) };
+                return new object[] { item, PrmDataBass.GetName(0x02070000, 12).Trim(), PrmDataBass.GetCurVal(0x6111), OnUnit(0x6111), click };
             });
-            Assert.Equal(new object[] { "U8: ALL U8", "ALL U8", 0x33, 0x33 }, r);
+            Assert.Equal(new object[] { "U8: ALL U8", "ALL U8", 0x33, 0x33, "kept" }, r);
         }
 
         [Fact]

@@ -123,6 +123,19 @@ namespace PelbeBex.Tests
             Assert.Equal(new object[] { Properties.Resources.StrCaution, false, true }, r);
         }
 
+        // An editor screen stays on a user's close, not on the main window's or the application's.
+        [Fact]
+        public void EditorScreenKeepsItselfOnlyAgainstAUsersClose()
+        {
+            var r = (bool[])Ui(() => new[] { CloseReason.UserClosing, CloseReason.MdiFormClosing, CloseReason.ApplicationExitCall }.Select(reason =>
+            {
+                var e = new FormClosingEventArgs(reason, false);
+                typeof(Form).GetMethod("OnFormClosing", Own).Invoke(Main.MdiChildren[0], new object[] { e });
+                return e.Cancel;
+            }).ToArray());
+            Assert.Equal(new[] { true, false, false }, r);
+        }
+
         [Fact]
         public void SystemEditIsWrittenOnTheUnitFiveSecondsLater()
         {
