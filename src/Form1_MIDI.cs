@@ -183,7 +183,7 @@ namespace PelbeBex
 
                 if (mComTestForm != null)
                 {
-                    mComTestForm.MIDI_Rx(rdata, (int)e.ReceiveSize);
+                    mComTestForm.BeginInvoke(new Action<byte[], int>(mComTestForm.MIDI_Rx), rdata, (int)e.ReceiveSize);
                 }
             }
         }

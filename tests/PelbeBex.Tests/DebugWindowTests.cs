@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static PelbeBex.Tests.TheProgram;
@@ -41,17 +42,21 @@ namespace PelbeBex.Tests
         [Fact]
         public void ComTestGetsIdentityReply()
         {
-            string text = (string)Ui(() =>
+            var r = (object[])Ui(() =>
             {
                 Handler("mIDIDebugToolStripMenuItem_Click");
                 Form form = Application.OpenForms.OfType<FormComTest>().Single();
+                // shown on the UI thread
+                var box = C<Control>(form, "MIDIMessageBox");
+                int shownOn = 0;
+                box.TextChanged += (s, e) => shownOn = box.Text == "Inquily" ? Thread.CurrentThread.ManagedThreadId : shownOn;
                 C<Button>(form, "TestMIDIButton").PerformClick();
-                WaitFor(() => C<Control>(form, "MIDIMessageBox").Text == "Inquily");
-                string shown = C<Control>(form, "MIDIMessageBox").Text;
+                WaitFor(() => box.Text == "Inquily");
+                string shown = box.Text;
                 form.Close();
-                return shown;
+                return new object[] { shown, shownOn == Thread.CurrentThread.ManagedThreadId };
             });
-            Assert.Equal("Inquily", text);
+            Assert.Equal(new object[] { "Inquily", true }, r);
         }
 
         [Fact]
