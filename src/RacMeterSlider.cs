@@ -269,7 +269,7 @@ namespace PelbeBex
 			// CTRLを押しながらでデフォルトに戻す
 			if ((ModifierKeys & Keys.Control) == Keys.Control)
 			{
-				if (IsReady())
+				if (IsReady() && mfEnable && !mfLock)
 				{
 					PrmDataBass.SetCurVal(mPrm.adrs, mPrm.def);
 					UpdateValue(true);

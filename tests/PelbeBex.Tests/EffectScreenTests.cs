@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -120,11 +121,11 @@ namespace PelbeBex.Tests
             var r = (int[])Ui(() =>
             {
                 MIDIOut.SendSysEx(0x6004, 50);          // MIC MASTER
-                int start = -1, front = -1;
+                int start = -1, front = -1, kept = -1;
                 Application.Idle += Measure;
                 Handler("RACButton_Click");
                 Application.Idle -= Measure;
-                return new[] { start, front, OnUnit(0x6004), Main.ActiveMdiChild is FormEQEdit ? 1 : 0 };
+                return new[] { start, front, kept, OnUnit(0x6004), Main.ActiveMdiChild is FormEQEdit ? 1 : 0 };
 
                 void Measure(object s, EventArgs e)
                 {
@@ -139,13 +140,23 @@ namespace PelbeBex.Tests
                         start = 0;
                         C<CheckBox>(rac, "FrontSw").Checked = true;
                         C<Button>(rac, "StartButton").PerformClick();
+                        // 測定中の Ctrl+クリック (Ctrl は Mono の X11 キー状態で押す) は 40Hz を既定値に戻さない
+                        object kb = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                        byte[] keys = (byte[])kb.GetType().GetField("key_state_table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(kb);
+                        PrmDataBass.SetCurVal(0x7220, 30);
+                        keys[0x11] = 0x80;
+                        typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(Field<List<RacMeterSlider>>(rac, typeof(FormRAC), "mBar")[0], new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 100, 0) });
+                        keys[0x11] = 0;
+                        kept = PrmDataBass.GetCurVal(0x7220);
+                        PrmDataBass.SetCurVal(0x7220, 24);
                         start = UnitByte(0x7200);
                         front = UnitByte(0x7208);
                         rac.Close();
                     }
                 }
             });
-            Assert.Equal(new[] { 1, 1, 0, 1 }, r);
+            Assert.Equal(new[] { 1, 1, 30, 0, 1 }, r);
         }
     }
 }
