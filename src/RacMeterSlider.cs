@@ -50,9 +50,8 @@ namespace PelbeBex
 
 		public RacMeterSlider(int x, int y, int w, int h)
 		{
-			SetBounds(x, y, w, h);
-
 			InitializeComponent();
+			SetBounds(x, y, w, h);
 			LayoutParts();
 
 			// Wheel notifications are only hooked up in this constructor.
