@@ -231,7 +231,8 @@ namespace PelbeBex
             // Multiply before dividing to keep integer precision. For example, min 0, mValRange 10
             // and mPosRange 40 put value 3 at 12 px.
             int knobPos = ((val - mPrm.min) * mPosRange / mValRange);
-            knob.SetBounds(mPosMin + knobPos, knob.Location.Y, knob.Width, knob.Height);
+            // A selector's knob sits inside gridBox, so gridBox's offset in this control is taken off.
+            knob.SetBounds(mPosMin + knobPos - ((mType == KNOBTYPE.SELECT) ? gridBox.Left : 0), knob.Location.Y, knob.Width, knob.Height);
         }
 
         //マウスの動きに合わせてスライダーのノブを移動する
@@ -247,6 +248,8 @@ namespace PelbeBex
             int newVal = mPrm.min;
             if (mType == KNOBTYPE.SELECT)
             {
+                // The cells and the knob are measured from the left of gridBox.
+                clickPos -= gridBox.Left;
                 newVal = 0;
                 // The track plus the knob width is split into mValRange+1 equal cells, and the
                 // cell index becomes the value. For example, mValRange 2, mPosRange 40 and knob 10
