@@ -384,7 +384,7 @@ namespace PelbeBex
                 // Tick positions use the same mapping as MoveKnob, relative to the top of gridBox.
                 // With mfPrmSet false, dBPos stays -100 and no tick row is drawn.
                 dB = mPrm.max - dBOfst;
-                dBPos = mPosMax - dB * mPosRange / mValRange - mPosMin;
+                dBPos = mPosMax - (dB - mPrm.min) * mPosRange / mValRange - mPosMin;
 			}
 			Bitmap mixerBack = new Bitmap(global::PelbeBex.Properties.Resources.mixer_back);
 			// Falls back to the knob height when the layout is inverted, so the bitmap height
@@ -405,7 +405,7 @@ namespace PelbeBex
 				{
 					gWorkImage.CopyPixel(0, y, srcImage, 0, 14, mixerBack.Width, 1);
                     dB -= dBOfst;
-                    dBPos = mPosMax - dB * mPosRange / mValRange - mPosMin;
+                    dBPos = mPosMax - (dB - mPrm.min) * mPosRange / mValRange - mPosMin;
 				}
 				else
 				{
