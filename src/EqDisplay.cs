@@ -259,13 +259,17 @@ namespace PelbeBex
                 dpen = new Pen(Color.LightGray, 2f);
                 
                 // Drawing goes onto a copy, so the resource image stays untouched.
-                bmp = new Bitmap(PelbeBex.Properties.Resources.EQ15band_back_off);
+                Bitmap back = PelbeBex.Properties.Resources.EQ15band_back_off;
+                bmp = new Bitmap(back);
+                back.Dispose();
             }
             else
             {
                 dpen = new Pen(Color.White, 2f);
 
-                bmp = new Bitmap( PelbeBex.Properties.Resources.EQ15band_back );
+                Bitmap back = PelbeBex.Properties.Resources.EQ15band_back;
+                bmp = new Bitmap( back );
+                back.Dispose();
             }
 
             Graphics g;
@@ -296,7 +300,9 @@ namespace PelbeBex
             dpen.Dispose();
             g.Dispose();
 
+            Image oldBack = this.BackgroundImage;
             this.BackgroundImage = (Image)bmp;
+            oldBack.Dispose();
         }
 
         private void EqDisplay_MouseDown( object sender , MouseEventArgs e )
