@@ -300,7 +300,9 @@ namespace PelbeBex
 			if (mType == KNOBTYPE.SELECT)
 			{
 				mPosMax += 2;
-				Bitmap selectBack = new Bitmap(global::PelbeBex.Properties.Resources.selectorBack);
+				Bitmap selectRes = global::PelbeBex.Properties.Resources.selectorBack;
+				Bitmap selectBack = new Bitmap(selectRes);
+				selectRes.Dispose();
 				Bitmap gWork = new Bitmap(selectBack.Width, mPosMax - mPosMin + knob.Height);
 				BitmapPlus srcImage = new BitmapPlus(selectBack);
 				BitmapPlus gWorkImage = new BitmapPlus(gWork);
@@ -323,14 +325,19 @@ namespace PelbeBex
 
 				gWorkImage.EndAccess();
 				srcImage.EndAccess();
+				selectBack.Dispose();
 					
 				gWork.MakeTransparent(gWork.GetPixel(0, 0));
 				gWork2.MakeTransparent(gWork2.GetPixel(0, 0));
 
+				Image oldBack = gridBox.BackgroundImage, oldGray = gridBox.ErrorImage;
 				gridBox.BackgroundImage = gWork;
 				gridBox.Width = gWork.Width;
 				gridBox.Height = gWork.Height;
 				gridBox.ErrorImage = gWork2;
+				// The old gray image is kept while a disabled control still shows it in gridBox.Image.
+				oldBack.Dispose();
+				if ((oldGray != null) && (oldGray != gridBox.Image)) oldGray.Dispose();
 
 				knob.Parent = gridBox;
 				knob.SetBounds(2, mPosMax, knob.Width, knob.Height);
@@ -386,7 +393,9 @@ namespace PelbeBex
                 dB = mPrm.max - dBOfst;
                 dBPos = mPosMax - (dB - mPrm.min) * mPosRange / mValRange - mPosMin;
 			}
-			Bitmap mixerBack = new Bitmap(global::PelbeBex.Properties.Resources.mixer_back);
+			Bitmap mixerRes = global::PelbeBex.Properties.Resources.mixer_back;
+			Bitmap mixerBack = new Bitmap(mixerRes);
+			mixerRes.Dispose();
 			// Falls back to the knob height when the layout is inverted, so the bitmap height
 			// never goes to zero or below.
 			Bitmap gWork = new Bitmap(mixerBack.Width, (mPosMax >= mPosMin) ? mPosMax + knob.Height - mPosMin : knob.Height);
@@ -422,14 +431,19 @@ namespace PelbeBex
 
 			gWorkImage.EndAccess();
 			srcImage.EndAccess();
+			mixerBack.Dispose();
 
 			gWork.MakeTransparent(gWork.GetPixel(0, 0));
 			gWork2.MakeTransparent(gWork2.GetPixel(0, 0));
 
+			Image oldBack = gridBox.BackgroundImage, oldGray = gridBox.ErrorImage;
 			gridBox.BackgroundImage = gWork;
 			gridBox.Width = gWork.Width;
 			gridBox.Height = gWork.Height;
 			gridBox.ErrorImage = gWork2;
+			// The old gray image is kept while a disabled control still shows it in gridBox.Image.
+			oldBack.Dispose();
+			if ((oldGray != null) && (oldGray != gridBox.Image)) oldGray.Dispose();
 		}
 
 		public override void InitParam(PrmDataBass.PARAMETER prm)
