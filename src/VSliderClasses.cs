@@ -86,7 +86,9 @@ namespace PelbeBex
         protected override void LayoutParts()
         {
             //スライダー背景に画像を設定
+            Image oldBack = gridBox.BackgroundImage;
             gridBox.BackgroundImage = PelbeBex.Properties.Resources.sliderBack_H;
+            oldBack.Dispose();
             //スライダーのノブに画像を設定
             if (mType == KNOBTYPE.SELECT)
                 knob.Image = PelbeBex.Properties.Resources.selectorKnob;
@@ -175,7 +177,9 @@ namespace PelbeBex
             {
                 mPosMax += 2;
                 //セレクタ用の背景画像を作成
-                Bitmap SelectBitmap = new Bitmap(PelbeBex.Properties.Resources.selectorBack_H);
+                Bitmap SelectRes = PelbeBex.Properties.Resources.selectorBack_H;
+                Bitmap SelectBitmap = new Bitmap(SelectRes);
+                SelectRes.Dispose();
                 Bitmap gridBoxImage_sel = new Bitmap(mPosMax - mPosMin + knob.Width, SelectBitmap.Height);
                 BitmapPlus plusOrg = new BitmapPlus(SelectBitmap);
                 BitmapPlus plusCls = new BitmapPlus(gridBoxImage_sel);
@@ -195,14 +199,20 @@ namespace PelbeBex
                 plus.EndAccess();
                 plusCls.EndAccess();
                 plusOrg.EndAccess();
+                SelectBitmap.Dispose();
                 // The top-left pixel's colour becomes transparent.
                 gridBoxImage_sel.MakeTransparent(gridBoxImage_sel.GetPixel(0, 0));
                 virtualImage.MakeTransparent(virtualImage.GetPixel(0, 0));
 
+                Image oldGray = gridBox.ErrorImage;
+                oldBack = gridBox.BackgroundImage;
                 gridBox.BackgroundImage = gridBoxImage_sel;
                 gridBox.Width = gridBoxImage_sel.Width;
                 gridBox.Height = gridBoxImage_sel.Height;
                 gridBox.ErrorImage = virtualImage;
+                // The old gray image is kept while a disabled control still shows it in gridBox.Image.
+                oldBack.Dispose();
+                if ((oldGray != null) && (oldGray != gridBox.Image)) oldGray.Dispose();
                 // From here on, knob coordinates are relative to gridBox, not to this control.
                 knob.Parent = gridBox;
                 knob.SetBounds(2, 2, knob.Width, knob.Height);
