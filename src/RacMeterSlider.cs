@@ -50,9 +50,8 @@ namespace PelbeBex
 
 		public RacMeterSlider(int x, int y, int w, int h)
 		{
-			SetBounds(x, y, w, h);
-
 			InitializeComponent();
+			SetBounds(x, y, w, h);
 			LayoutParts();
 
 			// Wheel notifications are only hooked up in this constructor.
@@ -269,7 +268,7 @@ namespace PelbeBex
 			// CTRLを押しながらでデフォルトに戻す
 			if ((ModifierKeys & Keys.Control) == Keys.Control)
 			{
-				if (IsReady())
+				if (IsReady() && mfEnable && !mfLock)
 				{
 					PrmDataBass.SetCurVal(mPrm.adrs, mPrm.def);
 					UpdateValue(true);

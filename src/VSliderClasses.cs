@@ -86,7 +86,9 @@ namespace PelbeBex
         protected override void LayoutParts()
         {
             //スライダー背景に画像を設定
+            Image oldBack = gridBox.BackgroundImage;
             gridBox.BackgroundImage = PelbeBex.Properties.Resources.sliderBack_H;
+            oldBack.Dispose();
             //スライダーのノブに画像を設定
             if (mType == KNOBTYPE.SELECT)
                 knob.Image = PelbeBex.Properties.Resources.selectorKnob;
@@ -175,7 +177,9 @@ namespace PelbeBex
             {
                 mPosMax += 2;
                 //セレクタ用の背景画像を作成
-                Bitmap SelectBitmap = new Bitmap(PelbeBex.Properties.Resources.selectorBack_H);
+                Bitmap SelectRes = PelbeBex.Properties.Resources.selectorBack_H;
+                Bitmap SelectBitmap = new Bitmap(SelectRes);
+                SelectRes.Dispose();
                 Bitmap gridBoxImage_sel = new Bitmap(mPosMax - mPosMin + knob.Width, SelectBitmap.Height);
                 BitmapPlus plusOrg = new BitmapPlus(SelectBitmap);
                 BitmapPlus plusCls = new BitmapPlus(gridBoxImage_sel);
@@ -195,14 +199,20 @@ namespace PelbeBex
                 plus.EndAccess();
                 plusCls.EndAccess();
                 plusOrg.EndAccess();
+                SelectBitmap.Dispose();
                 // The top-left pixel's colour becomes transparent.
                 gridBoxImage_sel.MakeTransparent(gridBoxImage_sel.GetPixel(0, 0));
                 virtualImage.MakeTransparent(virtualImage.GetPixel(0, 0));
 
+                Image oldGray = gridBox.ErrorImage;
+                oldBack = gridBox.BackgroundImage;
                 gridBox.BackgroundImage = gridBoxImage_sel;
                 gridBox.Width = gridBoxImage_sel.Width;
                 gridBox.Height = gridBoxImage_sel.Height;
                 gridBox.ErrorImage = virtualImage;
+                // The old gray image is kept while a disabled control still shows it in gridBox.Image.
+                oldBack.Dispose();
+                if ((oldGray != null) && (oldGray != gridBox.Image)) oldGray.Dispose();
                 // From here on, knob coordinates are relative to gridBox, not to this control.
                 knob.Parent = gridBox;
                 knob.SetBounds(2, 2, knob.Width, knob.Height);
@@ -231,7 +241,8 @@ namespace PelbeBex
             // Multiply before dividing to keep integer precision. For example, min 0, mValRange 10
             // and mPosRange 40 put value 3 at 12 px.
             int knobPos = ((val - mPrm.min) * mPosRange / mValRange);
-            knob.SetBounds(mPosMin + knobPos, knob.Location.Y, knob.Width, knob.Height);
+            // A selector's knob sits inside gridBox, so gridBox's offset in this control is taken off.
+            knob.SetBounds(mPosMin + knobPos - ((mType == KNOBTYPE.SELECT) ? gridBox.Left : 0), knob.Location.Y, knob.Width, knob.Height);
         }
 
         //マウスの動きに合わせてスライダーのノブを移動する
@@ -247,6 +258,8 @@ namespace PelbeBex
             int newVal = mPrm.min;
             if (mType == KNOBTYPE.SELECT)
             {
+                // The cells and the knob are measured from the left of gridBox.
+                clickPos -= gridBox.Left;
                 newVal = 0;
                 // The track plus the knob width is split into mValRange+1 equal cells, and the
                 // cell index becomes the value. For example, mValRange 2, mPosRange 40 and knob 10
