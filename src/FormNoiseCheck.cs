@@ -177,15 +177,15 @@ namespace PelbeBex
         /// </summary>
         public void RxSysEx(int adrs, int topIdx, byte[] msg)
         {
-            if (adrs == 0x7010)
+            if (adrs == MidiAdrs.INPUT_LEVEL)
             {
-                int offset = mInAdrs - 0x7010 + topIdx;
+                int offset = mInAdrs - MidiAdrs.INPUT_LEVEL + topIdx;
                 int data = msg[offset];
                 if (data > mInLevel)
                 {
                     mInLevel = data;
                 }
-                offset = mOutAdrs - 0x7010 + topIdx;
+                offset = mOutAdrs - MidiAdrs.INPUT_LEVEL + topIdx;
                 data = msg[offset];
                 if (data > mOutLevel[mLevelCheckStep])
                 {
@@ -510,7 +510,7 @@ namespace PelbeBex
             else if (mTimerCount == 1)
             {
                 mLevelCheckStep = LEVEL_CHK_AT_PRM_CHG;
-                MIDIOut.SendRQ1(0x7010, 0x0E);
+                MIDIOut.SendRQ1(MidiAdrs.INPUT_LEVEL, 0x0E);
             }
             else
             {
@@ -538,7 +538,7 @@ namespace PelbeBex
                     if (mTimerCount == 2 || mTimerCount == mCheckPeriod - 1)
                     {
                         mLevelCheckStep++;
-                        MIDIOut.SendRQ1(0x7010, 0x0E);
+                        MIDIOut.SendRQ1(MidiAdrs.INPUT_LEVEL, 0x0E);
                     }
                 }
             }
