@@ -71,9 +71,9 @@ namespace PelbeBex
         {
             if (num < 9)
             {
-                return 1 * 0x1000000 + num * 0x10000;
+                return MidiAdrs.PRESET1_AREA + num * MidiAdrs.MEM_AREA_OFST;
             }
-            return 2 * 0x1000000 + (num - 9) * 0x10000;
+            return MidiAdrs.USER1_AREA + (num - 9) * MidiAdrs.MEM_AREA_OFST;
         }
 
         /// <summary>
