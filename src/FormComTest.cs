@@ -113,7 +113,7 @@ namespace PelbeBex
             this.StartButton.TabStop = false;
             this.StartButton.Text = "START";
             this.StartButton.UseVisualStyleBackColor = true;
-            this.StartButton.Click += new System.EventHandler(this.button3_Click);
+            this.StartButton.Click += new System.EventHandler(this.StartButton_Click);
             // 
             // TestMIDIButton
             // 
@@ -125,7 +125,7 @@ namespace PelbeBex
             this.TestMIDIButton.TabStop = false;
             this.TestMIDIButton.Text = "Test";
             this.TestMIDIButton.UseVisualStyleBackColor = true;
-            this.TestMIDIButton.Click += new System.EventHandler(this.button2_Click);
+            this.TestMIDIButton.Click += new System.EventHandler(this.TestMIDIButton_Click);
             // 
             // Test232CButton
             // 
@@ -137,7 +137,7 @@ namespace PelbeBex
             this.Test232CButton.TabStop = false;
             this.Test232CButton.Text = "Test";
             this.Test232CButton.UseVisualStyleBackColor = true;
-            this.Test232CButton.Click += new System.EventHandler(this.button1_Click);
+            this.Test232CButton.Click += new System.EventHandler(this.Test232CButton_Click);
             // 
             // RS232CMessageBox
             // 
@@ -332,7 +332,7 @@ namespace PelbeBex
                 StartButton.Enabled = true;
             }
         }
-        private void button1_Click(object sender, EventArgs e)
+        private void Test232CButton_Click(object sender, EventArgs e)
         {
             mfRx232C = false;
             RS232CMessageBox.Text = "ID Request";
@@ -341,7 +341,7 @@ namespace PelbeBex
 
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void TestMIDIButton_Click(object sender, EventArgs e)
         {
             mfRxMIDI = false;
             MIDIMessageBox.Text = "ID Request";
@@ -473,11 +473,11 @@ namespace PelbeBex
             {
                 if (mTimerCount == 1)
                 {
-                    button1_Click(this, EventArgs.Empty);
+                    Test232CButton_Click(this, EventArgs.Empty);
                 }
                 if (mTimerCount == 101)
                 {
-                    button2_Click(this, EventArgs.Empty);
+                    TestMIDIButton_Click(this, EventArgs.Empty);
                 }
                 if (mTimerCount == 200)
                 {
@@ -551,7 +551,7 @@ namespace PelbeBex
             return "UNKNOWN";
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void StartButton_Click(object sender, EventArgs e)
         {
             if (StartButton.Text == "START")
             {
