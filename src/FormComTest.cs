@@ -294,14 +294,14 @@ namespace PelbeBex
         #endregion
         private void FormComTest_Load(object sender, EventArgs e)
         {
-            bool fRes = false;
+            bool fOut = false;
             bool fIn = false;
 
-            fRes = MIDIOut.IsOpen();
+            fOut = MIDIOut.IsOpen();
             fIn = MIDIIn.IsOpen();
             if (fIn)
             {
-                if (fRes)
+                if (fOut)
                 {
                     TestMIDIButton.Enabled = true;
                 }
