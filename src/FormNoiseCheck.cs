@@ -131,16 +131,16 @@ namespace PelbeBex
             mChkFlags = new bool[mChkList.Count];
 
             // checkbox生成
-            int x = 20;
+            int y = 20;
             for (int i = 0; i < mChkList.Count; i++)
             {
                 CheckBox chkbox = new CheckBox();
                 this.CheckBoxGroup.Controls.Add(chkbox);
-                chkbox.SetBounds(10, x, 150, 20);
+                chkbox.SetBounds(10, y, 150, 20);
                 chkbox.Text = mChkList[i].GetTitle();
                 chkbox.Checked = true;
                 mChkChkBox.Add(chkbox);
-                x += 20;
+                y += 20;
             }
         }
 
