@@ -106,13 +106,13 @@ namespace PelbeBex
             int i = 0;
             // Ports are listed as the system reports them. If the saved port is absent, nothing is
             // preselected.
-            string[] port_Name =  System.IO.Ports.SerialPort.GetPortNames();
-            for (i = 0; i < port_Name.Length; i++)
+            string[] portNames =  System.IO.Ports.SerialPort.GetPortNames();
+            for (i = 0; i < portNames.Length; i++)
             {
-                this.comboBoxComPort.Items.Add(port_Name[i]);
+                this.comboBoxComPort.Items.Add(portNames[i]);
                 // The comparison is exact and case-sensitive. If names repeat, the last match
                 // wins.
-                if(port_Name[i] == Program.appconfig.ComPort)this.comboBoxComPort.SelectedIndex = i;
+                if(portNames[i] == Program.appconfig.ComPort)this.comboBoxComPort.SelectedIndex = i;
             }
         }
 
