@@ -290,8 +290,7 @@ namespace PelbeBex
                 if (Regex.IsMatch(row[0], "^<<<<<"))
                 {
                     idx++;
-                    var plist = new List<PatchPrm>();
-                    patchList.Add(plist);
+                    patchList.Add(new List<PatchPrm>());
                     patchName.Add(row[1]);
                 }
                 else
