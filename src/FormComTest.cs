@@ -373,8 +373,7 @@ namespace PelbeBex
         {
             while(serialPort1.BytesToRead > 0)
             {
-                byte dat = (byte)serialPort1.ReadByte();
-            	mBuf232C[mWp232C] = dat;
+            	mBuf232C[mWp232C] = (byte)serialPort1.ReadByte();
             	// No overrun check: if more than 65536 bytes arrive between ticks, the write index
             	// laps the read index and unread data is overwritten.
             	mWp232C++;
