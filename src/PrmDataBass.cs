@@ -800,36 +800,36 @@ namespace PelbeBex
       switch (grp)
       {
       case BLOCK_GROUP.SYSTEM:
-        aAdrsTop = 0x6100;
-        aAdrsEnd = 0x612f;
+        aAdrsTop = MidiAdrs.SYSTEM_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.SYSTEM_BLOCK_END;
         break;
       case BLOCK_GROUP.SYSTEM_EQ:
-        aAdrsTop = 0x6130;
-        aAdrsEnd = 0x617f;
+        aAdrsTop = MidiAdrs.SYS_EQ_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.SYS_EQ_BLOCK_END;
         break;
       case BLOCK_GROUP.SYSTEM_AF:
-        aAdrsTop = 0x6200;
-        aAdrsEnd = 0x627f;
+        aAdrsTop = MidiAdrs.STATIC_AF_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.STATIC_AF_BLOCK_END;
         break;
       case BLOCK_GROUP.CHANNEL_EQ:
-        aAdrsTop = 0x6300;
-        aAdrsEnd = 0x687f;
+        aAdrsTop = MidiAdrs.OUTPUT_EQ_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.OUTPUT_EQ_BLOCK_END;
         break;
       case BLOCK_GROUP.ECHO:
-        aAdrsTop = 0x5000;
-        aAdrsEnd = 0x527e;
+        aAdrsTop = MidiAdrs.ECHO_PARAM_TOP;
+        aAdrsEnd = MidiAdrs.ECHO_PARAM_END;
         break;
       case BLOCK_GROUP.SCENE_MIC:
-        aAdrsTop = 0x1000;
-        aAdrsEnd = 0x107f;
+        aAdrsTop = MidiAdrs.MIC_EFCT_TOP;
+        aAdrsEnd = MidiAdrs.MIC_EFCT_END;
         break;
       case BLOCK_GROUP.SCENE_MUSIC:
-        aAdrsTop = 0x2000;
-        aAdrsEnd = 0x207f;
+        aAdrsTop = MidiAdrs.MUSIC_EFCT_TOP;
+        aAdrsEnd = MidiAdrs.MUSIC_EFCT_END;
         break;
       default:
-        aAdrsTop = 0x0000;
-        aAdrsEnd = 0x4f7f;
+        aAdrsTop = MidiAdrs.SCENE_PARAM_TOP;
+        aAdrsEnd = MidiAdrs.SCENE_PARAM_END;
         break;
       }
       while (aIdx < aLoad.Length) {
@@ -885,40 +885,40 @@ namespace PelbeBex
       switch (grp)
       {
       case BLOCK_GROUP.REMOCON:
-        aAdrsTop = 0x6000;
-        aAdrsEnd = 0x6007;
+        aAdrsTop = MidiAdrs.REMOCON_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.REMOCON_BLOCK_END;
         break;
       case BLOCK_GROUP.SYSTEM:
-        aAdrsTop = 0x6100;
-        aAdrsEnd = 0x612f;
+        aAdrsTop = MidiAdrs.SYSTEM_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.SYSTEM_BLOCK_END;
         break;
       case BLOCK_GROUP.SYSTEM_EQ:
-        aAdrsTop = 0x6130;
-        aAdrsEnd = 0x617f;
+        aAdrsTop = MidiAdrs.SYS_EQ_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.SYS_EQ_BLOCK_END;
         break;
       case BLOCK_GROUP.SYSTEM_AF:
-        aAdrsTop = 0x6200;
-        aAdrsEnd = 0x627f;
+        aAdrsTop = MidiAdrs.STATIC_AF_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.STATIC_AF_BLOCK_END;
         break;
       case BLOCK_GROUP.CHANNEL_EQ:
-        aAdrsTop = 0x6300;
-        aAdrsEnd = 0x687f;
+        aAdrsTop = MidiAdrs.OUTPUT_EQ_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.OUTPUT_EQ_BLOCK_END;
         break;
       case BLOCK_GROUP.ECHO:
-        aAdrsTop = 0x5000;
-        aAdrsEnd = 0x527e;
+        aAdrsTop = MidiAdrs.ECHO_PARAM_TOP;
+        aAdrsEnd = MidiAdrs.ECHO_PARAM_END;
         break;
       case BLOCK_GROUP.SCENE_MIC:
-        aAdrsTop = 0x1000;
-        aAdrsEnd = 0x107f;
+        aAdrsTop = MidiAdrs.MIC_EFCT_TOP;
+        aAdrsEnd = MidiAdrs.MIC_EFCT_END;
         break;
       case BLOCK_GROUP.SCENE_MUSIC:
-        aAdrsTop = 0x2000;
-        aAdrsEnd = 0x207f;
+        aAdrsTop = MidiAdrs.MUSIC_EFCT_TOP;
+        aAdrsEnd = MidiAdrs.MUSIC_EFCT_END;
         break;
       default:
-        aAdrsTop = 0x0000;
-        aAdrsEnd = 0x4f7f;
+        aAdrsTop = MidiAdrs.SCENE_PARAM_TOP;
+        aAdrsEnd = MidiAdrs.SCENE_PARAM_END;
         break;
       }
       List <byte> aData = new List<byte> ();
