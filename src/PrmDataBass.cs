@@ -435,7 +435,7 @@ namespace PelbeBex
               aAdrs += int.Parse (aFields [1]);
               // These rows are skipped before aIdx is incremented, so they get neither a list
               // entry nor a value.
-              if (aAdrs >= 0x3004 && aAdrs <= 0x307f) {
+              if (aAdrs >= MidiAdrs.HANAMICHI_DETAIL_TOP && aAdrs <= MidiAdrs.HANAMICHI_DETAIL_END) {
                 // for Remote control
                 continue;
               }
@@ -511,13 +511,13 @@ namespace PelbeBex
       // The stored scenes at 0x2000000 and above are written too, while the live copies at
       // 0x1000000 are not.
       foreach (int key in mData.Keys) {
-        if (((key & 0xffff) >= 0x3004 && (key & 0xffff) <= 0x307f)) {
+        if (((key & 0xffff) >= MidiAdrs.HANAMICHI_DETAIL_TOP && (key & 0xffff) <= MidiAdrs.HANAMICHI_DETAIL_END)) {
           // for Remote control
           continue;
         } else if (key >= 1 * 0x1000000 && key < 2 * 0x1000000) {
           // for Control Parameters
           continue;
-        } else if (key >= 0x7000 && key <= 0x7f7f) {
+        } else if (key >= MidiAdrs.CONTROL_BLOCK_TOP && key <= MidiAdrs.CONTROL_BLOCK_END) {
           continue;
         }
         aFileData.Add ((byte)((key >> 24) & 0xff));
@@ -543,7 +543,7 @@ namespace PelbeBex
       aFileData.Add ((byte)(mAppVer.Build * 16 + mAppVer.Revision) );
       // The return value is discarded. The only visible effect is the message box shown when
       // 0x6001 is missing.
-      GetCurVal (0x6001);
+      GetCurVal (MidiAdrs.ECHO_TYPE);
       for (int i = 0; i < aMaxGroup; i++) {
         if (i + 1 == aMaxGroup) {
           aOldGrp = aMaxIdx;
@@ -557,7 +557,7 @@ namespace PelbeBex
         }
         while (aPrmIdx < aOldGrp) {
           int aAdrs = mPrmList [aPrmIdx].adrs;
-          if (aAdrs >= 0x3004 && aAdrs <= 0x307f) {
+          if (aAdrs >= MidiAdrs.HANAMICHI_DETAIL_TOP && aAdrs <= MidiAdrs.HANAMICHI_DETAIL_END) {
             // NO for Remote control
             aPrmIdx++;
             continue;
@@ -582,7 +582,7 @@ namespace PelbeBex
       aFileData.Add ((byte)(mAppVer.Build * 16 + mAppVer.Revision) );
       // This writes 15 consecutive addresses starting at 0x7220. Each one must exist in mData, or
       // the indexer throws KeyNotFoundException.
-      int aAdrs = 0x7220;
+      int aAdrs = MidiAdrs.RAC_TARGET;
       for (int i = 0; i < 15; i++) {
         aFileData.Add ((byte)((aAdrs >> 24) & 0xff));
         aFileData.Add ((byte)((aAdrs >> 16) & 0xff));
@@ -602,7 +602,7 @@ namespace PelbeBex
         aFileData.AddRange(mOneFileKeyword);
         aFileData.Add((byte)(mAppVer.Major * 16 + mAppVer.Minor));
         aFileData.Add((byte)(mAppVer.Build * 16 + mAppVer.Revision));
-        int aAdrs = 0x3021;
+        int aAdrs = MidiAdrs.HANAMICHI_EQ_L_TOP;
         for (int i = 0; i < 14; i++)
         {
             aFileData.Add((byte)((aAdrs >> 24) & 0xff));
@@ -613,7 +613,7 @@ namespace PelbeBex
             aFileData.Add((byte)(mData[aAdrs] & 0xff));
             aAdrs++;
         }
-        aAdrs = 0x3051;
+        aAdrs = MidiAdrs.HANAMICHI_EQ_R_TOP;
         for (int i = 0; i < 14; i++)
         {
             aFileData.Add((byte)((aAdrs >> 24) & 0xff));
@@ -663,7 +663,7 @@ namespace PelbeBex
         aData += aLoad [aIdx++];
         // System EQ values in a full file are ignored. Addresses unknown to mData are dropped
         // silently.
-        if (aAdrs >= 0x6130 && aAdrs <= 0x617f) {
+        if (aAdrs >= MidiAdrs.SYS_EQ_BLOCK_TOP && aAdrs <= MidiAdrs.SYS_EQ_BLOCK_END) {
           continue;
         }
         if (mData.ContainsKey (aAdrs) == true) {
@@ -685,11 +685,11 @@ namespace PelbeBex
           idx += 2;
           continue;
         }
-        if (aAdrs >= 0x6130 && aAdrs <= 0x617f) {
+        if (aAdrs >= MidiAdrs.SYS_EQ_BLOCK_TOP && aAdrs <= MidiAdrs.SYS_EQ_BLOCK_END) {
           idx += 2;
           continue;
         }
-        if (aAdrs >= 0x7000 && aAdrs <= 0x7f7f) {
+        if (aAdrs >= MidiAdrs.CONTROL_BLOCK_TOP && aAdrs <= MidiAdrs.CONTROL_BLOCK_END) {
           idx += 2;
           continue;
         }
@@ -700,7 +700,7 @@ namespace PelbeBex
           mData [aAdrs] = aData;
           // In old files one mic-scene value also sets the entry 0x100 above it, when that entry
           // exists.
-          if ((aAdrs & 0x7f7f) >= 0x1000 && (aAdrs & 0x7f7f) <= 0x107f) {
+          if ((aAdrs & 0x7f7f) >= MidiAdrs.MIC_EFCT_TOP && (aAdrs & 0x7f7f) <= MidiAdrs.MIC_EFCT_END) {
             mData [aAdrs + 0x100] = aData;
           }
         }
@@ -714,7 +714,7 @@ namespace PelbeBex
       int aAdrs = adrs & 0x7f7f;
       // Only echo addresses 0x5000..0x517f are remapped. The copy prefix (bits above 16, minus bit
       // 7 of each byte) is kept, and addresses not in mEchoCnvTbl pass through unchanged.
-      if (aAdrs >= 0x5000 && aAdrs <= 0x517f) {
+      if (aAdrs >= MidiAdrs.ECHO_PARAM_TOP && aAdrs <= MidiAdrs.ECHO_OLD_CUSTOM_END) {
         aBase = adrs & 0x7f7f0000;
         if (mEchoCnvTbl.ContainsKey (aAdrs)) {
           adrs = aBase + mEchoCnvTbl [aAdrs];
@@ -982,7 +982,7 @@ namespace PelbeBex
       }
       int aAdrsTop, aAdrsEnd;
       if (blk == BLOCK_GROUP.ECHO) {
-        aAdrsTop = 0x5000;
+        aAdrsTop = MidiAdrs.ECHO_PARAM_TOP;
         aAdrsEnd = 0x5007;
       } else {
         aAdrsTop = 0x0;
@@ -1021,7 +1021,7 @@ namespace PelbeBex
       }
       int aSceneTop = fEcho? mEchoPrmTop : mScenePrmTop;
       int aSceneEnd = fEcho? mEchoPrmEnd : mScenePrmEnd;
-      int aScnOfst = fEcho ? 0x5000 : 0;
+      int aScnOfst = fEcho ? MidiAdrs.ECHO_PARAM_TOP : 0;
       // A zero in the first parameter of the copy (address 0, or 0x5000 for echo) marks that copy
       // as empty, and nothing is recalled.
       if (mData [aOfst + aScnOfst] == 0) {
