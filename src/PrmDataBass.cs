@@ -475,7 +475,7 @@ namespace PelbeBex
       // Scene and echo parameters get 9 backing copies starting at 0x1000000, one per 0x10000
       // step, so copy n of address a lives at a + 0x1000000 + n*0x10000. Example: address 0x5200
       // in copy 2 is kept at 0x1025200.
-      aOldAdrs = 1 * 0x1000000;
+      aOldAdrs = MidiAdrs.PRESET1_AREA;
       for (int j = 0; j < 9; j++) {
         aIdx = mScenePrmTop;
         for (; aIdx <= mEchoPrmEnd; aIdx++) {
@@ -483,16 +483,16 @@ namespace PelbeBex
           // mScenePrmTop..mEchoPrmEnd covers both groups with nothing else between them.
           mData.Add (mPrmList [aIdx].adrs + aOldAdrs, mPrmList [aIdx].def);
         }
-        aOldAdrs += 0x10000;
+        aOldAdrs += MidiAdrs.MEM_AREA_OFST;
       }
       // for Control Parameters with File Load
-      aOldAdrs = 2 * 0x1000000;
+      aOldAdrs = MidiAdrs.USER1_AREA;
       for (int j = 0; j < 9; j++) {
         aIdx = mScenePrmTop;
         for (; aIdx <= mEchoPrmEnd; aIdx++) {
           mData.Add (mPrmList [aIdx].adrs + aOldAdrs, mPrmList [aIdx].def);
         }
-        aOldAdrs += 0x10000;
+        aOldAdrs += MidiAdrs.MEM_AREA_OFST;
       }
       
       return true;
@@ -514,7 +514,7 @@ namespace PelbeBex
         if (((key & 0xffff) >= MidiAdrs.HANAMICHI_DETAIL_TOP && (key & 0xffff) <= MidiAdrs.HANAMICHI_DETAIL_END)) {
           // for Remote control
           continue;
-        } else if (key >= 1 * 0x1000000 && key < 2 * 0x1000000) {
+        } else if (key >= MidiAdrs.PRESET1_AREA && key < MidiAdrs.USER1_AREA) {
           // for Control Parameters
           continue;
         } else if (key >= MidiAdrs.CONTROL_BLOCK_TOP && key <= MidiAdrs.CONTROL_BLOCK_END) {
@@ -654,7 +654,7 @@ namespace PelbeBex
         aAdrs += aLoad [aIdx++] << 8;
         aAdrs += aLoad [aIdx++];
         // The live copies are never restored from a file, but the stored copies at 0x2000000 are.
-        if (aAdrs >= 0x1000000 && aAdrs < 0x2000000) {
+        if (aAdrs >= MidiAdrs.PRESET1_AREA && aAdrs < MidiAdrs.USER1_AREA) {
           // Signed Parameter - with load
           aIdx += 2;
           continue;
@@ -680,7 +680,7 @@ namespace PelbeBex
         aAdrs += loadData [idx++] << 16;
         aAdrs += loadData [idx++] << 8;
         aAdrs += loadData [idx++];
-        if (aAdrs >= 0x1000000 && aAdrs < 0x2000000) {
+        if (aAdrs >= MidiAdrs.PRESET1_AREA && aAdrs < MidiAdrs.USER1_AREA) {
           // Signed Parameter - with load
           idx += 2;
           continue;
@@ -1015,9 +1015,9 @@ namespace PelbeBex
       // Numbers 0..8 choose a live copy and 9 and above choose the matching stored copy. Example:
       // num 10 gives offset 0x2010000.
       if (num < 9) {
-        aOfst = 1 * 0x1000000 + num * 0x10000;
+        aOfst = MidiAdrs.PRESET1_AREA + num * MidiAdrs.MEM_AREA_OFST;
       } else {
-        aOfst = 2 * 0x1000000 + (num - 9) * 0x10000;
+        aOfst = MidiAdrs.USER1_AREA + (num - 9) * MidiAdrs.MEM_AREA_OFST;
       }
       int aSceneTop = fEcho? mEchoPrmTop : mScenePrmTop;
       int aSceneEnd = fEcho? mEchoPrmEnd : mScenePrmEnd;
@@ -1038,7 +1038,7 @@ namespace PelbeBex
     {
       // num here indexes the stored set directly. It is not shifted by 9 the way SceneEchoChange
       // and CheckSceneEchoModify shift it.
-      int aOfst = 2 * 0x1000000 + num * 0x10000;
+      int aOfst = MidiAdrs.USER1_AREA + num * MidiAdrs.MEM_AREA_OFST;
       int aSceneTop = fEcho ? mEchoPrmTop : mScenePrmTop;
       int aSceneEnd = fEcho ? mEchoPrmEnd : mScenePrmEnd;
       for (int i = aSceneTop; i <= aSceneEnd; i++) {
@@ -1051,9 +1051,9 @@ namespace PelbeBex
     {
       int aOfst;
       if (num < 9) {
-        aOfst = 1 * 0x1000000 + num * 0x10000;
+        aOfst = MidiAdrs.PRESET1_AREA + num * MidiAdrs.MEM_AREA_OFST;
       } else {
-        aOfst = 2 * 0x1000000 + (num - 9) * 0x10000;
+        aOfst = MidiAdrs.USER1_AREA + (num - 9) * MidiAdrs.MEM_AREA_OFST;
       }
       int aSceneTop = fEcho? mEchoPrmTop : mScenePrmTop;
       int aSceneEnd = fEcho? mEchoPrmEnd : mScenePrmEnd;
