@@ -407,9 +407,9 @@ namespace PelbeBex
                 // 送信バッファの準備完了待ち
                 DateTime backup = DateTime.Now; 
                 // 0x00000002 is the prepared flag; it is polled for up to 2 s.
-                if ((longMsgHeader.dwFlags & 0x00000002) != 0x00000002)
+                if ((longMsgHeader.dwFlags & MidiHdrFlag.MHDR_PREPARED) != MidiHdrFlag.MHDR_PREPARED)
                 {
-                    while ((longMsgHeader.dwFlags & 0x00000002) != 0x00000002)
+                    while ((longMsgHeader.dwFlags & MidiHdrFlag.MHDR_PREPARED) != MidiHdrFlag.MHDR_PREPARED)
                     {
                         TimeSpan ts = DateTime.Now - backup;
                         if( 2.0 < ts.TotalSeconds)
@@ -432,9 +432,9 @@ namespace PelbeBex
                     // prepare and send share 4 s.
                     midiOutLongMsg(hMidiOut, ref longMsgHeader, uSize);
                     // 送信完了待ち
-                    if ((longMsgHeader.dwFlags & 0x00000001) != 0x00000001)
+                    if ((longMsgHeader.dwFlags & MidiHdrFlag.MHDR_DONE) != MidiHdrFlag.MHDR_DONE)
                     {
-                        while ((longMsgHeader.dwFlags & 0x00000001) != 0x00000001)
+                        while ((longMsgHeader.dwFlags & MidiHdrFlag.MHDR_DONE) != MidiHdrFlag.MHDR_DONE)
                         {
                             TimeSpan ts = DateTime.Now - backup;
                             if( 4.0 < ts.TotalSeconds)

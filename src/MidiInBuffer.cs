@@ -131,7 +131,7 @@ namespace PelbeBex
                 for (int i = 0; i < NUMOF_BUFFER; i++ )
                 {
                     // Only headers with the prepared flag 0x00000002 are unprepared.
-                    if ((dataHeader[i].dwFlags & 0x00000002) == 0x00000002)
+                    if ((dataHeader[i].dwFlags & MidiHdrFlag.MHDR_PREPARED) == MidiHdrFlag.MHDR_PREPARED)
                     {
                         midiInUnprepareHeader(systemHandle, ref dataHeader[i], Marshal.SizeOf(typeof(MidiHdr)));
                     }
@@ -144,7 +144,7 @@ namespace PelbeBex
         {
             lock (lockTarget)
             {
-                if ((dataHeader[bufId].dwFlags & 0x00000002) == 0x00000002)
+                if ((dataHeader[bufId].dwFlags & MidiHdrFlag.MHDR_PREPARED) == MidiHdrFlag.MHDR_PREPARED)
                 {
                     midiInUnprepareHeader(systemHandle, ref dataHeader[bufId], Marshal.SizeOf(typeof(MidiHdr)));
                 }
