@@ -279,7 +279,7 @@ namespace PelbeBex
             // Open
             int rV = midiOutOpen(ref hMidiOut, mDevNum, 0, 0, 0);
             // Only a zero result marks the port open; any other code is returned unchanged.
-            if (rV == 0) mfIsOpen = true;
+            if (rV == MMSYSERR_NOERROR) mfIsOpen = true;
             return rV;
         }
 
