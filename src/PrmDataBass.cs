@@ -38,10 +38,10 @@ namespace PelbeBex
       public int prmIdx; // Index of PrmList
       public string name;
       public string group;
-      public BLOCK_INFO (int idx, string nnn, string grp)
+      public BLOCK_INFO (int idx, string blkName, string grp)
       {
         prmIdx = idx;
-        name = nnn;
+        name = blkName;
         group = grp;
       }
     }
@@ -55,11 +55,11 @@ namespace PelbeBex
       public ushort max;
       public ushort def;
       public string prmTblName;
-      public PARAMETER (int adr, byte sz, string nnn, ushort minVal, ushort maxVal, ushort defVal, string tbl)
+      public PARAMETER (int adr, byte sz, string prmName, ushort minVal, ushort maxVal, ushort defVal, string tbl)
       {
         adrs = adr;
         size = sz;
-        name = nnn;
+        name = prmName;
         min = minVal;
         max = maxVal;
         def = defVal;
