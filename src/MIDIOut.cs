@@ -374,7 +374,7 @@ namespace PelbeBex
             // A message may be at most 65536 bytes, the same size as the FIFO.
             if (65536 < data.Length) throw (new ArgumentOutOfRangeException());
 
-            bool mfOk = true;
+            bool fOk = true;
             // Only one header is prepared and in flight at a time.
             lock (semaSendMsg)
             {
@@ -414,7 +414,7 @@ namespace PelbeBex
                         TimeSpan ts = DateTime.Now - backup;
                         if( 2.0 < ts.TotalSeconds)
                         {
-                            mfOk = false;   // Time out!! Critical Error
+                            fOk = false;   // Time out!! Critical Error
                             break;
                         }
                         Thread.Sleep(1);
@@ -426,7 +426,7 @@ namespace PelbeBex
                 //
                 // 可変長メッセージ送信
                 //    
-                if (mfOk)
+                if (fOk)
                 {
                     // 0x00000001 is the done flag; its 4 s limit counts from the same start, so
                     // prepare and send share 4 s.
@@ -439,7 +439,7 @@ namespace PelbeBex
                             TimeSpan ts = DateTime.Now - backup;
                             if( 4.0 < ts.TotalSeconds)
                             {
-                                mfOk = false;   // Time out!! Critical Error
+                                fOk = false;   // Time out!! Critical Error
                                 break;
                             }
                             Thread.Sleep(1);
@@ -449,7 +449,7 @@ namespace PelbeBex
                 }
 
                 //  送信バッファデアロケート
-                if (mfOk)
+                if (fOk)
                 {
                     // Unprepared only on success; the data must stay pinned until then, so the
                     // handles are freed afterwards.
