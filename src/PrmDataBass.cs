@@ -400,9 +400,9 @@ namespace PelbeBex
         if (aFields [2] != "") {
           if (Regex.IsMatch (aFields[2], " Block")) {
             Regex aReg = new Regex (" Block");
-            string aBn = aReg.Replace (aFields[2], "");
+            string aBlkName = aReg.Replace (aFields[2], "");
             string aGrp = aFields [0];
-            BLOCK_INFO aInfo = new BLOCK_INFO (aIdx, aBn, aGrp);
+            BLOCK_INFO aInfo = new BLOCK_INFO (aIdx, aBlkName, aGrp);
             mBlockInfo.Add (aInfo);
             // A group's top and end indexes are set only when the group name changes, so each
             // group's blocks must be next to each other in the CSV. The end index stays 0 if that
@@ -471,28 +471,28 @@ namespace PelbeBex
       aParser.Dispose ();
 
       // for Control Parameters
-      int aOldAdrs;
+      int aAreaAdrs;
       // Scene and echo parameters get 9 backing copies starting at 0x1000000, one per 0x10000
       // step, so copy n of address a lives at a + 0x1000000 + n*0x10000. Example: address 0x5200
       // in copy 2 is kept at 0x1025200.
-      aOldAdrs = MidiAdrs.PRESET1_AREA;
+      aAreaAdrs = MidiAdrs.PRESET1_AREA;
       for (int j = 0; j < 9; j++) {
         aIdx = mScenePrmTop;
         for (; aIdx <= mEchoPrmEnd; aIdx++) {
           // This relies on scene blocks coming before echo blocks in ParamList.csv, so that
           // mScenePrmTop..mEchoPrmEnd covers both groups with nothing else between them.
-          mData.Add (mPrmList [aIdx].adrs + aOldAdrs, mPrmList [aIdx].def);
+          mData.Add (mPrmList [aIdx].adrs + aAreaAdrs, mPrmList [aIdx].def);
         }
-        aOldAdrs += MidiAdrs.MEM_AREA_OFST;
+        aAreaAdrs += MidiAdrs.MEM_AREA_OFST;
       }
       // for Control Parameters with File Load
-      aOldAdrs = MidiAdrs.USER1_AREA;
+      aAreaAdrs = MidiAdrs.USER1_AREA;
       for (int j = 0; j < 9; j++) {
         aIdx = mScenePrmTop;
         for (; aIdx <= mEchoPrmEnd; aIdx++) {
-          mData.Add (mPrmList [aIdx].adrs + aOldAdrs, mPrmList [aIdx].def);
+          mData.Add (mPrmList [aIdx].adrs + aAreaAdrs, mPrmList [aIdx].def);
         }
-        aOldAdrs += MidiAdrs.MEM_AREA_OFST;
+        aAreaAdrs += MidiAdrs.MEM_AREA_OFST;
       }
       
       return true;
@@ -536,7 +536,7 @@ namespace PelbeBex
       int aMaxGroup = mBlockInfo.Count;
       int aMaxIdx = mPrmList.Count;
       int aPrmIdx = 0;
-      int aOldGrp = 0;
+      int aBlkEndIdx = 0;
       List<byte> aFileData = new List<byte> ();
       aFileData.AddRange (mOneFileKeyword);
       aFileData.Add ((byte)(mAppVer.Major * 16 + mAppVer.Minor) );
@@ -546,16 +546,16 @@ namespace PelbeBex
       GetCurVal (MidiAdrs.ECHO_TYPE);
       for (int i = 0; i < aMaxGroup; i++) {
         if (i + 1 == aMaxGroup) {
-          aOldGrp = aMaxIdx;
+          aBlkEndIdx = aMaxIdx;
         } else {
-          aOldGrp = mBlockInfo [i+1].prmIdx;
+          aBlkEndIdx = mBlockInfo [i+1].prmIdx;
         }
         // CONTROL blocks are skipped by jumping the index to the start of the next block.
         if (mBlockInfo [i].group == "CONTROL") {
-          aPrmIdx = aOldGrp;
+          aPrmIdx = aBlkEndIdx;
           continue;
         }
-        while (aPrmIdx < aOldGrp) {
+        while (aPrmIdx < aBlkEndIdx) {
           int aAdrs = mPrmList [aPrmIdx].adrs;
           if (aAdrs >= MidiAdrs.HANAMICHI_DETAIL_TOP && aAdrs <= MidiAdrs.HANAMICHI_DETAIL_END) {
             // NO for Remote control
@@ -930,14 +930,14 @@ namespace PelbeBex
         }
         aData.Clear ();
         int aAdrs = mPrmList [mBlockInfo [i].prmIdx].adrs;
-        int aAdrInh = aAdrs;
+        int aNextAdrs = aAdrs;
         if (aAdrs >= aAdrsTop && aAdrs <= aAdrsEnd) {
           int aMax = mBlockInfo [i + 1].prmIdx;
           for (j = mBlockInfo [i].prmIdx; j < aMax; j++ ) {
             // A gap in the addresses ends the current SysEx message, and a new message starts at
-            // the next address. aAdrInh tracks the address expected after the bytes collected so
+            // the next address. aNextAdrs tracks the address expected after the bytes collected so
             // far.
-            if (mPrmList [j].adrs != aAdrInh) {
+            if (mPrmList [j].adrs != aNextAdrs) {
               // 1～2 block cut
               if (fTmpReset == true) {
                 // With fTmpReset the values are read from the offset copy but sent to the live
@@ -948,16 +948,16 @@ namespace PelbeBex
               }
               aData.Clear ();
               aAdrs = mPrmList [j].adrs;
-              aAdrInh = aAdrs;
+              aNextAdrs = aAdrs;
             }
             ushort aDat = mData [adrsOfst + mPrmList [j].adrs];
             if (mPrmList [j].size == 2) {
               aData.Add((byte)(aDat >> 7));
               aData.Add ((byte)(aDat & 0x7f));
-              aAdrInh += 2;
+              aNextAdrs += 2;
             } else {
               aData.Add ((byte)(aDat & 0x7f));
-              aAdrInh += 1;
+              aNextAdrs += 1;
             }
           }
           if (fTmpReset == true) {
