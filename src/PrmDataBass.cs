@@ -188,8 +188,7 @@ namespace PelbeBex
       int aOfst = adrs & 0x7f7f;
       PARAMETER aPrm = NGPrm;
       try {
-        int aIndex = mAdrsIndex [aOfst];
-        aPrm = mPrmList [aIndex];
+        aPrm = mPrmList [mAdrsIndex [aOfst]];
       } catch {
         MessageBox.Show ("Invalid Address" + adrs.ToString ("X"));
       }
@@ -279,8 +278,7 @@ namespace PelbeBex
     //--------------
     public static bool Init ()
     {
-      Assembly aAssembly = Assembly.GetExecutingAssembly ();
-      mAppVer = aAssembly.GetName ().Version;
+      mAppVer = Assembly.GetExecutingAssembly ().GetName ().Version;
       if (MakeTable () == false) {
         return false;
       }
