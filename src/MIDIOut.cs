@@ -279,7 +279,7 @@ namespace PelbeBex
             // Open
             int rV = midiOutOpen(ref hMidiOut, mDevNum, 0, 0, 0);
             // Only a zero result marks the port open; any other code is returned unchanged.
-            if (rV == 0) mfIsOpen = true;
+            if (rV == MMSYSERR_NOERROR) mfIsOpen = true;
             return rV;
         }
 
@@ -374,7 +374,7 @@ namespace PelbeBex
             // A message may be at most 65536 bytes, the same size as the FIFO.
             if (65536 < data.Length) throw (new ArgumentOutOfRangeException());
 
-            bool mfOk = true;
+            bool fOk = true;
             // Only one header is prepared and in flight at a time.
             lock (semaSendMsg)
             {
@@ -407,14 +407,14 @@ namespace PelbeBex
                 // 送信バッファの準備完了待ち
                 DateTime backup = DateTime.Now; 
                 // 0x00000002 is the prepared flag; it is polled for up to 2 s.
-                if ((longMsgHeader.dwFlags & 0x00000002) != 0x00000002)
+                if ((longMsgHeader.dwFlags & MidiHdrFlag.MHDR_PREPARED) != MidiHdrFlag.MHDR_PREPARED)
                 {
-                    while ((longMsgHeader.dwFlags & 0x00000002) != 0x00000002)
+                    while ((longMsgHeader.dwFlags & MidiHdrFlag.MHDR_PREPARED) != MidiHdrFlag.MHDR_PREPARED)
                     {
                         TimeSpan ts = DateTime.Now - backup;
                         if( 2.0 < ts.TotalSeconds)
                         {
-                            mfOk = false;   // Time out!! Critical Error
+                            fOk = false;   // Time out!! Critical Error
                             break;
                         }
                         Thread.Sleep(1);
@@ -426,20 +426,20 @@ namespace PelbeBex
                 //
                 // 可変長メッセージ送信
                 //    
-                if (mfOk)
+                if (fOk)
                 {
                     // 0x00000001 is the done flag; its 4 s limit counts from the same start, so
                     // prepare and send share 4 s.
                     midiOutLongMsg(hMidiOut, ref longMsgHeader, uSize);
                     // 送信完了待ち
-                    if ((longMsgHeader.dwFlags & 0x00000001) != 0x00000001)
+                    if ((longMsgHeader.dwFlags & MidiHdrFlag.MHDR_DONE) != MidiHdrFlag.MHDR_DONE)
                     {
-                        while ((longMsgHeader.dwFlags & 0x00000001) != 0x00000001)
+                        while ((longMsgHeader.dwFlags & MidiHdrFlag.MHDR_DONE) != MidiHdrFlag.MHDR_DONE)
                         {
                             TimeSpan ts = DateTime.Now - backup;
                             if( 4.0 < ts.TotalSeconds)
                             {
-                                mfOk = false;   // Time out!! Critical Error
+                                fOk = false;   // Time out!! Critical Error
                                 break;
                             }
                             Thread.Sleep(1);
@@ -449,7 +449,7 @@ namespace PelbeBex
                 }
 
                 //  送信バッファデアロケート
-                if (mfOk)
+                if (fOk)
                 {
                     // Unprepared only on success; the data must stay pinned until then, so the
                     // handles are freed afterwards.

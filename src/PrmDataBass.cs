@@ -38,10 +38,10 @@ namespace PelbeBex
       public int prmIdx; // Index of PrmList
       public string name;
       public string group;
-      public BLOCK_INFO (int idx, string nnn, string grp)
+      public BLOCK_INFO (int idx, string blkName, string grp)
       {
         prmIdx = idx;
-        name = nnn;
+        name = blkName;
         group = grp;
       }
     }
@@ -55,11 +55,11 @@ namespace PelbeBex
       public ushort max;
       public ushort def;
       public string prmTblName;
-      public PARAMETER (int adr, byte sz, string nnn, ushort minVal, ushort maxVal, ushort defVal, string tbl)
+      public PARAMETER (int adr, byte sz, string prmName, ushort minVal, ushort maxVal, ushort defVal, string tbl)
       {
         adrs = adr;
         size = sz;
-        name = nnn;
+        name = prmName;
         min = minVal;
         max = maxVal;
         def = defVal;
@@ -188,8 +188,7 @@ namespace PelbeBex
       int aOfst = adrs & 0x7f7f;
       PARAMETER aPrm = NGPrm;
       try {
-        int aIndex = mAdrsIndex [aOfst];
-        aPrm = mPrmList [aIndex];
+        aPrm = mPrmList [mAdrsIndex [aOfst]];
       } catch {
         MessageBox.Show ("Invalid Address" + adrs.ToString ("X"));
       }
@@ -279,8 +278,7 @@ namespace PelbeBex
     //--------------
     public static bool Init ()
     {
-      Assembly aAssembly = Assembly.GetExecutingAssembly ();
-      mAppVer = aAssembly.GetName ().Version;
+      mAppVer = Assembly.GetExecutingAssembly ().GetName ().Version;
       if (MakeTable () == false) {
         return false;
       }
@@ -400,9 +398,9 @@ namespace PelbeBex
         if (aFields [2] != "") {
           if (Regex.IsMatch (aFields[2], " Block")) {
             Regex aReg = new Regex (" Block");
-            string aBn = aReg.Replace (aFields[2], "");
+            string aBlkName = aReg.Replace (aFields[2], "");
             string aGrp = aFields [0];
-            BLOCK_INFO aInfo = new BLOCK_INFO (aIdx, aBn, aGrp);
+            BLOCK_INFO aInfo = new BLOCK_INFO (aIdx, aBlkName, aGrp);
             mBlockInfo.Add (aInfo);
             // A group's top and end indexes are set only when the group name changes, so each
             // group's blocks must be next to each other in the CSV. The end index stays 0 if that
@@ -435,7 +433,7 @@ namespace PelbeBex
               aAdrs += int.Parse (aFields [1]);
               // These rows are skipped before aIdx is incremented, so they get neither a list
               // entry nor a value.
-              if (aAdrs >= 0x3004 && aAdrs <= 0x307f) {
+              if (aAdrs >= MidiAdrs.HANAMICHI_DETAIL_TOP && aAdrs <= MidiAdrs.HANAMICHI_DETAIL_END) {
                 // for Remote control
                 continue;
               }
@@ -471,28 +469,28 @@ namespace PelbeBex
       aParser.Dispose ();
 
       // for Control Parameters
-      int aOldAdrs;
+      int aAreaAdrs;
       // Scene and echo parameters get 9 backing copies starting at 0x1000000, one per 0x10000
       // step, so copy n of address a lives at a + 0x1000000 + n*0x10000. Example: address 0x5200
       // in copy 2 is kept at 0x1025200.
-      aOldAdrs = 1 * 0x1000000;
+      aAreaAdrs = MidiAdrs.PRESET1_AREA;
       for (int j = 0; j < 9; j++) {
         aIdx = mScenePrmTop;
         for (; aIdx <= mEchoPrmEnd; aIdx++) {
           // This relies on scene blocks coming before echo blocks in ParamList.csv, so that
           // mScenePrmTop..mEchoPrmEnd covers both groups with nothing else between them.
-          mData.Add (mPrmList [aIdx].adrs + aOldAdrs, mPrmList [aIdx].def);
+          mData.Add (mPrmList [aIdx].adrs + aAreaAdrs, mPrmList [aIdx].def);
         }
-        aOldAdrs += 0x10000;
+        aAreaAdrs += MidiAdrs.MEM_AREA_OFST;
       }
       // for Control Parameters with File Load
-      aOldAdrs = 2 * 0x1000000;
+      aAreaAdrs = MidiAdrs.USER1_AREA;
       for (int j = 0; j < 9; j++) {
         aIdx = mScenePrmTop;
         for (; aIdx <= mEchoPrmEnd; aIdx++) {
-          mData.Add (mPrmList [aIdx].adrs + aOldAdrs, mPrmList [aIdx].def);
+          mData.Add (mPrmList [aIdx].adrs + aAreaAdrs, mPrmList [aIdx].def);
         }
-        aOldAdrs += 0x10000;
+        aAreaAdrs += MidiAdrs.MEM_AREA_OFST;
       }
       
       return true;
@@ -511,13 +509,13 @@ namespace PelbeBex
       // The stored scenes at 0x2000000 and above are written too, while the live copies at
       // 0x1000000 are not.
       foreach (int key in mData.Keys) {
-        if (((key & 0xffff) >= 0x3004 && (key & 0xffff) <= 0x307f)) {
+        if (((key & 0xffff) >= MidiAdrs.HANAMICHI_DETAIL_TOP && (key & 0xffff) <= MidiAdrs.HANAMICHI_DETAIL_END)) {
           // for Remote control
           continue;
-        } else if (key >= 1 * 0x1000000 && key < 2 * 0x1000000) {
+        } else if (key >= MidiAdrs.PRESET1_AREA && key < MidiAdrs.USER1_AREA) {
           // for Control Parameters
           continue;
-        } else if (key >= 0x7000 && key <= 0x7f7f) {
+        } else if (key >= MidiAdrs.CONTROL_BLOCK_TOP && key <= MidiAdrs.CONTROL_BLOCK_END) {
           continue;
         }
         aFileData.Add ((byte)((key >> 24) & 0xff));
@@ -536,28 +534,28 @@ namespace PelbeBex
       int aMaxGroup = mBlockInfo.Count;
       int aMaxIdx = mPrmList.Count;
       int aPrmIdx = 0;
-      int aOldGrp = 0;
+      int aBlkEndIdx = 0;
       List<byte> aFileData = new List<byte> ();
       aFileData.AddRange (mOneFileKeyword);
       aFileData.Add ((byte)(mAppVer.Major * 16 + mAppVer.Minor) );
       aFileData.Add ((byte)(mAppVer.Build * 16 + mAppVer.Revision) );
       // The return value is discarded. The only visible effect is the message box shown when
       // 0x6001 is missing.
-      GetCurVal (0x6001);
+      GetCurVal (MidiAdrs.ECHO_TYPE);
       for (int i = 0; i < aMaxGroup; i++) {
         if (i + 1 == aMaxGroup) {
-          aOldGrp = aMaxIdx;
+          aBlkEndIdx = aMaxIdx;
         } else {
-          aOldGrp = mBlockInfo [i+1].prmIdx;
+          aBlkEndIdx = mBlockInfo [i+1].prmIdx;
         }
         // CONTROL blocks are skipped by jumping the index to the start of the next block.
         if (mBlockInfo [i].group == "CONTROL") {
-          aPrmIdx = aOldGrp;
+          aPrmIdx = aBlkEndIdx;
           continue;
         }
-        while (aPrmIdx < aOldGrp) {
+        while (aPrmIdx < aBlkEndIdx) {
           int aAdrs = mPrmList [aPrmIdx].adrs;
-          if (aAdrs >= 0x3004 && aAdrs <= 0x307f) {
+          if (aAdrs >= MidiAdrs.HANAMICHI_DETAIL_TOP && aAdrs <= MidiAdrs.HANAMICHI_DETAIL_END) {
             // NO for Remote control
             aPrmIdx++;
             continue;
@@ -582,7 +580,7 @@ namespace PelbeBex
       aFileData.Add ((byte)(mAppVer.Build * 16 + mAppVer.Revision) );
       // This writes 15 consecutive addresses starting at 0x7220. Each one must exist in mData, or
       // the indexer throws KeyNotFoundException.
-      int aAdrs = 0x7220;
+      int aAdrs = MidiAdrs.RAC_TARGET;
       for (int i = 0; i < 15; i++) {
         aFileData.Add ((byte)((aAdrs >> 24) & 0xff));
         aFileData.Add ((byte)((aAdrs >> 16) & 0xff));
@@ -602,7 +600,7 @@ namespace PelbeBex
         aFileData.AddRange(mOneFileKeyword);
         aFileData.Add((byte)(mAppVer.Major * 16 + mAppVer.Minor));
         aFileData.Add((byte)(mAppVer.Build * 16 + mAppVer.Revision));
-        int aAdrs = 0x3021;
+        int aAdrs = MidiAdrs.HANAMICHI_EQ_L_TOP;
         for (int i = 0; i < 14; i++)
         {
             aFileData.Add((byte)((aAdrs >> 24) & 0xff));
@@ -613,7 +611,7 @@ namespace PelbeBex
             aFileData.Add((byte)(mData[aAdrs] & 0xff));
             aAdrs++;
         }
-        aAdrs = 0x3051;
+        aAdrs = MidiAdrs.HANAMICHI_EQ_R_TOP;
         for (int i = 0; i < 14; i++)
         {
             aFileData.Add((byte)((aAdrs >> 24) & 0xff));
@@ -654,7 +652,7 @@ namespace PelbeBex
         aAdrs += aLoad [aIdx++] << 8;
         aAdrs += aLoad [aIdx++];
         // The live copies are never restored from a file, but the stored copies at 0x2000000 are.
-        if (aAdrs >= 0x1000000 && aAdrs < 0x2000000) {
+        if (aAdrs >= MidiAdrs.PRESET1_AREA && aAdrs < MidiAdrs.USER1_AREA) {
           // Signed Parameter - with load
           aIdx += 2;
           continue;
@@ -663,7 +661,7 @@ namespace PelbeBex
         aData += aLoad [aIdx++];
         // System EQ values in a full file are ignored. Addresses unknown to mData are dropped
         // silently.
-        if (aAdrs >= 0x6130 && aAdrs <= 0x617f) {
+        if (aAdrs >= MidiAdrs.SYS_EQ_BLOCK_TOP && aAdrs <= MidiAdrs.SYS_EQ_BLOCK_END) {
           continue;
         }
         if (mData.ContainsKey (aAdrs) == true) {
@@ -680,16 +678,16 @@ namespace PelbeBex
         aAdrs += loadData [idx++] << 16;
         aAdrs += loadData [idx++] << 8;
         aAdrs += loadData [idx++];
-        if (aAdrs >= 0x1000000 && aAdrs < 0x2000000) {
+        if (aAdrs >= MidiAdrs.PRESET1_AREA && aAdrs < MidiAdrs.USER1_AREA) {
           // Signed Parameter - with load
           idx += 2;
           continue;
         }
-        if (aAdrs >= 0x6130 && aAdrs <= 0x617f) {
+        if (aAdrs >= MidiAdrs.SYS_EQ_BLOCK_TOP && aAdrs <= MidiAdrs.SYS_EQ_BLOCK_END) {
           idx += 2;
           continue;
         }
-        if (aAdrs >= 0x7000 && aAdrs <= 0x7f7f) {
+        if (aAdrs >= MidiAdrs.CONTROL_BLOCK_TOP && aAdrs <= MidiAdrs.CONTROL_BLOCK_END) {
           idx += 2;
           continue;
         }
@@ -700,7 +698,7 @@ namespace PelbeBex
           mData [aAdrs] = aData;
           // In old files one mic-scene value also sets the entry 0x100 above it, when that entry
           // exists.
-          if ((aAdrs & 0x7f7f) >= 0x1000 && (aAdrs & 0x7f7f) <= 0x107f) {
+          if ((aAdrs & 0x7f7f) >= MidiAdrs.MIC_EFCT_TOP && (aAdrs & 0x7f7f) <= MidiAdrs.MIC_EFCT_END) {
             mData [aAdrs + 0x100] = aData;
           }
         }
@@ -714,7 +712,7 @@ namespace PelbeBex
       int aAdrs = adrs & 0x7f7f;
       // Only echo addresses 0x5000..0x517f are remapped. The copy prefix (bits above 16, minus bit
       // 7 of each byte) is kept, and addresses not in mEchoCnvTbl pass through unchanged.
-      if (aAdrs >= 0x5000 && aAdrs <= 0x517f) {
+      if (aAdrs >= MidiAdrs.ECHO_PARAM_TOP && aAdrs <= MidiAdrs.ECHO_OLD_CUSTOM_END) {
         aBase = adrs & 0x7f7f0000;
         if (mEchoCnvTbl.ContainsKey (aAdrs)) {
           adrs = aBase + mEchoCnvTbl [aAdrs];
@@ -800,36 +798,36 @@ namespace PelbeBex
       switch (grp)
       {
       case BLOCK_GROUP.SYSTEM:
-        aAdrsTop = 0x6100;
-        aAdrsEnd = 0x612f;
+        aAdrsTop = MidiAdrs.SYSTEM_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.SYSTEM_BLOCK_END;
         break;
       case BLOCK_GROUP.SYSTEM_EQ:
-        aAdrsTop = 0x6130;
-        aAdrsEnd = 0x617f;
+        aAdrsTop = MidiAdrs.SYS_EQ_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.SYS_EQ_BLOCK_END;
         break;
       case BLOCK_GROUP.SYSTEM_AF:
-        aAdrsTop = 0x6200;
-        aAdrsEnd = 0x627f;
+        aAdrsTop = MidiAdrs.STATIC_AF_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.STATIC_AF_BLOCK_END;
         break;
       case BLOCK_GROUP.CHANNEL_EQ:
-        aAdrsTop = 0x6300;
-        aAdrsEnd = 0x687f;
+        aAdrsTop = MidiAdrs.OUTPUT_EQ_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.OUTPUT_EQ_BLOCK_END;
         break;
       case BLOCK_GROUP.ECHO:
-        aAdrsTop = 0x5000;
-        aAdrsEnd = 0x527e;
+        aAdrsTop = MidiAdrs.ECHO_PARAM_TOP;
+        aAdrsEnd = MidiAdrs.ECHO_PARAM_END;
         break;
       case BLOCK_GROUP.SCENE_MIC:
-        aAdrsTop = 0x1000;
-        aAdrsEnd = 0x107f;
+        aAdrsTop = MidiAdrs.MIC_EFCT_TOP;
+        aAdrsEnd = MidiAdrs.MIC_EFCT_END;
         break;
       case BLOCK_GROUP.SCENE_MUSIC:
-        aAdrsTop = 0x2000;
-        aAdrsEnd = 0x207f;
+        aAdrsTop = MidiAdrs.MUSIC_EFCT_TOP;
+        aAdrsEnd = MidiAdrs.MUSIC_EFCT_END;
         break;
       default:
-        aAdrsTop = 0x0000;
-        aAdrsEnd = 0x4f7f;
+        aAdrsTop = MidiAdrs.SCENE_PARAM_TOP;
+        aAdrsEnd = MidiAdrs.SCENE_PARAM_END;
         break;
       }
       while (aIdx < aLoad.Length) {
@@ -885,40 +883,40 @@ namespace PelbeBex
       switch (grp)
       {
       case BLOCK_GROUP.REMOCON:
-        aAdrsTop = 0x6000;
-        aAdrsEnd = 0x6007;
+        aAdrsTop = MidiAdrs.REMOCON_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.REMOCON_BLOCK_END;
         break;
       case BLOCK_GROUP.SYSTEM:
-        aAdrsTop = 0x6100;
-        aAdrsEnd = 0x612f;
+        aAdrsTop = MidiAdrs.SYSTEM_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.SYSTEM_BLOCK_END;
         break;
       case BLOCK_GROUP.SYSTEM_EQ:
-        aAdrsTop = 0x6130;
-        aAdrsEnd = 0x617f;
+        aAdrsTop = MidiAdrs.SYS_EQ_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.SYS_EQ_BLOCK_END;
         break;
       case BLOCK_GROUP.SYSTEM_AF:
-        aAdrsTop = 0x6200;
-        aAdrsEnd = 0x627f;
+        aAdrsTop = MidiAdrs.STATIC_AF_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.STATIC_AF_BLOCK_END;
         break;
       case BLOCK_GROUP.CHANNEL_EQ:
-        aAdrsTop = 0x6300;
-        aAdrsEnd = 0x687f;
+        aAdrsTop = MidiAdrs.OUTPUT_EQ_BLOCK_TOP;
+        aAdrsEnd = MidiAdrs.OUTPUT_EQ_BLOCK_END;
         break;
       case BLOCK_GROUP.ECHO:
-        aAdrsTop = 0x5000;
-        aAdrsEnd = 0x527e;
+        aAdrsTop = MidiAdrs.ECHO_PARAM_TOP;
+        aAdrsEnd = MidiAdrs.ECHO_PARAM_END;
         break;
       case BLOCK_GROUP.SCENE_MIC:
-        aAdrsTop = 0x1000;
-        aAdrsEnd = 0x107f;
+        aAdrsTop = MidiAdrs.MIC_EFCT_TOP;
+        aAdrsEnd = MidiAdrs.MIC_EFCT_END;
         break;
       case BLOCK_GROUP.SCENE_MUSIC:
-        aAdrsTop = 0x2000;
-        aAdrsEnd = 0x207f;
+        aAdrsTop = MidiAdrs.MUSIC_EFCT_TOP;
+        aAdrsEnd = MidiAdrs.MUSIC_EFCT_END;
         break;
       default:
-        aAdrsTop = 0x0000;
-        aAdrsEnd = 0x4f7f;
+        aAdrsTop = MidiAdrs.SCENE_PARAM_TOP;
+        aAdrsEnd = MidiAdrs.SCENE_PARAM_END;
         break;
       }
       List <byte> aData = new List<byte> ();
@@ -930,14 +928,14 @@ namespace PelbeBex
         }
         aData.Clear ();
         int aAdrs = mPrmList [mBlockInfo [i].prmIdx].adrs;
-        int aAdrInh = aAdrs;
+        int aNextAdrs = aAdrs;
         if (aAdrs >= aAdrsTop && aAdrs <= aAdrsEnd) {
           int aMax = mBlockInfo [i + 1].prmIdx;
           for (j = mBlockInfo [i].prmIdx; j < aMax; j++ ) {
             // A gap in the addresses ends the current SysEx message, and a new message starts at
-            // the next address. aAdrInh tracks the address expected after the bytes collected so
+            // the next address. aNextAdrs tracks the address expected after the bytes collected so
             // far.
-            if (mPrmList [j].adrs != aAdrInh) {
+            if (mPrmList [j].adrs != aNextAdrs) {
               // 1～2 block cut
               if (fTmpReset == true) {
                 // With fTmpReset the values are read from the offset copy but sent to the live
@@ -948,16 +946,16 @@ namespace PelbeBex
               }
               aData.Clear ();
               aAdrs = mPrmList [j].adrs;
-              aAdrInh = aAdrs;
+              aNextAdrs = aAdrs;
             }
             ushort aDat = mData [adrsOfst + mPrmList [j].adrs];
             if (mPrmList [j].size == 2) {
               aData.Add((byte)(aDat >> 7));
               aData.Add ((byte)(aDat & 0x7f));
-              aAdrInh += 2;
+              aNextAdrs += 2;
             } else {
               aData.Add ((byte)(aDat & 0x7f));
-              aAdrInh += 1;
+              aNextAdrs += 1;
             }
           }
           if (fTmpReset == true) {
@@ -982,7 +980,7 @@ namespace PelbeBex
       }
       int aAdrsTop, aAdrsEnd;
       if (blk == BLOCK_GROUP.ECHO) {
-        aAdrsTop = 0x5000;
+        aAdrsTop = MidiAdrs.ECHO_PARAM_TOP;
         aAdrsEnd = 0x5007;
       } else {
         aAdrsTop = 0x0;
@@ -1015,13 +1013,13 @@ namespace PelbeBex
       // Numbers 0..8 choose a live copy and 9 and above choose the matching stored copy. Example:
       // num 10 gives offset 0x2010000.
       if (num < 9) {
-        aOfst = 1 * 0x1000000 + num * 0x10000;
+        aOfst = MidiAdrs.PRESET1_AREA + num * MidiAdrs.MEM_AREA_OFST;
       } else {
-        aOfst = 2 * 0x1000000 + (num - 9) * 0x10000;
+        aOfst = MidiAdrs.USER1_AREA + (num - 9) * MidiAdrs.MEM_AREA_OFST;
       }
       int aSceneTop = fEcho? mEchoPrmTop : mScenePrmTop;
       int aSceneEnd = fEcho? mEchoPrmEnd : mScenePrmEnd;
-      int aScnOfst = fEcho ? 0x5000 : 0;
+      int aScnOfst = fEcho ? MidiAdrs.ECHO_PARAM_TOP : 0;
       // A zero in the first parameter of the copy (address 0, or 0x5000 for echo) marks that copy
       // as empty, and nothing is recalled.
       if (mData [aOfst + aScnOfst] == 0) {
@@ -1038,7 +1036,7 @@ namespace PelbeBex
     {
       // num here indexes the stored set directly. It is not shifted by 9 the way SceneEchoChange
       // and CheckSceneEchoModify shift it.
-      int aOfst = 2 * 0x1000000 + num * 0x10000;
+      int aOfst = MidiAdrs.USER1_AREA + num * MidiAdrs.MEM_AREA_OFST;
       int aSceneTop = fEcho ? mEchoPrmTop : mScenePrmTop;
       int aSceneEnd = fEcho ? mEchoPrmEnd : mScenePrmEnd;
       for (int i = aSceneTop; i <= aSceneEnd; i++) {
@@ -1051,9 +1049,9 @@ namespace PelbeBex
     {
       int aOfst;
       if (num < 9) {
-        aOfst = 1 * 0x1000000 + num * 0x10000;
+        aOfst = MidiAdrs.PRESET1_AREA + num * MidiAdrs.MEM_AREA_OFST;
       } else {
-        aOfst = 2 * 0x1000000 + (num - 9) * 0x10000;
+        aOfst = MidiAdrs.USER1_AREA + (num - 9) * MidiAdrs.MEM_AREA_OFST;
       }
       int aSceneTop = fEcho? mEchoPrmTop : mScenePrmTop;
       int aSceneEnd = fEcho? mEchoPrmEnd : mScenePrmEnd;
