@@ -260,7 +260,7 @@ namespace PelbeBex
             // blue.
             InitChildWindows(mMicEfxForm);
 
-            mMicEfx34Form = new FormMICEffect(4352);                // MIC3/4効果器編集
+            mMicEfx34Form = new FormMICEffect(MidiAdrs.MIC34_EFCT_TOP);                // MIC3/4効果器編集
             InitChildWindows(mMicEfx34Form);
 
             mEchoForm = new FormEcho();                             // エコー編集
@@ -310,9 +310,9 @@ namespace PelbeBex
 
             // Each slider takes its maximum from the given parameter address. The ValueUpdated
             // hook is added first so MICMasterLevel already has its handler.
-            MasterLevel.SetMaxValPrmAdrs(24865);
-            MusicMasterLevel.SetMaxValPrmAdrs(24866);
-            MICMasterLevel.SetMaxValPrmAdrs(24867);
+            MasterLevel.SetMaxValPrmAdrs(MidiAdrs.SYSTEM_MAX_MASTER_LVL);
+            MusicMasterLevel.SetMaxValPrmAdrs(MidiAdrs.SYSTEM_MAX_MUSIC_LVL);
+            MICMasterLevel.SetMaxValPrmAdrs(MidiAdrs.SYSTEM_MAX_MIC_LVL);
 
             TipsLabel.Text = Properties.Resources.StrCtrlKey;
 
@@ -400,7 +400,7 @@ namespace PelbeBex
 
             // Parameter 24583 is the mute flag. Zero means not muted and keeps the master slider
             // enabled.
-            if (PrmDataBass.GetCurVal(24583) == 0)
+            if (PrmDataBass.GetCurVal(MidiAdrs.MUTE_SWITCH) == 0)
             {
                 MasterLevel.Enabled = true;
                 MuteButton.BackgroundImage = Properties.Resources.latchButtonOff;

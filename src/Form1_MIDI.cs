@@ -440,8 +440,8 @@ namespace PelbeBex
             {
                 // Modified state is recomputed only when every read completed. Otherwise the flags
                 // are left as they were.
-                SceneModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(24576), false));     // シーンは全面合致
-                EchoModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(24577), true));     // エコーも...
+                SceneModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(MidiAdrs.SCENE_NUMBER), false));     // シーンは全面合致
+                EchoModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(MidiAdrs.ECHO_TYPE), true));     // エコーも...
             }
 
             // The active screen and the level sliders: Windows raises Activated as the dialog
@@ -515,25 +515,25 @@ namespace PelbeBex
                     // the new maximum and the slider is redrawn.
                     if (prmAdr == 0x6121)
                     {   // Master の最大値
-                        if (PrmDataBass.GetCurVal(24578) > valChanged)
+                        if (PrmDataBass.GetCurVal(MidiAdrs.MASTER_LEVEL) > valChanged)
                         {   // 現在値が新しい最大値を超えていたら
-                            PrmDataBass.SetCurVal(24578, valChanged);
+                            PrmDataBass.SetCurVal(MidiAdrs.MASTER_LEVEL, valChanged);
                             MasterLevel.UpdateValue(false);
                         }
                     }
                     else if (prmAdr == 0x6122)
                     {   // Music の最大値
-                        if (PrmDataBass.GetCurVal(24579) > valChanged)
+                        if (PrmDataBass.GetCurVal(MidiAdrs.MUSIC_MASTER_LEVEL) > valChanged)
                         {   // 現在値が新しい最大値を超えていたら
-                            PrmDataBass.SetCurVal(24579, valChanged);
+                            PrmDataBass.SetCurVal(MidiAdrs.MUSIC_MASTER_LEVEL, valChanged);
                             MusicMasterLevel.UpdateValue(false);
                         }
                     }
                     else if (prmAdr == 0x6123)
                     {   // MIC の最大値
-                        if (PrmDataBass.GetCurVal(24580) > valChanged)
+                        if (PrmDataBass.GetCurVal(MidiAdrs.MIC_MASTER_LEVEL) > valChanged)
                         {   // 現在値が新しい最大値を超えていたら
-                            PrmDataBass.SetCurVal(24580, valChanged);
+                            PrmDataBass.SetCurVal(MidiAdrs.MIC_MASTER_LEVEL, valChanged);
                             MICMasterLevel.UpdateValue(false);
                         }
                     }

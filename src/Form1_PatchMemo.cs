@@ -76,7 +76,7 @@ namespace PelbeBex
             //--- シーン番号の処理 ---
             SceneNameComboBox.Items.Clear();
             // Parameter 24576 holds the current scene index, 0 to 17.
-            mCurSceneNum = PrmDataBass.GetCurVal(24576);
+            mCurSceneNum = PrmDataBass.GetCurVal(MidiAdrs.SCENE_NUMBER);
 
             //--- プリセットシーン ---
             int adrs = (1 << 24);
@@ -99,7 +99,7 @@ namespace PelbeBex
                 if (temp == PrmDataBass.EMPTY_NAME && mCurSceneNum == (i + 9))
                 {
                     mCurSceneNum = 0;
-                    PrmDataBass.SetCurVal(24576, 0);
+                    PrmDataBass.SetCurVal(MidiAdrs.SCENE_NUMBER, 0);
                     PrmDataBass.SceneEchoChange(0, false);
                     SceneModified(false);
                 }
@@ -154,10 +154,10 @@ namespace PelbeBex
 
             mCurSceneNum = sn;
             // The local value is updated before the unit is told.
-            PrmDataBass.SetCurVal(24576, sn);
+            PrmDataBass.SetCurVal(MidiAdrs.SCENE_NUMBER, sn);
 
             //--- KSPに現在選択しているシーンをしらせる ---
-            PutMidiOutMsg(MIDIOut.SendSysEx(24576, (byte)sn));
+            PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.SCENE_NUMBER, (byte)sn));
 
             //--- 現在のフォームに対して画面更新を行う ---
             ActiveForm = (FormEfctEditBase)ActiveMdiChild;
@@ -204,14 +204,14 @@ namespace PelbeBex
                 // views are not rebuilt.
                 if (e is FormClosingEventArgs)
                 {
-                    mCurSceneNum = PrmDataBass.GetCurVal(24576);
-                    MIDIOut.SendSysEx(24576, (byte)mCurSceneNum);
+                    mCurSceneNum = PrmDataBass.GetCurVal(MidiAdrs.SCENE_NUMBER);
+                    MIDIOut.SendSysEx(MidiAdrs.SCENE_NUMBER, (byte)mCurSceneNum);
                 }
                 else
                 {
                     ResetSceneName();
                     PrmDataBass.SceneEchoChange(mCurSceneNum, false);
-                    MIDIOut.SendSysEx(24576, (byte)mCurSceneNum);
+                    MIDIOut.SendSysEx(MidiAdrs.SCENE_NUMBER, (byte)mCurSceneNum);
                     ((FormEfctEditBase)ActiveMdiChild).UpdateAll();
                 }
 
@@ -228,7 +228,7 @@ namespace PelbeBex
         {
             //--- シーン番号の処理 ---
             EchoNameComboBox.Items.Clear();
-            mCurEchoNum = PrmDataBass.GetCurVal(24577);
+            mCurEchoNum = PrmDataBass.GetCurVal(MidiAdrs.ECHO_TYPE);
 
             //--- プリセットシーン ---
             int adrs = (1 << 24) + 0x5000;
@@ -249,7 +249,7 @@ namespace PelbeBex
                 if (temp == PrmDataBass.EMPTY_NAME && mCurEchoNum == (i + 9))
                 {
                     mCurEchoNum = 0;
-                    PrmDataBass.SetCurVal(24577, 0);
+                    PrmDataBass.SetCurVal(MidiAdrs.ECHO_TYPE, 0);
                     PrmDataBass.SceneEchoChange(0, true);
                     EchoModified(false);
                 }
@@ -302,10 +302,10 @@ namespace PelbeBex
                 return;
             }
 
-            PrmDataBass.SetCurVal(24577, sn);
+            PrmDataBass.SetCurVal(MidiAdrs.ECHO_TYPE, sn);
 
             //--- KSPに現在選択しているシーンをしらせる ---
-            PutMidiOutMsg(MIDIOut.SendSysEx(24577, (byte)sn));
+            PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.ECHO_TYPE, (byte)sn));
             mCurEchoNum = sn;
 
             //--- 現在のフォームに対して画面更新を行う ---
@@ -346,14 +346,14 @@ namespace PelbeBex
             {
                 if (e is FormClosingEventArgs)
                 {
-                    mCurEchoNum = PrmDataBass.GetCurVal(24577);
-                    MIDIOut.SendSysEx(24577, (byte)mCurEchoNum);
+                    mCurEchoNum = PrmDataBass.GetCurVal(MidiAdrs.ECHO_TYPE);
+                    MIDIOut.SendSysEx(MidiAdrs.ECHO_TYPE, (byte)mCurEchoNum);
                 }
                 else
                 {
                     ResetEchoName();
                     PrmDataBass.SceneEchoChange(mCurEchoNum, true);
-                    MIDIOut.SendSysEx(24577, (byte)mCurEchoNum);
+                    MIDIOut.SendSysEx(MidiAdrs.ECHO_TYPE, (byte)mCurEchoNum);
                     mEchoForm.UpdateAll();
                 }
 
@@ -369,7 +369,7 @@ namespace PelbeBex
 		private void SaveSystemButton_Click(object sender, EventArgs e)
         {
             // A write of 0 to address 28673 is sent as the system save.
-            PutMidiOutMsg(MIDIOut.SendSysEx(28673, 0));
+            PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.WRITE_SYSTEM_CMD, 0));
             SystemModified(false);
         }
 
@@ -429,8 +429,8 @@ namespace PelbeBex
 
                 // Modified state is derived by comparing the loaded values with the stored scene
                 // and echo.
-                SceneModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(24576), false));     // シーンは全面合致
-                EchoModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(24577), true));     // エコーも...
+                SceneModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(MidiAdrs.SCENE_NUMBER), false));     // シーンは全面合致
+                EchoModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(MidiAdrs.ECHO_TYPE), true));     // エコーも...
 
                 FormEfctEditBase ActiveForm = (FormEfctEditBase)ActiveMdiChild;
                 ActiveForm.UpdateAll();
@@ -448,11 +448,11 @@ namespace PelbeBex
             if (result == DialogResult.OK)
             {
                 // The scene index is read before ResetSceneName, which may change it.
-                int sceneNo = PrmDataBass.GetCurVal(24576);
+                int sceneNo = PrmDataBass.GetCurVal(MidiAdrs.SCENE_NUMBER);
                 
                 ResetSceneName();
                 PrmDataBass.SceneEchoChange(sceneNo, false);
-                MIDIOut.SendSysEx(24576, (byte)sceneNo);
+                MIDIOut.SendSysEx(MidiAdrs.SCENE_NUMBER, (byte)sceneNo);
                 ((FormEfctEditBase)ActiveMdiChild).UpdateAll();
 
                 SceneModified(false);
@@ -470,11 +470,11 @@ namespace PelbeBex
             DialogResult result = fpl.ShowDialog(this);
             if (result == DialogResult.OK)
             {
-                int echoNo = PrmDataBass.GetCurVal(24577);
+                int echoNo = PrmDataBass.GetCurVal(MidiAdrs.ECHO_TYPE);
 
                 ResetEchoName();
                 PrmDataBass.SceneEchoChange(echoNo, true);
-                MIDIOut.SendSysEx(24577, (byte)echoNo);
+                MIDIOut.SendSysEx(MidiAdrs.ECHO_TYPE, (byte)echoNo);
                 ((FormEfctEditBase)ActiveMdiChild).UpdateAll();
 
                 EchoModified(false);
@@ -501,10 +501,10 @@ namespace PelbeBex
                     FormEfctEditBase ActiveForm = (FormEfctEditBase)ActiveMdiChild;
                     ActiveForm.UpdateAll();
                     // The loaded system values are stored on the unit right away.
-                    PutMidiOutMsg(MIDIOut.SendSysEx(28673, 0));
+                    PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.WRITE_SYSTEM_CMD, 0));
 
-                    SceneModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(24576), false));     // シーンは全面合致
-                    EchoModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(24577), true));     // エコーも...
+                    SceneModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(MidiAdrs.SCENE_NUMBER), false));     // シーンは全面合致
+                    EchoModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(MidiAdrs.ECHO_TYPE), true));     // エコーも...
                 }
         }
 
@@ -520,7 +520,7 @@ namespace PelbeBex
                 PrmDataBass.PutMidiByBlock(PrmDataBass.BLOCK_GROUP.CHANNEL_EQ, 0, false);
                 FormEfctEditBase ActiveForm = (FormEfctEditBase)ActiveMdiChild;
                 ActiveForm.UpdateAll();
-                PutMidiOutMsg(MIDIOut.SendSysEx(28673, 0));
+                PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.WRITE_SYSTEM_CMD, 0));
             }
         }
 
@@ -574,7 +574,7 @@ namespace PelbeBex
             {
                 // A reset invalidates every local flag, so all parameters are read back from the
                 // unit.
-                MIDIOut.SendSysEx(28681, 0x7f);      // << All Reset (FMT + FanSel)
+                MIDIOut.SendSysEx(MidiAdrs.ERASE_SYSTEM_CMD, 0x7f);      // << All Reset (FMT + FanSel)
                 SceneModified(false);
                 EchoModified(false);
                 SystemModified(false);
@@ -649,7 +649,7 @@ namespace PelbeBex
             // redraw.
             if (MICWaringPanel.Visible == true)
             {
-                if (PrmDataBass.GetCurVal(24580) > 0)
+                if (PrmDataBass.GetCurVal(MidiAdrs.MIC_MASTER_LEVEL) > 0)
                 {
                     MICWaringPanel.Visible = false;
 
@@ -688,7 +688,7 @@ namespace PelbeBex
             // before it sends.
             if (mfMute == true)
             {
-                PutMidiOutMsg(MIDIOut.SendSysEx(24583, 0));
+                PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.MUTE_SWITCH, 0));
                 MasterLevel.Enabled = true;
                 MuteButton.BackgroundImage = Properties.Resources.latchButtonOff;
                 mfMute = false;
@@ -697,11 +697,11 @@ namespace PelbeBex
             {
                 MuteButton.BackgroundImage = Properties.Resources.latchButtonOn;
                 MasterLevel.Enabled = false;
-                PutMidiOutMsg(MIDIOut.SendSysEx(24583, 1));
+                PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.MUTE_SWITCH, 1));
                 mfMute = true;
             }
             // Kept where Form1_Activated and the simple mode read the mute state.
-            PrmDataBass.SetCurVal(24583, mfMute ? 1 : 0);
+            PrmDataBass.SetCurVal(MidiAdrs.MUTE_SWITCH, mfMute ? 1 : 0);
         }
 
         private void SceneNameComboBox_MouseEnter(object sender, EventArgs e)
