@@ -330,7 +330,7 @@ namespace PelbeBex
                         int pa = prmAdr;
                         // Values are stored only for addresses below 0x7000 or at 0x1000000 and
                         // above. Other addresses are still passed to the listening forms below.
-                        if ((pa < 0x7000) || (pa >= 0x1000000))
+                        if ((pa < MidiAdrs.CONTROL_BLOCK_TOP) || (pa >= MidiAdrs.PRESET1_AREA))
                         {
                             int idx = 10;                           // ここでXXが10
 
@@ -497,15 +497,15 @@ namespace PelbeBex
                 int prmAdr = (dat[6] << 24) + (dat[7] << 16) + (dat[8] << 8) + dat[9];
                 // Address ranges decide which flag is set: 0 to 0x4F7F marks the scene, 0x5000 to
                 // 0x527E the echo, and 0x6100 to 0x6FFF the system.
-                if (prmAdr >= 0 && prmAdr <= 0x4F7F)
+                if (prmAdr >= MidiAdrs.SCENE_PARAM_TOP && prmAdr <= MidiAdrs.SCENE_PARAM_END)
                 {   // SCENE
                     SceneModified(true);
                 }
-                else if (prmAdr >= 0x5000 && prmAdr <= 0x527E)
+                else if (prmAdr >= MidiAdrs.ECHO_PARAM_TOP && prmAdr <= MidiAdrs.ECHO_PARAM_END)
                 {   // ECHO
                     EchoModified(true);
                 }
-                else if (prmAdr >= 0x6100 && prmAdr < 0x7000)
+                else if (prmAdr >= MidiAdrs.SYSTEM_BLOCK_TOP && prmAdr < MidiAdrs.CONTROL_BLOCK_TOP)
                 {   // SYSTEM
                     SystemModified(true);
 
@@ -513,7 +513,7 @@ namespace PelbeBex
                     int valChanged = dat[10];
                     // When a level maximum changes, a current value above it is clamped down to
                     // the new maximum and the slider is redrawn.
-                    if (prmAdr == 0x6121)
+                    if (prmAdr == MidiAdrs.SYSTEM_MAX_MASTER_LVL)
                     {   // Master の最大値
                         if (PrmDataBass.GetCurVal(MidiAdrs.MASTER_LEVEL) > valChanged)
                         {   // 現在値が新しい最大値を超えていたら
@@ -521,7 +521,7 @@ namespace PelbeBex
                             MasterLevel.UpdateValue(false);
                         }
                     }
-                    else if (prmAdr == 0x6122)
+                    else if (prmAdr == MidiAdrs.SYSTEM_MAX_MUSIC_LVL)
                     {   // Music の最大値
                         if (PrmDataBass.GetCurVal(MidiAdrs.MUSIC_MASTER_LEVEL) > valChanged)
                         {   // 現在値が新しい最大値を超えていたら
@@ -529,7 +529,7 @@ namespace PelbeBex
                             MusicMasterLevel.UpdateValue(false);
                         }
                     }
-                    else if (prmAdr == 0x6123)
+                    else if (prmAdr == MidiAdrs.SYSTEM_MAX_MIC_LVL)
                     {   // MIC の最大値
                         if (PrmDataBass.GetCurVal(MidiAdrs.MIC_MASTER_LEVEL) > valChanged)
                         {   // 現在値が新しい最大値を超えていたら
@@ -645,13 +645,13 @@ namespace PelbeBex
         private void RACButton_Click(object sender, EventArgs e)
         {
             // 集音器リファレンスレベルの設定
-            PrmDataBass.SetCurVal(0x7206, 2);
+            PrmDataBass.SetCurVal(MidiAdrs.RAC_INPUT_SENS, 2);
             // Parameters 0x7206 and 0x7207 are set locally to match the three bytes sent to 0x7205
             // below.
-            PrmDataBass.SetCurVal(0x7207, 20);
+            PrmDataBass.SetCurVal(MidiAdrs.RAC_OSC_LEVEL, 20);
 
             byte[] prmRefLevel = new byte[] { 0x01, 0x02, 20 };
-            MIDIOut.SendSysEx(0x7205, prmRefLevel);
+            MIDIOut.SendSysEx(MidiAdrs.RAC_MODE_IN, prmRefLevel);
 
             // ユーザのアクションを促すダイアログを出す
             DialogResult res = MessageBox.Show(Properties.Resources.StrExchangeToMeasure + Environment.NewLine + Properties.Resources.StrIfReadyClickOK, Properties.Resources.StrCaution, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
@@ -661,10 +661,10 @@ namespace PelbeBex
                 fr.ShowDialog();
 
                 // 集音器ダイアログが閉じたらMIC MASTERを0にする
-                PrmDataBass.SetCurVal(0x6004, 0);         // MIC Master
+                PrmDataBass.SetCurVal(MidiAdrs.MIC_MASTER_LEVEL, 0);         // MIC Master
                 // MIC master is forced to 0 after measuring. MICWaringPanel stays up until
                 // MICMasterLevel_ValueUpdated sees it raised above 0.
-                MIDIOut.SendSysEx(0x6004, 0);
+                MIDIOut.SendSysEx(MidiAdrs.MIC_MASTER_LEVEL, 0);
 
                 // ユーザのアクションを促すダイアログを出す
                 res = MessageBox.Show(Properties.Resources.StrExchangeToSing + Environment.NewLine + Properties.Resources.StrIfReadyClickOK, Properties.Resources.StrCaution, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -678,7 +678,7 @@ namespace PelbeBex
             }
 
             // 集音器リファレンスレベルの解除
-            MIDIOut.SendSysEx(0x7205, 0);
+            MIDIOut.SendSysEx(MidiAdrs.RAC_MODE_IN, 0);
         }
 
         private void SystemButton_Click(object sender, EventArgs e)
@@ -760,7 +760,7 @@ namespace PelbeBex
             if (MIDIOut.IsOpen() == true)
             {
                 // Sent on every tick while the port is open.
-                MIDIOut.SendSysEx(0x707f, 0x5a);     // << Active Sensing送信  
+                MIDIOut.SendSysEx(MidiAdrs.ACTIVE_SENS, 0x5a);     // << Active Sensing送信  
             }
             else
             {

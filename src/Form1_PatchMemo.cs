@@ -830,7 +830,7 @@ namespace PelbeBex
         public void SetMusicLevel(int val)
         {
             // The local value is set first, then the slider is updated with true.
-            PrmDataBass.SetCurVal(0x6003, val);
+            PrmDataBass.SetCurVal(MidiAdrs.MUSIC_MASTER_LEVEL, val);
             MusicMasterLevel.UpdateValue(true);
         }
 
