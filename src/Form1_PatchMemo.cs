@@ -79,18 +79,18 @@ namespace PelbeBex
             mCurSceneNum = PrmDataBass.GetCurVal(MidiAdrs.SCENE_NUMBER);
 
             //--- プリセットシーン ---
-            int adrs = (1 << 24);
+            int adrs = MidiAdrs.PRESET1_AREA;
             // Presets are indices 0 to 8 at 0x01000000 + i*0x10000, and user scenes are 9 to 17 at
             // 0x02000000 + i*0x10000. Names are 12 characters.
             for (int i = 0; i < 9; ++i)
             {
                 string str = "P" + (i + 1).ToString() +": " + PrmDataBass.GetName(adrs, 12);
                 SceneNameComboBox.Items.Add(str);
-                adrs += (1 << 16);
+                adrs += MidiAdrs.MEM_AREA_OFST;
             }
 
             //--- ユーザーシーン ---
-            adrs = (2 << 24);
+            adrs = MidiAdrs.USER1_AREA;
             for (int i = 0; i < 9; ++i)
             {
                 var temp = PrmDataBass.GetName(adrs, 12);
@@ -106,7 +106,7 @@ namespace PelbeBex
 
                 temp = "U" + (i + 1).ToString() + ": " + temp;
                 SceneNameComboBox.Items.Add(temp);
-                adrs += (1 << 16);
+                adrs += MidiAdrs.MEM_AREA_OFST;
             }
 
             //------------------------------
@@ -231,17 +231,17 @@ namespace PelbeBex
             mCurEchoNum = PrmDataBass.GetCurVal(MidiAdrs.ECHO_TYPE);
 
             //--- プリセットシーン ---
-            int adrs = (1 << 24) + 0x5000;
+            int adrs = MidiAdrs.PRESET1_AREA + MidiAdrs.ECHO_PARAM_TOP;
             // Echo names are 8 characters, at the same bases as scenes plus 0x5000.
             for (int i = 0; i < 9; ++i)
             {
                 string str = "P" + (i + 1).ToString() + ": " + PrmDataBass.GetName(adrs, 8);
                 EchoNameComboBox.Items.Add(str);
-                adrs += (1 << 16);
+                adrs += MidiAdrs.MEM_AREA_OFST;
             }
 
             //--- ユーザーシーン ---
-            adrs = (2 << 24) + 0x5000;
+            adrs = MidiAdrs.USER1_AREA + MidiAdrs.ECHO_PARAM_TOP;
             for (int i = 0; i < 9; ++i)
             {
                 var temp = PrmDataBass.GetName(adrs, 8);
@@ -256,7 +256,7 @@ namespace PelbeBex
 
                 temp = "U" + (i + 1).ToString() + ": " + temp;
                 EchoNameComboBox.Items.Add(temp);
-                adrs += (1 << 16);
+                adrs += MidiAdrs.MEM_AREA_OFST;
             }
 
             //------------------------------
@@ -756,11 +756,11 @@ namespace PelbeBex
                 // 3, at 0x02000000 + 2*0x10000 = 0x02020000.
                 if (mCurSceneNum < 9)
                 {
-                    PrmDataBass.PutMidiByBlock(PrmDataBass.BLOCK_GROUP.SCENE, 0x01000000 + mCurSceneNum * 0x10000, true);
+                    PrmDataBass.PutMidiByBlock(PrmDataBass.BLOCK_GROUP.SCENE, MidiAdrs.PRESET1_AREA + mCurSceneNum * MidiAdrs.MEM_AREA_OFST, true);
                 }
                 else
                 {
-                    PrmDataBass.PutMidiByBlock(PrmDataBass.BLOCK_GROUP.SCENE, 0x02000000 + (mCurSceneNum - 9) * 0x10000, true);
+                    PrmDataBass.PutMidiByBlock(PrmDataBass.BLOCK_GROUP.SCENE, MidiAdrs.USER1_AREA + (mCurSceneNum - 9) * MidiAdrs.MEM_AREA_OFST, true);
                 }
 
                 //--- 各UIの模様替え ---
@@ -804,11 +804,11 @@ namespace PelbeBex
 
                 if (mCurEchoNum < 9)
                 {
-                    PrmDataBass.PutMidiByBlock(PrmDataBass.BLOCK_GROUP.ECHO, 0x01000000 + mCurEchoNum * 0x10000, true);
+                    PrmDataBass.PutMidiByBlock(PrmDataBass.BLOCK_GROUP.ECHO, MidiAdrs.PRESET1_AREA + mCurEchoNum * MidiAdrs.MEM_AREA_OFST, true);
                 }
                 else
                 {
-                    PrmDataBass.PutMidiByBlock(PrmDataBass.BLOCK_GROUP.ECHO, 0x02000000 + (mCurEchoNum - 9) * 0x10000, true);
+                    PrmDataBass.PutMidiByBlock(PrmDataBass.BLOCK_GROUP.ECHO, MidiAdrs.USER1_AREA + (mCurEchoNum - 9) * MidiAdrs.MEM_AREA_OFST, true);
                 }
 
                 //--- 各UIの模様替え ---
