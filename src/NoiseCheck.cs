@@ -132,14 +132,14 @@ namespace PelbeBex
     {
         public NoiseCheck_AF_Dyna()
         {
-            this.mTopAdrs = 0x6202;
+            this.mTopAdrs = MidiAdrs.DYNAMIC_AF_FITER_SW;
             this.mTitle = "AF Dynamic filters";
         }
         public override void Start()
         {
             // These messages go out before base.Start clears the check list.
             PutMIDI(this.mTopAdrs, 1);
-            PutMIDI(24581, 0);
+            PutMIDI(MidiAdrs.ECHO_LEVEL, 0);
             base.Start();
         }
         public override void Finish()
