@@ -47,12 +47,12 @@ namespace PelbeBex
         public void InitMidi()
         {
             int idxO, idxI;
-            bool mfMidiDevExist = false;
+            bool midiDevExist = false;
 
             //--- デバイスの列挙 ---
-            int mMidiInDevNum = MIDIIn.GetNumDevs();
+            int midiInDevNum = MIDIIn.GetNumDevs();
             string strMidiInDev = "";
-            int mMidiOutDevNum = MIDIOut.GetNumDevs();
+            int midiOutDevNum = MIDIOut.GetNumDevs();
             string strMidiOutDev = "";
 
             // Resetting KSPVer makes VerCheck wait for a fresh identity reply instead of seeing an
@@ -60,7 +60,7 @@ namespace PelbeBex
             KSPVer = -1;
 
             //=== 最初に "KSP-100" から始まるデバイスを探す ===
-            for (idxI = 0; idxI < mMidiInDevNum; ++idxI)
+            for (idxI = 0; idxI < midiInDevNum; ++idxI)
             {
                 strMidiInDev = MIDIIn.GetDevName(idxI);
                 // The length check keeps Substring(0, 7) from throwing on short device names.
@@ -68,7 +68,7 @@ namespace PelbeBex
                 {
                     if (strMidiInDev.Substring(0, 7) == "KSP-100")
                     {
-                        for (idxO = 0; idxO < mMidiOutDevNum; ++idxO)
+                        for (idxO = 0; idxO < midiOutDevNum; ++idxO)
                         {
                             strMidiOutDev = MIDIOut.GetDevName(idxO);
                             if (strMidiOutDev.Length >= 7)
@@ -86,7 +86,7 @@ namespace PelbeBex
                                         MIDIOut.Open();
                                         if (VerCheck(tTimeOut: 1000) == true)
                                         {
-                                            mfMidiDevExist = true;
+                                            midiDevExist = true;
                                             break;
                                         }
                                         else
@@ -107,7 +107,7 @@ namespace PelbeBex
             }
 
             //=== 次は全てのデバイスの組み合わせを順に試す ===
-            for (idxI = 0; idxI < mMidiInDevNum; ++idxI)
+            for (idxI = 0; idxI < midiInDevNum; ++idxI)
             {
                 // Fallback search tries every input with every output until one pair answers the
                 // identity request.
@@ -126,7 +126,7 @@ namespace PelbeBex
                     return;
                 }
 
-                for (idxO = 0; idxO < mMidiOutDevNum; ++idxO)
+                for (idxO = 0; idxO < midiOutDevNum; ++idxO)
                 {
                     strMidiOutDev = MIDIOut.GetDevName(idxO);
 
@@ -146,12 +146,12 @@ namespace PelbeBex
                     {   // 2回あたる
                         if (VerCheck(tTimeOut: 100) == true)
                         {   // 両方ともつながっていた
-                            mfMidiDevExist = true;
+                            midiDevExist = true;
                             break;
                         }
                     }
 
-                    if (mfMidiDevExist == true)
+                    if (midiDevExist == true)
                     {
                         break;      // strMidiOutDev は捨てていない
                     }
@@ -159,7 +159,7 @@ namespace PelbeBex
                     // stays open across the inner loop.
                     MIDIOut.Close();
                 }
-                if (mfMidiDevExist == true)
+                if (midiDevExist == true)
                 {
                     break;          // strMidiInDev は捨てていない
                 }
@@ -586,9 +586,9 @@ namespace PelbeBex
             DelayedRefreshTimer.Enabled = true;
         }
 
-        public void MicEfxSelect(bool mfMic34 = false)
+        public void MicEfxSelect(bool fMic34 = false)
         {
-            if(mfMic34 == false)
+            if(fMic34 == false)
             {
                 MicEfxButton_Click(MicEfxButton, EventArgs.Empty);
             }
