@@ -179,11 +179,11 @@ namespace PelbeBex
             if (e.ReceiveSize > 3)
             {
                 byte[] rdata = e.ReceiveData;
-                PharseSysEx(rdata, (int)e.ReceiveSize);
+                PharseSysEx(rdata, e.ReceiveSize);
 
                 if (mComTestForm != null)
                 {
-                    mComTestForm.BeginInvoke(new Action<byte[], int>(mComTestForm.MIDI_Rx), rdata, (int)e.ReceiveSize);
+                    mComTestForm.BeginInvoke(new Action<byte[], int>(mComTestForm.MIDI_Rx), rdata, e.ReceiveSize);
                 }
             }
         }
