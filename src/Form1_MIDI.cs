@@ -47,12 +47,12 @@ namespace PelbeBex
         public void InitMidi()
         {
             int idxO, idxI;
-            bool mfMidiDevExist = false;
+            bool midiDevExist = false;
 
             //--- デバイスの列挙 ---
-            int mMidiInDevNum = MIDIIn.GetNumDevs();
+            int midiInDevNum = MIDIIn.GetNumDevs();
             string strMidiInDev = "";
-            int mMidiOutDevNum = MIDIOut.GetNumDevs();
+            int midiOutDevNum = MIDIOut.GetNumDevs();
             string strMidiOutDev = "";
 
             // Resetting KSPVer makes VerCheck wait for a fresh identity reply instead of seeing an
@@ -60,7 +60,7 @@ namespace PelbeBex
             KSPVer = -1;
 
             //=== 最初に "KSP-100" から始まるデバイスを探す ===
-            for (idxI = 0; idxI < mMidiInDevNum; ++idxI)
+            for (idxI = 0; idxI < midiInDevNum; ++idxI)
             {
                 strMidiInDev = MIDIIn.GetDevName(idxI);
                 // The length check keeps Substring(0, 7) from throwing on short device names.
@@ -68,7 +68,7 @@ namespace PelbeBex
                 {
                     if (strMidiInDev.Substring(0, 7) == "KSP-100")
                     {
-                        for (idxO = 0; idxO < mMidiOutDevNum; ++idxO)
+                        for (idxO = 0; idxO < midiOutDevNum; ++idxO)
                         {
                             strMidiOutDev = MIDIOut.GetDevName(idxO);
                             if (strMidiOutDev.Length >= 7)
@@ -86,7 +86,7 @@ namespace PelbeBex
                                         MIDIOut.Open();
                                         if (VerCheck(tTimeOut: 1000) == true)
                                         {
-                                            mfMidiDevExist = true;
+                                            midiDevExist = true;
                                             break;
                                         }
                                         else
@@ -107,7 +107,7 @@ namespace PelbeBex
             }
 
             //=== 次は全てのデバイスの組み合わせを順に試す ===
-            for (idxI = 0; idxI < mMidiInDevNum; ++idxI)
+            for (idxI = 0; idxI < midiInDevNum; ++idxI)
             {
                 // Fallback search tries every input with every output until one pair answers the
                 // identity request.
@@ -126,7 +126,7 @@ namespace PelbeBex
                     return;
                 }
 
-                for (idxO = 0; idxO < mMidiOutDevNum; ++idxO)
+                for (idxO = 0; idxO < midiOutDevNum; ++idxO)
                 {
                     strMidiOutDev = MIDIOut.GetDevName(idxO);
 
@@ -146,12 +146,12 @@ namespace PelbeBex
                     {   // 2回あたる
                         if (VerCheck(tTimeOut: 100) == true)
                         {   // 両方ともつながっていた
-                            mfMidiDevExist = true;
+                            midiDevExist = true;
                             break;
                         }
                     }
 
-                    if (mfMidiDevExist == true)
+                    if (midiDevExist == true)
                     {
                         break;      // strMidiOutDev は捨てていない
                     }
@@ -159,7 +159,7 @@ namespace PelbeBex
                     // stays open across the inner loop.
                     MIDIOut.Close();
                 }
-                if (mfMidiDevExist == true)
+                if (midiDevExist == true)
                 {
                     break;          // strMidiInDev は捨てていない
                 }
@@ -179,11 +179,11 @@ namespace PelbeBex
             if (e.ReceiveSize > 3)
             {
                 byte[] rdata = e.ReceiveData;
-                PharseSysEx(rdata, (int)e.ReceiveSize);
+                PharseSysEx(rdata, e.ReceiveSize);
 
                 if (mComTestForm != null)
                 {
-                    mComTestForm.BeginInvoke(new Action<byte[], int>(mComTestForm.MIDI_Rx), rdata, (int)e.ReceiveSize);
+                    mComTestForm.BeginInvoke(new Action<byte[], int>(mComTestForm.MIDI_Rx), rdata, e.ReceiveSize);
                 }
             }
         }
@@ -330,7 +330,7 @@ namespace PelbeBex
                         int pa = prmAdr;
                         // Values are stored only for addresses below 0x7000 or at 0x1000000 and
                         // above. Other addresses are still passed to the listening forms below.
-                        if ((pa < 0x7000) || (pa >= 0x1000000))
+                        if ((pa < MidiAdrs.CONTROL_BLOCK_TOP) || (pa >= MidiAdrs.PRESET1_AREA))
                         {
                             int idx = 10;                           // ここでXXが10
 
@@ -440,8 +440,8 @@ namespace PelbeBex
             {
                 // Modified state is recomputed only when every read completed. Otherwise the flags
                 // are left as they were.
-                SceneModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(24576), false));     // シーンは全面合致
-                EchoModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(24577), true));     // エコーも...
+                SceneModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(MidiAdrs.SCENE_NUMBER), false));     // シーンは全面合致
+                EchoModified(PrmDataBass.CheckSceneEchoModify(PrmDataBass.GetCurVal(MidiAdrs.ECHO_TYPE), true));     // エコーも...
             }
 
             // The active screen and the level sliders: Windows raises Activated as the dialog
@@ -497,15 +497,15 @@ namespace PelbeBex
                 int prmAdr = (dat[6] << 24) + (dat[7] << 16) + (dat[8] << 8) + dat[9];
                 // Address ranges decide which flag is set: 0 to 0x4F7F marks the scene, 0x5000 to
                 // 0x527E the echo, and 0x6100 to 0x6FFF the system.
-                if (prmAdr >= 0 && prmAdr <= 0x4F7F)
+                if (prmAdr >= MidiAdrs.SCENE_PARAM_TOP && prmAdr <= MidiAdrs.SCENE_PARAM_END)
                 {   // SCENE
                     SceneModified(true);
                 }
-                else if (prmAdr >= 0x5000 && prmAdr <= 0x527E)
+                else if (prmAdr >= MidiAdrs.ECHO_PARAM_TOP && prmAdr <= MidiAdrs.ECHO_PARAM_END)
                 {   // ECHO
                     EchoModified(true);
                 }
-                else if (prmAdr >= 0x6100 && prmAdr < 0x7000)
+                else if (prmAdr >= MidiAdrs.SYSTEM_BLOCK_TOP && prmAdr < MidiAdrs.CONTROL_BLOCK_TOP)
                 {   // SYSTEM
                     SystemModified(true);
 
@@ -513,27 +513,27 @@ namespace PelbeBex
                     int valChanged = dat[10];
                     // When a level maximum changes, a current value above it is clamped down to
                     // the new maximum and the slider is redrawn.
-                    if (prmAdr == 0x6121)
+                    if (prmAdr == MidiAdrs.SYSTEM_MAX_MASTER_LVL)
                     {   // Master の最大値
-                        if (PrmDataBass.GetCurVal(24578) > valChanged)
+                        if (PrmDataBass.GetCurVal(MidiAdrs.MASTER_LEVEL) > valChanged)
                         {   // 現在値が新しい最大値を超えていたら
-                            PrmDataBass.SetCurVal(24578, valChanged);
+                            PrmDataBass.SetCurVal(MidiAdrs.MASTER_LEVEL, valChanged);
                             MasterLevel.UpdateValue(false);
                         }
                     }
-                    else if (prmAdr == 0x6122)
+                    else if (prmAdr == MidiAdrs.SYSTEM_MAX_MUSIC_LVL)
                     {   // Music の最大値
-                        if (PrmDataBass.GetCurVal(24579) > valChanged)
+                        if (PrmDataBass.GetCurVal(MidiAdrs.MUSIC_MASTER_LEVEL) > valChanged)
                         {   // 現在値が新しい最大値を超えていたら
-                            PrmDataBass.SetCurVal(24579, valChanged);
+                            PrmDataBass.SetCurVal(MidiAdrs.MUSIC_MASTER_LEVEL, valChanged);
                             MusicMasterLevel.UpdateValue(false);
                         }
                     }
-                    else if (prmAdr == 0x6123)
+                    else if (prmAdr == MidiAdrs.SYSTEM_MAX_MIC_LVL)
                     {   // MIC の最大値
-                        if (PrmDataBass.GetCurVal(24580) > valChanged)
+                        if (PrmDataBass.GetCurVal(MidiAdrs.MIC_MASTER_LEVEL) > valChanged)
                         {   // 現在値が新しい最大値を超えていたら
-                            PrmDataBass.SetCurVal(24580, valChanged);
+                            PrmDataBass.SetCurVal(MidiAdrs.MIC_MASTER_LEVEL, valChanged);
                             MICMasterLevel.UpdateValue(false);
                         }
                     }
@@ -586,9 +586,9 @@ namespace PelbeBex
             DelayedRefreshTimer.Enabled = true;
         }
 
-        public void MicEfxSelect(bool mfMic34 = false)
+        public void MicEfxSelect(bool fMic34 = false)
         {
-            if(mfMic34 == false)
+            if(fMic34 == false)
             {
                 MicEfxButton_Click(MicEfxButton, EventArgs.Empty);
             }
@@ -645,13 +645,13 @@ namespace PelbeBex
         private void RACButton_Click(object sender, EventArgs e)
         {
             // 集音器リファレンスレベルの設定
-            PrmDataBass.SetCurVal(0x7206, 2);
+            PrmDataBass.SetCurVal(MidiAdrs.RAC_INPUT_SENS, 2);
             // Parameters 0x7206 and 0x7207 are set locally to match the three bytes sent to 0x7205
             // below.
-            PrmDataBass.SetCurVal(0x7207, 20);
+            PrmDataBass.SetCurVal(MidiAdrs.RAC_OSC_LEVEL, 20);
 
             byte[] prmRefLevel = new byte[] { 0x01, 0x02, 20 };
-            MIDIOut.SendSysEx(0x7205, prmRefLevel);
+            MIDIOut.SendSysEx(MidiAdrs.RAC_MODE_IN, prmRefLevel);
 
             // ユーザのアクションを促すダイアログを出す
             DialogResult res = MessageBox.Show(Properties.Resources.StrExchangeToMeasure + Environment.NewLine + Properties.Resources.StrIfReadyClickOK, Properties.Resources.StrCaution, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
@@ -661,10 +661,10 @@ namespace PelbeBex
                 fr.ShowDialog();
 
                 // 集音器ダイアログが閉じたらMIC MASTERを0にする
-                PrmDataBass.SetCurVal(0x6004, 0);         // MIC Master
+                PrmDataBass.SetCurVal(MidiAdrs.MIC_MASTER_LEVEL, 0);         // MIC Master
                 // MIC master is forced to 0 after measuring. MICWaringPanel stays up until
                 // MICMasterLevel_ValueUpdated sees it raised above 0.
-                MIDIOut.SendSysEx(0x6004, 0);
+                MIDIOut.SendSysEx(MidiAdrs.MIC_MASTER_LEVEL, 0);
 
                 // ユーザのアクションを促すダイアログを出す
                 res = MessageBox.Show(Properties.Resources.StrExchangeToSing + Environment.NewLine + Properties.Resources.StrIfReadyClickOK, Properties.Resources.StrCaution, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -678,7 +678,7 @@ namespace PelbeBex
             }
 
             // 集音器リファレンスレベルの解除
-            MIDIOut.SendSysEx(0x7205, 0);
+            MIDIOut.SendSysEx(MidiAdrs.RAC_MODE_IN, 0);
         }
 
         private void SystemButton_Click(object sender, EventArgs e)
@@ -760,7 +760,7 @@ namespace PelbeBex
             if (MIDIOut.IsOpen() == true)
             {
                 // Sent on every tick while the port is open.
-                MIDIOut.SendSysEx(0x707f, 0x5a);     // << Active Sensing送信  
+                MIDIOut.SendSysEx(MidiAdrs.ACTIVE_SENS, 0x5a);     // << Active Sensing送信  
             }
             else
             {
