@@ -26,7 +26,7 @@ namespace PelbeBex
             mfEcho = fEcho;
             mNameAdrs = fEcho ? 0x5000 : 0;
             mNameLen = fEcho ? 8 : 12;
-            mCurAdrs = fEcho ? 24577 : 24576;
+            mCurAdrs = fEcho ? MidiAdrs.ECHO_TYPE : MidiAdrs.SCENE_NUMBER;
             NameTextBox.MaxLength = mNameLen;
             Text = fEcho ? "ECHO SAVE" : "SCENE SAVE";
             NameLabel.Text = fEcho ? Properties.Resources.StrEchoName : Properties.Resources.StrSceneName;

@@ -23,9 +23,9 @@ namespace PelbeBex
             GetMyCtrlList(this);
 
             // The same maximum-level parameters as the main window's sliders.
-            MasterLevel.SetMaxValPrmAdrs(24865);
-            MusicLevel.SetMaxValPrmAdrs(24866);
-            MICLevel.SetMaxValPrmAdrs(24867);
+            MasterLevel.SetMaxValPrmAdrs(MidiAdrs.SYSTEM_MAX_MASTER_LVL);
+            MusicLevel.SetMaxValPrmAdrs(MidiAdrs.SYSTEM_MAX_MUSIC_LVL);
+            MICLevel.SetMaxValPrmAdrs(MidiAdrs.SYSTEM_MAX_MIC_LVL);
         }
 
         private void FormSimpleMode_VisibleChanged(object sender, EventArgs e)

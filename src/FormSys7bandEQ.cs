@@ -16,8 +16,8 @@ namespace PelbeBex
             GetMyCtrlList( this );
 
             // The left panel sits under the MIC heading and the right one under MUSIC.
-            eq7bandClass1.InitPrm( PrmDataBass.SearchPrmIdx( 24880 ) , 0 , 0 );
-            eq7bandClass2.InitPrm( PrmDataBass.SearchPrmIdx( 24912 ) , 0 , 0 );
+            eq7bandClass1.InitPrm( PrmDataBass.SearchPrmIdx( MidiAdrs.SYS_MIC_EQ ) , 0 , 0 );
+            eq7bandClass2.InitPrm( PrmDataBass.SearchPrmIdx( MidiAdrs.SYS_MUSIC_EQ ) , 0 , 0 );
 
             eq7bandClass1.MouseClick += new MouseEventHandler( UnselectAll );
             eq7bandClass2.MouseClick += new MouseEventHandler( UnselectAll );
