@@ -21,12 +21,12 @@ namespace PelbeBex {
         /// Low-cut parameter address per block, indexed like mBlockIdx and mBlockBtn: FL, FR, SL,
         /// SR, CT, SW. Index 5 is the subwoofer, whose low-cut sits in the 0x68xx range.
         /// </summary>
-        readonly int[] mcLowCutAdrs = { 0x06350, 0x06450, 0x06550, 0x06650, 0x06750, 0x06802 };
+        readonly int[] mcLowCutAdrs = { MidiAdrs.FL_LOWCUT, MidiAdrs.FR_LOWCUT, MidiAdrs.SL_LOWCUT, MidiAdrs.SR_LOWCUT, MidiAdrs.CT_LOWCUT, MidiAdrs.SW_LOWCUT_FREQ };
         /// <summary>
         /// Only the subwoofer block has a high-cut address. The other entries are zero and are
         /// passed through to InitPrm and Reset15bandParam unchanged.
         /// </summary>
-        readonly int[] mcHiCutAdrs = { 0x00000, 0x00000, 0x00000, 0x00000, 0x00000, 0x06804 };
+        readonly int[] mcHiCutAdrs = { 0x00000, 0x00000, 0x00000, 0x00000, 0x00000, MidiAdrs.SW_HICUT_FREQ };
 
         private IContainer components;
         private Button ButtonFL;
@@ -93,12 +93,12 @@ namespace PelbeBex {
             mBlockIdx.Clear();
             // Entry order must match mBlockBtn. The subwoofer block starts at 0x6810, not 0x6800,
             // unlike the 0x100-spaced speaker blocks.
-            mBlockIdx.Add(PrmDataBass.SearchPrmIdx(0x6300));
-            mBlockIdx.Add(PrmDataBass.SearchPrmIdx(0x6400));
-            mBlockIdx.Add(PrmDataBass.SearchPrmIdx(0x6500));
-            mBlockIdx.Add(PrmDataBass.SearchPrmIdx(0x6600));
-            mBlockIdx.Add(PrmDataBass.SearchPrmIdx(0x6700));
-            mBlockIdx.Add(PrmDataBass.SearchPrmIdx(0x6810));
+            mBlockIdx.Add(PrmDataBass.SearchPrmIdx(MidiAdrs.FL_EQ_SWITCH));
+            mBlockIdx.Add(PrmDataBass.SearchPrmIdx(MidiAdrs.FR_EQ_SWITCH));
+            mBlockIdx.Add(PrmDataBass.SearchPrmIdx(MidiAdrs.SL_EQ_SWITCH));
+            mBlockIdx.Add(PrmDataBass.SearchPrmIdx(MidiAdrs.SR_EQ_SWITCH));
+            mBlockIdx.Add(PrmDataBass.SearchPrmIdx(MidiAdrs.CT_EQ_SWITCH));
+            mBlockIdx.Add(PrmDataBass.SearchPrmIdx(MidiAdrs.SW_EQ_SWITCH));
 
             mBlockBtn.Clear();
             mBlockBtn.Add(ButtonFL);
@@ -165,7 +165,7 @@ namespace PelbeBex {
                 // 0x6350. Messages outside 0x6300 to 0x687F are ignored, so dat must hold at least
                 // ten bytes.
                 int adr = (int)dat[8] * 256 + dat[9];
-                if (adr < 0x6300 || adr > 0x687F) {
+                if (adr < MidiAdrs.OUTPUT_EQ_BLOCK_TOP || adr > MidiAdrs.OUTPUT_EQ_BLOCK_END) {
                     return;
                 }
             }
@@ -243,7 +243,7 @@ namespace PelbeBex {
 
         private void LinkSw1_CheckedChanged(object sender, EventArgs e) {
             if (LinkSw1.Checked) {
-                FormLinkConfirm fConf = new FormLinkConfirm(0x6300);
+                FormLinkConfirm fConf = new FormLinkConfirm(MidiAdrs.FL_EQ_SWITCH);
                 DialogResult dres = fConf.ShowDialog();
                 // If the dialog is cancelled, the box is unchecked here, which re-enters this
                 // handler with Checked false; on OK the controls show the copied values. Both
@@ -256,7 +256,7 @@ namespace PelbeBex {
 
         private void LinkSw2_CheckedChanged(object sender, EventArgs e) {
             if (LinkSw2.Checked) {
-                FormLinkConfirm fConf = new FormLinkConfirm(0x6500);
+                FormLinkConfirm fConf = new FormLinkConfirm(MidiAdrs.SL_EQ_SWITCH);
                 DialogResult dres = fConf.ShowDialog();
                 fConf.Dispose();
                 if (dres == DialogResult.Cancel) { LinkSw2.Checked = false; } else { UpdateAll(false); }
