@@ -47,7 +47,7 @@ namespace PelbeBex
         /// Block base address. 0x1000 is block 1 and is kept by the default constructor; control
         /// tags and parameter addresses are offsets on top of it.
         /// </summary>
-        private int mBlockAdrs = 0x1000;
+        private int mBlockAdrs = MidiAdrs.MIC_EFCT_TOP;
 
         public FormMICEffect()
         {
@@ -166,11 +166,11 @@ namespace PelbeBex
                 int adrs = (int)dat[8] * 256 + (int)dat[9];
 
                 //アドレスをブロック1に変換
-                adrs = adrs - this.mBlockAdrs + 0x1000;
+                adrs = adrs - this.mBlockAdrs + MidiAdrs.MIC_EFCT_TOP;
 
                 // Redraws only for 0x1008 or 0x1020 to 0x106F in block-1 terms. For example, bytes
                 // 0x11 0x25 with block 0x1100 map to 0x1025, which redraws.
-                if (adrs != 0x1008 && (adrs < 0x1020 || 0x106F < adrs))
+                if (adrs != MidiAdrs.MIC_LOWCUT && (adrs < MidiAdrs.MIC_EQ_TOP || MidiAdrs.MIC_EQ_END < adrs))
                     return;
             }
 
@@ -189,7 +189,7 @@ namespace PelbeBex
 
             // Assumes two blocks: 0x1000 copies up by 0x100, and any other block copies down by
             // 0x100.
-            int offset = (this.mBlockAdrs == 0x1000) ? 0x100 : -0x100;
+            int offset = (this.mBlockAdrs == MidiAdrs.MIC_EFCT_TOP) ? 0x100 : -0x100;
 
             // Walks the parameter list in order, starting from the entry found for block + 1,
             // until an address reaches block + 0x7F. The list must therefore be in address order

@@ -45,7 +45,7 @@ namespace PelbeBex
 			GetMyCtrlList(this);
 			SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
 			SetStyle(ControlStyles.AllPaintingInWmPaint, true);
-			eqControlClass1.InitPrm(PrmDataBass.SearchPrmIdx(0x2010), 0, 0);
+			eqControlClass1.InitPrm(PrmDataBass.SearchPrmIdx(MidiAdrs.MUSIC_EQ_SWITCH), 0, 0);
 			NsSwitch.ValueUpdated += new EventHandler(NsSwitch_ValueUpdated);
 			CompSwitch.ValueUpdated += new EventHandler(CompSwitch_ValueUpdated);
 			panel3.MouseClick += UnselectAll;
@@ -78,7 +78,7 @@ namespace PelbeBex
 		{
 			if (dat != null) {
 				int addr = dat[8] * 256 + dat[9];
-				if (addr < 0x2010 || addr > 0x205f) {
+				if (addr < MidiAdrs.MUSIC_EQ_TOP || addr > MidiAdrs.MUSIC_EQ_END) {
 					return;
 				}
 			}
