@@ -49,8 +49,8 @@ namespace PelbeBex
             SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
             SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             // EQ の先頭はスイッチ、カットは HPF と LPF
-            delayEq.InitPrm(PrmDataBass.SearchPrmIdx(0x5230), 0x5202, 0x5203);
-            reverbEq.InitPrm(PrmDataBass.SearchPrmIdx(0x5260), 0x5242, 0x5243);
+            delayEq.InitPrm(PrmDataBass.SearchPrmIdx(MidiAdrs.ECHO_DLY_EQ_TOP), MidiAdrs.ECHO_DELAY_HPF, MidiAdrs.ECHO_DELAY_LPF);
+            reverbEq.InitPrm(PrmDataBass.SearchPrmIdx(MidiAdrs.ECHO_REV_EQ_TOP), MidiAdrs.ECHO_REV_HPF, MidiAdrs.ECHO_REV_LPF);
             DelayPanel.MouseClick += UnselectAll;
             ReverbPanel.MouseClick += UnselectAll;
             delayEq.MouseClick += UnselectAll;
@@ -67,7 +67,7 @@ namespace PelbeBex
                     ctrl.UpdateValue(fMidiOut);
                 }
             }
-            EchoNameLabel.Text = PrmDataBass.GetName(0x5000, 8);
+            EchoNameLabel.Text = PrmDataBass.GetName(MidiAdrs.ECHO_PARAM_TOP, 8);
             // The EQ switches and cut filters change what the EQs show.
             DispReflesh();
         }
@@ -77,7 +77,7 @@ namespace PelbeBex
             if (dat != null)
             {
                 int addr = dat[8] * 256 + dat[9];
-                if (addr < 0x5000 || addr > 0x527E)
+                if (addr < MidiAdrs.ECHO_PARAM_TOP || addr > MidiAdrs.ECHO_PARAM_END)
                 {
                     return;
                 }
