@@ -24,7 +24,7 @@ namespace PelbeBex
         {
             InitializeComponent();
             mfEcho = fEcho;
-            mNameAdrs = fEcho ? 0x5000 : 0;
+            mNameAdrs = fEcho ? MidiAdrs.ECHO_PARAM_TOP : 0;
             mNameLen = fEcho ? 8 : 12;
             mCurAdrs = fEcho ? MidiAdrs.ECHO_TYPE : MidiAdrs.SCENE_NUMBER;
             NameTextBox.MaxLength = mNameLen;
@@ -34,7 +34,7 @@ namespace PelbeBex
             //--- ユーザースロット ---
             for (int i = 0; i < 9; ++i)
             {
-                SlotListBox.Items.Add("U" + (i + 1).ToString() + ": " + PrmDataBass.GetName(0x02000000 + i * 0x10000 + mNameAdrs, mNameLen));
+                SlotListBox.Items.Add("U" + (i + 1).ToString() + ": " + PrmDataBass.GetName(MidiAdrs.USER1_AREA + i * MidiAdrs.MEM_AREA_OFST + mNameAdrs, mNameLen));
             }
             // The current user slot is offered first; a preset offers U1.
             int cur = PrmDataBass.GetCurVal(mCurAdrs);
@@ -55,7 +55,7 @@ namespace PelbeBex
             }
 
             int n = SlotListBox.SelectedIndex;
-            int blockAdrs = 0x02000000 + n * 0x10000;
+            int blockAdrs = MidiAdrs.USER1_AREA + n * MidiAdrs.MEM_AREA_OFST;
 
             // The name goes into the live scene (echo), which is then copied into the slot and sent
             // to the slot's address on the unit, followed by the write command (0x7000 / 0x7002).

@@ -41,7 +41,7 @@ namespace PelbeBex
         {
             mfUpdating = true;
             SetNames(SceneComboBox, 0, 12, MidiAdrs.SCENE_NUMBER);
-            SetNames(EchoComboBox, 0x5000, 8, MidiAdrs.ECHO_TYPE);
+            SetNames(EchoComboBox, MidiAdrs.ECHO_PARAM_TOP, 8, MidiAdrs.ECHO_TYPE);
             mfUpdating = false;
 
             foreach (UserControlBase ctrl in mCtrl)
