@@ -62,7 +62,7 @@ namespace PelbeBex
             PrmDataBass.SetName(name, mNameAdrs, mNameLen);
             PrmDataBass.SceneEchoSave(n, mfEcho);
             PrmDataBass.PutMidiByBlock(mfEcho ? PrmDataBass.BLOCK_GROUP.ECHO : PrmDataBass.BLOCK_GROUP.SCENE, blockAdrs, false);
-            MIDIOut.SendSysEx(mfEcho ? 0x7002 : 0x7000, 0);
+            MIDIOut.SendSysEx(mfEcho ? MidiAdrs.WRITE_ECHO_CMD : MidiAdrs.WRITE_SCENE_CMD, 0);
 
             PrmDataBass.SetCurVal(mCurAdrs, n + 9);
 

@@ -58,7 +58,7 @@ namespace PelbeBex
                         // nothing is sent.
                         PrmDataBass.PutMidiByBlock( PrmDataBass.BLOCK_GROUP.SYSTEM_EQ , 0 , false );
                         UpdateAll( false );
-                        MIDIOut.SendSysEx(0x7001, (byte)0);
+                        MIDIOut.SendSysEx(MidiAdrs.WRITE_SYSTEM_CMD, (byte)0);
                     }
                 }
             }
