@@ -181,7 +181,7 @@ namespace PelbeBex
         /// Copies this block's parameters into the other block, storing each value and sending it
         /// to the device.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void CopyButton_Click(object sender, EventArgs e)
         {
             int prmidx = PrmDataBass.SearchPrmIdx(this.mBlockAdrs + 0x001);
             int endadrs = this.mBlockAdrs + 0x07F;
@@ -494,7 +494,7 @@ namespace PelbeBex
             resources.ApplyResources(this.CopyButton, "CopyButton");
             this.CopyButton.Name = "CopyButton";
             this.CopyButton.UseVisualStyleBackColor = true;
-            this.CopyButton.Click += new System.EventHandler(this.button1_Click);
+            this.CopyButton.Click += new System.EventHandler(this.CopyButton_Click);
             // 
             // FormMICEffect
             // 
