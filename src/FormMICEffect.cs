@@ -80,22 +80,22 @@ namespace PelbeBex
         /// </summary>
         private void ChangeAdrs(int blkAdrs, System.Windows.Forms.Control top)
         {
-            foreach (System.Windows.Forms.Control cid in top.Controls)
+            foreach (System.Windows.Forms.Control child in top.Controls)
             {
-                if (cid is UserControlBase)
+                if (child is UserControlBase)
                 {
-                    if (cid.Tag != null)
+                    if (child.Tag != null)
                     {
-                        int adrs = Convert.ToInt32((string)cid.Tag, 16);
+                        int adrs = Convert.ToInt32((string)child.Tag, 16);
 
                         adrs = (adrs & 0xFF) + blkAdrs;
 
-                        cid.Tag = adrs.ToString("X");
+                        child.Tag = adrs.ToString("X");
                     }
                 }
                 else
                 {
-                    this.ChangeAdrs(blkAdrs, cid);
+                    this.ChangeAdrs(blkAdrs, child);
                 }
             }
         }
@@ -105,11 +105,11 @@ namespace PelbeBex
             this.GetMyCtrlList(this);
 
             // Both addresses follow the block, e.g. block 0x1100 gives 0x1120 and 0x1108.
-            int sw1 = this.mBlockAdrs + 0x20;
-            int sw2 = this.mBlockAdrs + 0x08;
+            int eqSwAdrs = this.mBlockAdrs + 0x20;
+            int lowCutAdrs = this.mBlockAdrs + 0x08;
             this.eqControlClass1.InitPrm(
-                PrmDataBass.SearchPrmIdx(sw1),
-                sw2,
+                PrmDataBass.SearchPrmIdx(eqSwAdrs),
+                lowCutAdrs,
                 0);
 
             this.NsSwitch.ValueUpdated += new EventHandler(this.NsSwitch_ValueUpdated);
