@@ -222,23 +222,23 @@ namespace PelbeBex {
         /// other block, or an unchecked switch, gives 0, which means not linked.
         /// </summary>
         private void SetLink() {
-            int o = 0;
+            int ofst = 0;
             if (LinkSw1.Checked) {
                 if (mBlock == 0) {
-                    o = 0x100;
+                    ofst = 0x100;
                 } else if (mBlock == 1) {
-                    o = -0x100;
+                    ofst = -0x100;
                 }
             }
             if (LinkSw2.Checked) {
                 if (mBlock == 2) {
-                    o = 0x100;
+                    ofst = 0x100;
                 } else if (mBlock == 3) {
-                    o = -0x100;
+                    ofst = -0x100;
                 }
             }
-            mEqCtrl.SetLink(o);
-            LowCutSlider.SetLink(o);
+            mEqCtrl.SetLink(ofst);
+            LowCutSlider.SetLink(ofst);
         }
 
         private void LinkSw1_CheckedChanged(object sender, EventArgs e) {
