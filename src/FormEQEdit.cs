@@ -84,8 +84,7 @@ namespace PelbeBex {
             // missed.
             foreach (Control c in Controls) {
                 if (c is DummyLine) {
-                    LINE_DEF l = new LINE_DEF((DummyLine)c);
-                    mLine.Add(l);
+                    mLine.Add(new LINE_DEF((DummyLine)c));
                     c.Visible = false;
                 }
             }

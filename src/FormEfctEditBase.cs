@@ -175,8 +175,7 @@ namespace PelbeBex
 
 		protected override void OnPaintBackground(PaintEventArgs e)
 		{
-			Rectangle rct = ClientRectangle;
-			if (rct.Height == 0 || ClientRectangle.Width == 0) return;
+			if (ClientRectangle.Height == 0 || ClientRectangle.Width == 0) return;
 			LinearGradientBrush brs = 
 				new LinearGradientBrush(ClientRectangle, Color.SlateGray, Color.Black, 30f);
 			e.Graphics.FillRectangle(brs, ClientRectangle);
