@@ -47,7 +47,7 @@ namespace PelbeBex
         /// Block base address. 0x1000 is block 1 and is kept by the default constructor; control
         /// tags and parameter addresses are offsets on top of it.
         /// </summary>
-        private int mBlockAdrs = 0x1000;
+        private int mBlockAdrs = MidiAdrs.MIC_EFCT_TOP;
 
         public FormMICEffect()
         {
@@ -80,22 +80,22 @@ namespace PelbeBex
         /// </summary>
         private void ChangeAdrs(int blkAdrs, System.Windows.Forms.Control top)
         {
-            foreach (System.Windows.Forms.Control cid in top.Controls)
+            foreach (System.Windows.Forms.Control child in top.Controls)
             {
-                if (cid is UserControlBase)
+                if (child is UserControlBase)
                 {
-                    if (cid.Tag != null)
+                    if (child.Tag != null)
                     {
-                        int adrs = Convert.ToInt32((string)cid.Tag, 16);
+                        int adrs = Convert.ToInt32((string)child.Tag, 16);
 
                         adrs = (adrs & 0xFF) + blkAdrs;
 
-                        cid.Tag = adrs.ToString("X");
+                        child.Tag = adrs.ToString("X");
                     }
                 }
                 else
                 {
-                    this.ChangeAdrs(blkAdrs, cid);
+                    this.ChangeAdrs(blkAdrs, child);
                 }
             }
         }
@@ -105,11 +105,11 @@ namespace PelbeBex
             this.GetMyCtrlList(this);
 
             // Both addresses follow the block, e.g. block 0x1100 gives 0x1120 and 0x1108.
-            int sw1 = this.mBlockAdrs + 0x20;
-            int sw2 = this.mBlockAdrs + 0x08;
+            int eqSwAdrs = this.mBlockAdrs + 0x20;
+            int lowCutAdrs = this.mBlockAdrs + 0x08;
             this.eqControlClass1.InitPrm(
-                PrmDataBass.SearchPrmIdx(sw1),
-                sw2,
+                PrmDataBass.SearchPrmIdx(eqSwAdrs),
+                lowCutAdrs,
                 0);
 
             this.NsSwitch.ValueUpdated += new EventHandler(this.NsSwitch_ValueUpdated);
@@ -166,11 +166,11 @@ namespace PelbeBex
                 int adrs = (int)dat[8] * 256 + (int)dat[9];
 
                 //アドレスをブロック1に変換
-                adrs = adrs - this.mBlockAdrs + 0x1000;
+                adrs = adrs - this.mBlockAdrs + MidiAdrs.MIC_EFCT_TOP;
 
                 // Redraws only for 0x1008 or 0x1020 to 0x106F in block-1 terms. For example, bytes
                 // 0x11 0x25 with block 0x1100 map to 0x1025, which redraws.
-                if (adrs != 0x1008 && (adrs < 0x1020 || 0x106F < adrs))
+                if (adrs != MidiAdrs.MIC_LOWCUT && (adrs < MidiAdrs.MIC_EQ_TOP || MidiAdrs.MIC_EQ_END < adrs))
                     return;
             }
 
@@ -181,7 +181,7 @@ namespace PelbeBex
         /// Copies this block's parameters into the other block, storing each value and sending it
         /// to the device.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void CopyButton_Click(object sender, EventArgs e)
         {
             int prmidx = PrmDataBass.SearchPrmIdx(this.mBlockAdrs + 0x001);
             int endadrs = this.mBlockAdrs + 0x07F;
@@ -189,7 +189,7 @@ namespace PelbeBex
 
             // Assumes two blocks: 0x1000 copies up by 0x100, and any other block copies down by
             // 0x100.
-            int offset = (this.mBlockAdrs == 0x1000) ? 0x100 : -0x100;
+            int offset = (this.mBlockAdrs == MidiAdrs.MIC_EFCT_TOP) ? 0x100 : -0x100;
 
             // Walks the parameter list in order, starting from the entry found for block + 1,
             // until an address reaches block + 0x7F. The list must therefore be in address order
@@ -494,7 +494,7 @@ namespace PelbeBex
             resources.ApplyResources(this.CopyButton, "CopyButton");
             this.CopyButton.Name = "CopyButton";
             this.CopyButton.UseVisualStyleBackColor = true;
-            this.CopyButton.Click += new System.EventHandler(this.button1_Click);
+            this.CopyButton.Click += new System.EventHandler(this.CopyButton_Click);
             // 
             // FormMICEffect
             // 

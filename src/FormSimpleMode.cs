@@ -23,9 +23,9 @@ namespace PelbeBex
             GetMyCtrlList(this);
 
             // The same maximum-level parameters as the main window's sliders.
-            MasterLevel.SetMaxValPrmAdrs(24865);
-            MusicLevel.SetMaxValPrmAdrs(24866);
-            MICLevel.SetMaxValPrmAdrs(24867);
+            MasterLevel.SetMaxValPrmAdrs(MidiAdrs.SYSTEM_MAX_MASTER_LVL);
+            MusicLevel.SetMaxValPrmAdrs(MidiAdrs.SYSTEM_MAX_MUSIC_LVL);
+            MICLevel.SetMaxValPrmAdrs(MidiAdrs.SYSTEM_MAX_MIC_LVL);
         }
 
         private void FormSimpleMode_VisibleChanged(object sender, EventArgs e)
@@ -41,7 +41,7 @@ namespace PelbeBex
         {
             mfUpdating = true;
             SetNames(SceneComboBox, 0, 12, MidiAdrs.SCENE_NUMBER);
-            SetNames(EchoComboBox, 0x5000, 8, MidiAdrs.ECHO_TYPE);
+            SetNames(EchoComboBox, MidiAdrs.ECHO_PARAM_TOP, 8, MidiAdrs.ECHO_TYPE);
             mfUpdating = false;
 
             foreach (UserControlBase ctrl in mCtrl)

@@ -16,8 +16,8 @@ namespace PelbeBex
             GetMyCtrlList( this );
 
             // The left panel sits under the MIC heading and the right one under MUSIC.
-            eq7bandClass1.InitPrm( PrmDataBass.SearchPrmIdx( 24880 ) , 0 , 0 );
-            eq7bandClass2.InitPrm( PrmDataBass.SearchPrmIdx( 24912 ) , 0 , 0 );
+            eq7bandClass1.InitPrm( PrmDataBass.SearchPrmIdx( MidiAdrs.SYS_MIC_EQ ) , 0 , 0 );
+            eq7bandClass2.InitPrm( PrmDataBass.SearchPrmIdx( MidiAdrs.SYS_MUSIC_EQ ) , 0 , 0 );
 
             eq7bandClass1.MouseClick += new MouseEventHandler( UnselectAll );
             eq7bandClass2.MouseClick += new MouseEventHandler( UnselectAll );
@@ -58,7 +58,7 @@ namespace PelbeBex
                         // nothing is sent.
                         PrmDataBass.PutMidiByBlock( PrmDataBass.BLOCK_GROUP.SYSTEM_EQ , 0 , false );
                         UpdateAll( false );
-                        MIDIOut.SendSysEx(0x7001, (byte)0);
+                        MIDIOut.SendSysEx(MidiAdrs.WRITE_SYSTEM_CMD, (byte)0);
                     }
                 }
             }
