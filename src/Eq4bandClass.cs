@@ -211,7 +211,7 @@ namespace PelbeBex
             // A high-pass at 0, or a low-pass at or above parameter 20995's maximum, adds nothing
             // to the curve.
             if(((freq <= 0) && (fHighCut == false)) || //HPF
-                ((fHighCut == true) && (freq >= PrmDataBass.SearchPrm(20995).max)))
+                ((fHighCut == true) && (freq >= PrmDataBass.SearchPrm(MidiAdrs.ECHO_DELAY_LPF).max)))
                 return;
             // calcCnt indexes mcButter12Curve in 1/8-octave steps, and negative indices add
             // nothing. A high-pass walks the index down and a low-pass walks it up.
