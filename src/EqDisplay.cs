@@ -373,7 +373,7 @@ namespace PelbeBex
 
                 // This inverts the marker X of fob*7: theX 423 gives fob 60. The result is clamped
                 // to 0..120.
-                int newFob = ( theX < 3 ) ? 0 : ( theX - 3 ) / 7;
+                int newFob = ( theX < 3 ) ? 0 : ( theX - 3 ) / DISP_VS_FREQ;
 
                 newFob = ( newFob < 0 ) ? 0 : ( newFob > 120 ) ? 120 : newFob;
 
