@@ -142,10 +142,10 @@ namespace PelbeBex
             bool fSw = ((PrmDataBass.GetCurVal(mTopAdrs) == 0) ? false : true);
 
             //パラメータ個別にスイッチ状態をリフレッシュ
-            foreach (UserControlBase _clBase in mPrmObj)
+            foreach (UserControlBase ctrl in mPrmObj)
             {
                 // With the switch off, every control is disabled, including the cut selectors.
-                _clBase.Enabled = fSw;
+                ctrl.Enabled = fSw;
             }
 
             int masterPrmCom = mTopAdrs + 1;

@@ -134,15 +134,15 @@ namespace PelbeBex
             if (this.DesignMode == true)
                 return;
             bool fSw = ((PrmDataBass.GetCurVal(mTopAdrs) == 0) ? false : true);
-            foreach (UserControlBase _clBase in mPrmObj)
+            foreach (UserControlBase ctrl in mPrmObj)
             {
                 // The master switch stays enabled so the panel can be switched back on.
-                if (_clBase.Equals(mSw) == true)
+                if (ctrl.Equals(mSw) == true)
                 {
-                    _clBase.Enabled = true;
+                    ctrl.Enabled = true;
                     continue;
                 }
-                _clBase.Enabled = fSw;
+                ctrl.Enabled = fSw;
                 
             }
 

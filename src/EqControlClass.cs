@@ -245,18 +245,18 @@ namespace PelbeBex
             mTopAdrs += ofst;
             mLowCutAdrs = lowCutAdrs;
             mHighCutAdrs = hiCutAdrs;
-            foreach (UserControlBase _clBase in mPrmObj)
+            foreach (UserControlBase ctrl in mPrmObj)
             {
-                _clBase.InitParam(PrmDataBass.SearchPrm(_clBase.GetMyAddress() + ofst));
+                ctrl.InitParam(PrmDataBass.SearchPrm(ctrl.GetMyAddress() + ofst));
             }
         }
 
         public override void UpdateValue(bool fMidiOut = true)
         {
-            foreach (UserControlBase _clBase in mPrmObj)
+            foreach (UserControlBase ctrl in mPrmObj)
             {
-                if (_clBase.IsReady())
-                    _clBase.UpdateValue(fMidiOut);
+                if (ctrl.IsReady())
+                    ctrl.UpdateValue(fMidiOut);
             }
             DispReflesh();
         }
@@ -264,9 +264,9 @@ namespace PelbeBex
         public override void SetLink(int ofset)
         {
             base.SetLink(ofset);
-            foreach (UserControlBase _clBase in mPrmObj)
+            foreach (UserControlBase ctrl in mPrmObj)
             {
-                _clBase.SetLink(ofset);
+                ctrl.SetLink(ofset);
             }
         }
 
@@ -276,9 +276,9 @@ namespace PelbeBex
                 return;
             // With the switch off every control but the switch is disabled.
             bool fSw = ((PrmDataBass.GetCurVal(mTopAdrs) == 0) ? false : true);
-            foreach (UserControlBase _clBase in mPrmObj)
+            foreach (UserControlBase ctrl in mPrmObj)
             {
-                _clBase.Enabled = fSw || _clBase.Equals(mSw);
+                ctrl.Enabled = fSw || ctrl.Equals(mSw);
             }
 
             bool fGeq = IsGEQ();
@@ -286,9 +286,9 @@ namespace PelbeBex
             {
                 c.Visible = !fGeq;
             }
-            foreach (UserControlBase _clBase in mGeqObj)
+            foreach (UserControlBase ctrl in mGeqObj)
             {
-                _clBase.Visible = fGeq;
+                ctrl.Visible = fGeq;
             }
             // An end band's Q is shown only when its type is peaking (nonzero).
             if (fGeq == false)
