@@ -148,13 +148,13 @@ namespace PelbeBex
                 ctrl.Enabled = fSw;
             }
 
-            int masterPrmCom = mTopAdrs + 1;
+            int cutSelAdrs = mTopAdrs + 1;
 
-            fSw = ((PrmDataBass.GetCurVal(masterPrmCom) == 0) ? false : true);
+            fSw = ((PrmDataBass.GetCurVal(cutSelAdrs) == 0) ? false : true);
             mpPeqQObj[0].Visible = fSw;
             // Adding 1+(4-1)*3 gives mTopAdrs+11, the high-cut selector.
-            masterPrmCom += 1 + (mBands - 1) * 3;
-            fSw = ((PrmDataBass.GetCurVal(masterPrmCom) == 0) ? false : true);
+            cutSelAdrs += 1 + (mBands - 1) * 3;
+            fSw = ((PrmDataBass.GetCurVal(cutSelAdrs) == 0) ? false : true);
             mpPeqQObj[mBands - 1].Visible = fSw;
 
             pictureBox1_Paint(pictureBox1, null);
@@ -189,21 +189,21 @@ namespace PelbeBex
             // This skips the switch (+0) and the low cut (+1), with three addresses per band. The
             // last band adds 1 to step over the high-cut selector before it, so band 3 is +2+9+1 =
             // +12.
-            int prmCom = mTopAdrs + 2 + band * 3;
+            int adrs = mTopAdrs + 2 + band * 3;
 
             if (band == mBands - 1)
-                prmCom += 1;
-            return prmCom;
+                adrs += 1;
+            return adrs;
         }
 
         protected override int GetGainAdrs(int band, bool isGEQ)
         {
             // Gain always follows frequency by one address, so band 3 is +13.
-            int prmCom = mTopAdrs + 2 + band * 3 + 1;
+            int adrs = mTopAdrs + 2 + band * 3 + 1;
 
             if (band == mBands - 1)
-                prmCom += 1;
-            return prmCom;
+                adrs += 1;
+            return adrs;
         }
 
         protected override void CalcCutFilter(int freq, bool fHighCut = false)

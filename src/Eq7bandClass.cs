@@ -148,14 +148,14 @@ namespace PelbeBex
 
             // mTopAdrs+1 is the low-cut selector. Adding 1+(7-1)*3 gives mTopAdrs+20, the high-cut
             // selector, which sits just before the last band's frequency.
-            int masterPrmCom = mTopAdrs + 1;
+            int cutSelAdrs = mTopAdrs + 1;
 
-            fSw = ((PrmDataBass.GetCurVal(masterPrmCom) == 0) ? false : true);
+            fSw = ((PrmDataBass.GetCurVal(cutSelAdrs) == 0) ? false : true);
             // An end band's Q is shown only while its cut selector is nonzero.
             mpPeqQObj[0].Visible = fSw;
 
-            masterPrmCom += 1 + (mBands - 1) * 3;
-            fSw = ((PrmDataBass.GetCurVal(masterPrmCom) == 0) ? false : true);
+            cutSelAdrs += 1 + (mBands - 1) * 3;
+            fSw = ((PrmDataBass.GetCurVal(cutSelAdrs) == 0) ? false : true);
             mpPeqQObj[mBands - 1].Visible = fSw;
 
             pictureBox1_Paint(pictureBox1, null);

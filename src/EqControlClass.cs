@@ -332,11 +332,11 @@ namespace PelbeBex
         /// </summary>
         protected virtual int GetFreqAdrs(int band)
         {
-            int prmCom = GetTopAdrs(false) + 1 + band * 3;
+            int adrs = GetTopAdrs(false) + 1 + band * 3;
 
             if (band == mBands - 1)
-                prmCom += 1;
-            return prmCom;
+                adrs += 1;
+            return adrs;
         }
 
         protected virtual int GetGainAdrs(int band, bool isGEQ)
