@@ -409,12 +409,12 @@ namespace PelbeBex
                 if (isGEQ)
                 {
                     // Symmetric shape around sample pos*2, read from the table by distance.
-                    int fobT = Math.Min((Math.Abs(gain) + 1) / 2 - 1, mcGEQCurve.Length - 1);
+                    int curveRow = Math.Min((Math.Abs(gain) + 1) / 2 - 1, mcGEQCurve.Length - 1);
                     for (int curX = 0; curX < samples; curX++)
                     {
                         int dist = Math.Abs(curX - fob * 2);
                         if (dist < 108)
-                            mCalcY[curX] += -(mcGEQCurve[fobT][dist] * gain);
+                            mCalcY[curX] += -(mcGEQCurve[curveRow][dist] * gain);
                     }
                     continue;
                 }

@@ -218,7 +218,7 @@ namespace PelbeBex
                             // Picks a curve table by gain size: |gain| 1..2 gives 0, 3..4 gives 1,
                             // and 24 gives 11. Gain is non-zero here, so the index is never
                             // negative.
-                            int fobT = ( Math.Abs( gain ) + 1 ) / 2 - 1;
+                            int curveRow = ( Math.Abs( gain ) + 1 ) / 2 - 1;
                             // measPt reaches 108 at sample pos*2. The 108 samples to the left read
                             // the table backwards and the 108 to the right read it forwards,
                             // giving a symmetric shape centred on the band.
@@ -230,11 +230,11 @@ namespace PelbeBex
                                 {
                                     if( measPt < 108 )
                                     {
-                                        mCalcY[curX] += -( EqControlClass.mcGEQCurve[fobT][ 108 - measPt - 1] * gain );
+                                        mCalcY[curX] += -( EqControlClass.mcGEQCurve[curveRow][ 108 - measPt - 1] * gain );
                                     }
                                     else if( measPt < ( 108 * 2 ) )
                                     {
-                                        mCalcY[curX] += -( EqControlClass.mcGEQCurve[fobT][measPt - 108] * gain );
+                                        mCalcY[curX] += -( EqControlClass.mcGEQCurve[curveRow][measPt - 108] * gain );
                                     }
                                 }
                                 measPt++;
