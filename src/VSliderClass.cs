@@ -715,31 +715,31 @@ namespace PelbeBex
 
 			int ypos = y - mPosOfst;
 			int val = PrmDataBass.GetCurVal(mPrm.adrs);
-			int mx = mPrm.min;
+			int newVal = mPrm.min;
 			if (mType == KNOBTYPE.SELECT)
 			{
-				mx = 0;
-				for (; mx < mValRange; mx++)
+				newVal = 0;
+				for (; newVal < mValRange; newVal++)
 				{
 					// Splits the track into mValRange + 1 equal bands measured from the knob
 					// centre at the bottom, and stops at the first band whose upper edge lies
 					// above the pointer. Example: range 3 and mPosRange 90 give edges at 22, 45,
 					// 67 and 90 pixels.
-					if (ypos > mPosMax + knob.Height / 2 - (mx + 1) * mPosRange / (mValRange + 1)) break;
+					if (ypos > mPosMax + knob.Height / 2 - (newVal + 1) * mPosRange / (mValRange + 1)) break;
 				}
-				mx += mPrm.min;
+				newVal += mPrm.min;
 				// A click that lands in the band of the current value still steps it by one toward
 				// the pointer when the pointer lies outside the knob, so a short selector can
 				// always be moved with a click.
-				if (mx == val)
+				if (newVal == val)
 				{
 					if (ypos < knob.Location.Y)
 					{
-						if (mx < mPrm.max) mx++;
+						if (newVal < mPrm.max) newVal++;
 					}
-					else if ((ypos > knob.Location.Y + knob.Height) && (mx > mPrm.min))
+					else if ((ypos > knob.Location.Y + knob.Height) && (newVal > mPrm.min))
 					{
-						mx--;
+						newVal--;
 					}
 				}
 			}
@@ -752,20 +752,20 @@ namespace PelbeBex
 				ypos = mPosMax + knob.Height / 2 - ypos;
 				// Rounds to the nearest value instead of truncating. Example: ypos 50, range 127,
 				// mPosRange 100 gives 63.5 + 0.5, so the value becomes 64.
-				mx += (int)((double)ypos * mValRange / mPosRange + 0.5);
+				newVal += (int)((double)ypos * mValRange / mPosRange + 0.5);
 				if (mMaxValPrmAdrs >= 0)
 				{
 					int mv = PrmDataBass.GetCurVal(mMaxValPrmAdrs);
-					if (mx >= mv)
+					if (newVal >= mv)
 					{
-						mx = mv;
+						newVal = mv;
 					}
 				}
 			}
 
-			if (mx != val)
+			if (newVal != val)
 			{
-				PrmDataBass.SetCurVal(mPrm.adrs, mx);
+				PrmDataBass.SetCurVal(mPrm.adrs, newVal);
 				UpdateValue();
 			}
 		}
