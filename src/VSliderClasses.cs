@@ -120,16 +120,16 @@ namespace PelbeBex
                     valLabelWidth, valueLabel.Height);
 
                 //スライダーのタイトルを表示するか否か
-                int valLabelHeight;
+                int knobTop;
                 if (mfTitle)
                 {//スライダー表示部縦幅の半分
                     titleLabel.SetBounds(0, 0, this.Width, titleLabel.Height);
-                    valLabelHeight = (this.Height) / 2;
+                    knobTop = (this.Height) / 2;
                 }
                 else
                 {//タイトルラベルを表示しない場合
                     titleLabel.Visible = false;
-                    valLabelHeight = (this.Height - valueLabel.Height) / 2;
+                    knobTop = (this.Height - valueLabel.Height) / 2;
                 }
 
                 //スライダー左側の余白の有無で位置とサイズを調整
@@ -148,9 +148,9 @@ namespace PelbeBex
                     mPosMax = this.Width - mPosMin - knob.Width;
                 }
                 //ノブの縦位置をスライダ中央に配置
-                valLabelHeight = valLabelHeight - knob.Height / 2;
+                knobTop = knobTop - knob.Height / 2;
                 //ノブ位置調整
-                knob.SetBounds(mPosMin, valLabelHeight, knob.Width, knob.Height);
+                knob.SetBounds(mPosMin, knobTop, knob.Width, knob.Height);
                 }
             else
             {
@@ -161,7 +161,7 @@ namespace PelbeBex
                 //タイトルラベルを表示しない
                 titleLabel.Visible = false;
                 //ラベルのサイズ
-                int valLabelHeight = this.Height / 2 - knob.Height / 2;
+                int knobTop = this.Height / 2 - knob.Height / 2;
                 //スライダー部横幅
                 sliderWidth = valLabelLeft - 1;
                 //ツマミの左右移動スケール設定
@@ -171,7 +171,7 @@ namespace PelbeBex
                 mPosMax = sliderWidth - knob.Width;
 
                 //ノブの縦位置をスライダ中央に配置
-                knob.SetBounds(mPosMin, valLabelHeight, knob.Width, knob.Height);
+                knob.SetBounds(mPosMin, knobTop, knob.Width, knob.Height);
             }
             if (mType == KNOBTYPE.SELECT)
             {
