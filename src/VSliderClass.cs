@@ -294,7 +294,7 @@ namespace PelbeBex
 			knob.SetBounds((Width - knob.Width) / 2, mPosMax, knob.Width, knob.Height);
 
 			// The selector background is stretched to the track height. It keeps the top and
-			// bottom 8 pixel rows of the source and repeats row 8 in between. gWork2, made with
+			// bottom 8 pixel rows of the source and repeats row 8 in between. newGray, made with
 			// the extra CopyPixel flag, is kept in ErrorImage and is shown when the control is
 			// disabled.
 			if (mType == KNOBTYPE.SELECT)
@@ -303,38 +303,38 @@ namespace PelbeBex
 				Bitmap selectRes = global::PelbeBex.Properties.Resources.selectorBack;
 				Bitmap selectBack = new Bitmap(selectRes);
 				selectRes.Dispose();
-				Bitmap gWork = new Bitmap(selectBack.Width, mPosMax - mPosMin + knob.Height);
+				Bitmap newBack = new Bitmap(selectBack.Width, mPosMax - mPosMin + knob.Height);
 				BitmapPlus srcImage = new BitmapPlus(selectBack);
-				BitmapPlus gWorkImage = new BitmapPlus(gWork);
+				BitmapPlus newBackImage = new BitmapPlus(newBack);
 
 				srcImage.BeginAccess();
-				gWorkImage.BeginAccess();
+				newBackImage.BeginAccess();
 
-				gWorkImage.CopyPixel(0, 0, srcImage, 0, 0, selectBack.Width, 8);
-				for (int y = 8; y < gWork.Height - 8; y++)
+				newBackImage.CopyPixel(0, 0, srcImage, 0, 0, selectBack.Width, 8);
+				for (int y = 8; y < newBack.Height - 8; y++)
 				{
-					gWorkImage.CopyPixel(0, y, srcImage, 0, 8, selectBack.Width, 1);
+					newBackImage.CopyPixel(0, y, srcImage, 0, 8, selectBack.Width, 1);
 				}
-				gWorkImage.CopyPixel(0, gWork.Height - 8, srcImage, 0, selectBack.Height - 8, selectBack.Width, 8);
+				newBackImage.CopyPixel(0, newBack.Height - 8, srcImage, 0, selectBack.Height - 8, selectBack.Width, 8);
 
-				Bitmap gWork2 = new Bitmap(gWork.Width, gWork.Height);
-				BitmapPlus gWork2Image = new BitmapPlus(gWork2);
-				gWork2Image.BeginAccess();
-				gWork2Image.CopyPixel(0, 0, gWorkImage, 0, 0, gWork.Width, gWork.Height, true);
-				gWork2Image.EndAccess();
+				Bitmap newGray = new Bitmap(newBack.Width, newBack.Height);
+				BitmapPlus newGrayImage = new BitmapPlus(newGray);
+				newGrayImage.BeginAccess();
+				newGrayImage.CopyPixel(0, 0, newBackImage, 0, 0, newBack.Width, newBack.Height, true);
+				newGrayImage.EndAccess();
 
-				gWorkImage.EndAccess();
+				newBackImage.EndAccess();
 				srcImage.EndAccess();
 				selectBack.Dispose();
 					
-				gWork.MakeTransparent(gWork.GetPixel(0, 0));
-				gWork2.MakeTransparent(gWork2.GetPixel(0, 0));
+				newBack.MakeTransparent(newBack.GetPixel(0, 0));
+				newGray.MakeTransparent(newGray.GetPixel(0, 0));
 
 				Image oldBack = gridBox.BackgroundImage, oldGray = gridBox.ErrorImage;
-				gridBox.BackgroundImage = gWork;
-				gridBox.Width = gWork.Width;
-				gridBox.Height = gWork.Height;
-				gridBox.ErrorImage = gWork2;
+				gridBox.BackgroundImage = newBack;
+				gridBox.Width = newBack.Width;
+				gridBox.Height = newBack.Height;
+				gridBox.ErrorImage = newGray;
 				// The old gray image is kept while a disabled control still shows it in gridBox.Image.
 				oldBack.Dispose();
 				if ((oldGray != null) && (oldGray != gridBox.Image)) oldGray.Dispose();
@@ -398,49 +398,49 @@ namespace PelbeBex
 			mixerRes.Dispose();
 			// Falls back to the knob height when the layout is inverted, so the bitmap height
 			// never goes to zero or below.
-			Bitmap gWork = new Bitmap(mixerBack.Width, (mPosMax >= mPosMin) ? mPosMax + knob.Height - mPosMin : knob.Height);
+			Bitmap newBack = new Bitmap(mixerBack.Width, (mPosMax >= mPosMin) ? mPosMax + knob.Height - mPosMin : knob.Height);
 			BitmapPlus srcImage = new BitmapPlus(mixerBack);
-			BitmapPlus gWorkImage = new BitmapPlus(gWork);
+			BitmapPlus newBackImage = new BitmapPlus(newBack);
 
 			srcImage.BeginAccess();
-			gWorkImage.BeginAccess();
+			newBackImage.BeginAccess();
 
-			gWorkImage.CopyPixel(0, 0, srcImage, 0, 0, mixerBack.Width, 15);
+			newBackImage.CopyPixel(0, 0, srcImage, 0, 0, mixerBack.Width, 15);
 			// Copies row 14 of the source at tick positions and row 15 elsewhere. The fixed 15 top
 			// rows and 16 bottom rows keep the end caps.
-			for (int y = 15; y < gWork.Height - 16; y++)
+			for (int y = 15; y < newBack.Height - 16; y++)
 			{
 				if (y - 15 == dBPos)
 				{
-					gWorkImage.CopyPixel(0, y, srcImage, 0, 14, mixerBack.Width, 1);
+					newBackImage.CopyPixel(0, y, srcImage, 0, 14, mixerBack.Width, 1);
                     dB -= dBOfst;
                     dBPos = mPosMax - (dB - mPrm.min) * mPosRange / mValRange - mPosMin;
 				}
 				else
 				{
-					gWorkImage.CopyPixel(0, y, srcImage, 0, 15, mixerBack.Width, 1);
+					newBackImage.CopyPixel(0, y, srcImage, 0, 15, mixerBack.Width, 1);
 				}
 			}
-			gWorkImage.CopyPixel(0, gWork.Height - 16, srcImage, 0, mixerBack.Height - 16, mixerBack.Width, 16);
+			newBackImage.CopyPixel(0, newBack.Height - 16, srcImage, 0, mixerBack.Height - 16, mixerBack.Width, 16);
 
-			Bitmap gWork2 = new Bitmap(gWork.Width, gWork.Height);
-			BitmapPlus gWork2Image = new BitmapPlus(gWork2);
-			gWork2Image.BeginAccess();
-			gWork2Image.CopyPixel(0, 0, gWorkImage, 0, 0, gWork.Width, gWork.Height, true);
-			gWork2Image.EndAccess();
+			Bitmap newGray = new Bitmap(newBack.Width, newBack.Height);
+			BitmapPlus newGrayImage = new BitmapPlus(newGray);
+			newGrayImage.BeginAccess();
+			newGrayImage.CopyPixel(0, 0, newBackImage, 0, 0, newBack.Width, newBack.Height, true);
+			newGrayImage.EndAccess();
 
-			gWorkImage.EndAccess();
+			newBackImage.EndAccess();
 			srcImage.EndAccess();
 			mixerBack.Dispose();
 
-			gWork.MakeTransparent(gWork.GetPixel(0, 0));
-			gWork2.MakeTransparent(gWork2.GetPixel(0, 0));
+			newBack.MakeTransparent(newBack.GetPixel(0, 0));
+			newGray.MakeTransparent(newGray.GetPixel(0, 0));
 
 			Image oldBack = gridBox.BackgroundImage, oldGray = gridBox.ErrorImage;
-			gridBox.BackgroundImage = gWork;
-			gridBox.Width = gWork.Width;
-			gridBox.Height = gWork.Height;
-			gridBox.ErrorImage = gWork2;
+			gridBox.BackgroundImage = newBack;
+			gridBox.Width = newBack.Width;
+			gridBox.Height = newBack.Height;
+			gridBox.ErrorImage = newGray;
 			// The old gray image is kept while a disabled control still shows it in gridBox.Image.
 			oldBack.Dispose();
 			if ((oldGray != null) && (oldGray != gridBox.Image)) oldGray.Dispose();
