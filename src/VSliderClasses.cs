@@ -192,8 +192,8 @@ namespace PelbeBex
                 for (int i = 8; i < gridBoxImage_sel.Width - 8; i++)
                     plusCls.CopyPixel(i, 0, plusOrg, 8, 0, 1, SelectBitmap.Height);
                 plusCls.CopyPixel(gridBoxImage_sel.Width - 8, 0, plusOrg, SelectBitmap.Width - 8, 0, 8, SelectBitmap.Height);
-                Bitmap virtualImage = new Bitmap(gridBoxImage_sel.Width, gridBoxImage_sel.Height);
-                BitmapPlus plus = new BitmapPlus(virtualImage);
+                Bitmap newGray = new Bitmap(gridBoxImage_sel.Width, gridBoxImage_sel.Height);
+                BitmapPlus plus = new BitmapPlus(newGray);
                 plus.BeginAccess();
                 plus.CopyPixel(0, 0, plusCls, 0, 0, gridBoxImage_sel.Width, gridBoxImage_sel.Height, true);
                 plus.EndAccess();
@@ -202,14 +202,14 @@ namespace PelbeBex
                 SelectBitmap.Dispose();
                 // The top-left pixel's colour becomes transparent.
                 gridBoxImage_sel.MakeTransparent(gridBoxImage_sel.GetPixel(0, 0));
-                virtualImage.MakeTransparent(virtualImage.GetPixel(0, 0));
+                newGray.MakeTransparent(newGray.GetPixel(0, 0));
 
                 Image oldGray = gridBox.ErrorImage;
                 oldBack = gridBox.BackgroundImage;
                 gridBox.BackgroundImage = gridBoxImage_sel;
                 gridBox.Width = gridBoxImage_sel.Width;
                 gridBox.Height = gridBoxImage_sel.Height;
-                gridBox.ErrorImage = virtualImage;
+                gridBox.ErrorImage = newGray;
                 // The old gray image is kept while a disabled control still shows it in gridBox.Image.
                 oldBack.Dispose();
                 if ((oldGray != null) && (oldGray != gridBox.Image)) oldGray.Dispose();
