@@ -234,20 +234,20 @@ namespace PelbeBex
 			if (mfLock)
 				return;
 
-			int delta = y - mPosOfst;
+			int ypos = y - mPosOfst;
 			int val = mPrm.min;
 			int bottomBd = Height - knob.Height / 2 - BTM_MARGIN;
 
 			// The clamp keeps the knob centre between half a knob from the top and bottomBd.
-			if (delta < knob.Height / 2)
-				delta = knob.Height / 2;
-			else if (delta > bottomBd)
-				delta = bottomBd;
+			if (ypos < knob.Height / 2)
+				ypos = knob.Height / 2;
+			else if (ypos > bottomBd)
+				ypos = bottomBd;
 
-			delta = bottomBd - delta;	// 向きを下が最小に補正
+			ypos = bottomBd - ypos;	// 向きを下が最小に補正
 
 			// 下が最小用
-			val += (int)((double)delta * (double)mValRange / (double)mPosRange + 0.5);
+			val += (int)((double)ypos * (double)mValRange / (double)mPosRange + 0.5);
 
 			int oldVal = PrmDataBass.GetCurVal(mPrm.adrs);
 
