@@ -216,7 +216,7 @@ namespace PelbeBex
             // calcCnt indexes mcButter12Curve in 1/8-octave steps, and negative indices add
             // nothing. A high-pass walks the index down and a low-pass walks it up.
             int calcCnt = 80;//20Hz
-            int calcFlg = -1;//1.0/8オクターブ毎
+            int calcStep = -1;//1.0/8オクターブ毎
 
             if (fHighCut == false)
             {//HPF
@@ -225,7 +225,7 @@ namespace PelbeBex
             }
             else
             {//LPF
-                calcFlg = 1;
+                calcStep = 1;
                 // For example, freq 0 starts at 80 - 136 = -56, so the first 56 samples are
                 // untouched.
                 calcCnt = calcCnt - (freq + 17) * 8;
@@ -251,7 +251,7 @@ namespace PelbeBex
                         mCalcY[Cnt] += (EqControlClass.mcButter12Curve[idxBw12End] + (IdxBwRate * (calcCnt - idxBw12)))* 2.00;
                     }
                 }
-                calcCnt += calcFlg;
+                calcCnt += calcStep;
             }
         }
 
