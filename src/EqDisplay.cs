@@ -274,7 +274,7 @@ namespace PelbeBex
 
             Graphics g;
 
-            g = Graphics.FromImage( (Image)bmp );
+            g = Graphics.FromImage( bmp );
             g.DrawLines( dpen , mDispP);
 
             // Markers need the switch to equal exactly 1, while the colour test above only checks
@@ -301,7 +301,7 @@ namespace PelbeBex
             g.Dispose();
 
             Image oldBack = this.BackgroundImage;
-            this.BackgroundImage = (Image)bmp;
+            this.BackgroundImage = bmp;
             oldBack.Dispose();
         }
 
