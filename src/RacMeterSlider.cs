@@ -348,8 +348,7 @@ namespace PelbeBex
 				// (top 0) and level 0 gives 4.
 				int size = level * (Height-4) / mValRange + 4;
 
-				int y = Height - size;
-				pictureBox1.Top = y;
+				pictureBox1.Top = Height - size;
 			}
 		}
 

@@ -522,8 +522,7 @@ namespace PelbeBex
 			// had been pressed, then shows the label again.
 			if ((mpRealValTbl != null)&&(!valueLabel.Visible))
 			{
-				PreviewKeyDownEventArgs pe = new PreviewKeyDownEventArgs(Keys.Return);
-				textBox1_PreviewKeyDown(this, pe);
+				textBox1_PreviewKeyDown(this, new PreviewKeyDownEventArgs(Keys.Return));
 				valueLabel.Visible = true;
 				textBox1.Enabled = false;
 			}
