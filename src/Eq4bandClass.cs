@@ -142,19 +142,19 @@ namespace PelbeBex
             bool fSw = ((PrmDataBass.GetCurVal(mTopAdrs) == 0) ? false : true);
 
             //パラメータ個別にスイッチ状態をリフレッシュ
-            foreach (UserControlBase _clBase in mPrmObj)
+            foreach (UserControlBase ctrl in mPrmObj)
             {
                 // With the switch off, every control is disabled, including the cut selectors.
-                _clBase.Enabled = fSw;
+                ctrl.Enabled = fSw;
             }
 
-            int masterPrmCom = mTopAdrs + 1;
+            int cutSelAdrs = mTopAdrs + 1;
 
-            fSw = ((PrmDataBass.GetCurVal(masterPrmCom) == 0) ? false : true);
+            fSw = ((PrmDataBass.GetCurVal(cutSelAdrs) == 0) ? false : true);
             mpPeqQObj[0].Visible = fSw;
             // Adding 1+(4-1)*3 gives mTopAdrs+11, the high-cut selector.
-            masterPrmCom += 1 + (mBands - 1) * 3;
-            fSw = ((PrmDataBass.GetCurVal(masterPrmCom) == 0) ? false : true);
+            cutSelAdrs += 1 + (mBands - 1) * 3;
+            fSw = ((PrmDataBass.GetCurVal(cutSelAdrs) == 0) ? false : true);
             mpPeqQObj[mBands - 1].Visible = fSw;
 
             pictureBox1_Paint(pictureBox1, null);
@@ -189,21 +189,21 @@ namespace PelbeBex
             // This skips the switch (+0) and the low cut (+1), with three addresses per band. The
             // last band adds 1 to step over the high-cut selector before it, so band 3 is +2+9+1 =
             // +12.
-            int prmCom = mTopAdrs + 2 + band * 3;
+            int adrs = mTopAdrs + 2 + band * 3;
 
             if (band == mBands - 1)
-                prmCom += 1;
-            return prmCom;
+                adrs += 1;
+            return adrs;
         }
 
         protected override int GetGainAdrs(int band, bool isGEQ)
         {
             // Gain always follows frequency by one address, so band 3 is +13.
-            int prmCom = mTopAdrs + 2 + band * 3 + 1;
+            int adrs = mTopAdrs + 2 + band * 3 + 1;
 
             if (band == mBands - 1)
-                prmCom += 1;
-            return prmCom;
+                adrs += 1;
+            return adrs;
         }
 
         protected override void CalcCutFilter(int freq, bool fHighCut = false)
@@ -211,12 +211,12 @@ namespace PelbeBex
             // A high-pass at 0, or a low-pass at or above parameter 20995's maximum, adds nothing
             // to the curve.
             if(((freq <= 0) && (fHighCut == false)) || //HPF
-                ((fHighCut == true) && (freq >= PrmDataBass.SearchPrm(20995).max)))
+                ((fHighCut == true) && (freq >= PrmDataBass.SearchPrm(MidiAdrs.ECHO_DELAY_LPF).max)))
                 return;
             // calcCnt indexes mcButter12Curve in 1/8-octave steps, and negative indices add
             // nothing. A high-pass walks the index down and a low-pass walks it up.
             int calcCnt = 80;//20Hz
-            int calcFlg = -1;//1.0/8オクターブ毎
+            int calcStep = -1;//1.0/8オクターブ毎
 
             if (fHighCut == false)
             {//HPF
@@ -225,7 +225,7 @@ namespace PelbeBex
             }
             else
             {//LPF
-                calcFlg = 1;
+                calcStep = 1;
                 // For example, freq 0 starts at 80 - 136 = -56, so the first 56 samples are
                 // untouched.
                 calcCnt = calcCnt - (freq + 17) * 8;
@@ -251,7 +251,7 @@ namespace PelbeBex
                         mCalcY[Cnt] += (EqControlClass.mcButter12Curve[idxBw12End] + (IdxBwRate * (calcCnt - idxBw12)))* 2.00;
                     }
                 }
-                calcCnt += calcFlg;
+                calcCnt += calcStep;
             }
         }
 

@@ -134,28 +134,28 @@ namespace PelbeBex
             if (this.DesignMode == true)
                 return;
             bool fSw = ((PrmDataBass.GetCurVal(mTopAdrs) == 0) ? false : true);
-            foreach (UserControlBase _clBase in mPrmObj)
+            foreach (UserControlBase ctrl in mPrmObj)
             {
                 // The master switch stays enabled so the panel can be switched back on.
-                if (_clBase.Equals(mSw) == true)
+                if (ctrl.Equals(mSw) == true)
                 {
-                    _clBase.Enabled = true;
+                    ctrl.Enabled = true;
                     continue;
                 }
-                _clBase.Enabled = fSw;
+                ctrl.Enabled = fSw;
                 
             }
 
             // mTopAdrs+1 is the low-cut selector. Adding 1+(7-1)*3 gives mTopAdrs+20, the high-cut
             // selector, which sits just before the last band's frequency.
-            int masterPrmCom = mTopAdrs + 1;
+            int cutSelAdrs = mTopAdrs + 1;
 
-            fSw = ((PrmDataBass.GetCurVal(masterPrmCom) == 0) ? false : true);
+            fSw = ((PrmDataBass.GetCurVal(cutSelAdrs) == 0) ? false : true);
             // An end band's Q is shown only while its cut selector is nonzero.
             mpPeqQObj[0].Visible = fSw;
 
-            masterPrmCom += 1 + (mBands - 1) * 3;
-            fSw = ((PrmDataBass.GetCurVal(masterPrmCom) == 0) ? false : true);
+            cutSelAdrs += 1 + (mBands - 1) * 3;
+            fSw = ((PrmDataBass.GetCurVal(cutSelAdrs) == 0) ? false : true);
             mpPeqQObj[mBands - 1].Visible = fSw;
 
             pictureBox1_Paint(pictureBox1, null);

@@ -245,18 +245,18 @@ namespace PelbeBex
             mTopAdrs += ofst;
             mLowCutAdrs = lowCutAdrs;
             mHighCutAdrs = hiCutAdrs;
-            foreach (UserControlBase _clBase in mPrmObj)
+            foreach (UserControlBase ctrl in mPrmObj)
             {
-                _clBase.InitParam(PrmDataBass.SearchPrm(_clBase.GetMyAddress() + ofst));
+                ctrl.InitParam(PrmDataBass.SearchPrm(ctrl.GetMyAddress() + ofst));
             }
         }
 
         public override void UpdateValue(bool fMidiOut = true)
         {
-            foreach (UserControlBase _clBase in mPrmObj)
+            foreach (UserControlBase ctrl in mPrmObj)
             {
-                if (_clBase.IsReady())
-                    _clBase.UpdateValue(fMidiOut);
+                if (ctrl.IsReady())
+                    ctrl.UpdateValue(fMidiOut);
             }
             DispReflesh();
         }
@@ -264,9 +264,9 @@ namespace PelbeBex
         public override void SetLink(int ofset)
         {
             base.SetLink(ofset);
-            foreach (UserControlBase _clBase in mPrmObj)
+            foreach (UserControlBase ctrl in mPrmObj)
             {
-                _clBase.SetLink(ofset);
+                ctrl.SetLink(ofset);
             }
         }
 
@@ -276,9 +276,9 @@ namespace PelbeBex
                 return;
             // With the switch off every control but the switch is disabled.
             bool fSw = ((PrmDataBass.GetCurVal(mTopAdrs) == 0) ? false : true);
-            foreach (UserControlBase _clBase in mPrmObj)
+            foreach (UserControlBase ctrl in mPrmObj)
             {
-                _clBase.Enabled = fSw || _clBase.Equals(mSw);
+                ctrl.Enabled = fSw || ctrl.Equals(mSw);
             }
 
             bool fGeq = IsGEQ();
@@ -286,9 +286,9 @@ namespace PelbeBex
             {
                 c.Visible = !fGeq;
             }
-            foreach (UserControlBase _clBase in mGeqObj)
+            foreach (UserControlBase ctrl in mGeqObj)
             {
-                _clBase.Visible = fGeq;
+                ctrl.Visible = fGeq;
             }
             // An end band's Q is shown only when its type is peaking (nonzero).
             if (fGeq == false)
@@ -332,11 +332,11 @@ namespace PelbeBex
         /// </summary>
         protected virtual int GetFreqAdrs(int band)
         {
-            int prmCom = GetTopAdrs(false) + 1 + band * 3;
+            int adrs = GetTopAdrs(false) + 1 + band * 3;
 
             if (band == mBands - 1)
-                prmCom += 1;
-            return prmCom;
+                adrs += 1;
+            return adrs;
         }
 
         protected virtual int GetGainAdrs(int band, bool isGEQ)
@@ -409,12 +409,12 @@ namespace PelbeBex
                 if (isGEQ)
                 {
                     // Symmetric shape around sample pos*2, read from the table by distance.
-                    int fobT = Math.Min((Math.Abs(gain) + 1) / 2 - 1, mcGEQCurve.Length - 1);
+                    int curveRow = Math.Min((Math.Abs(gain) + 1) / 2 - 1, mcGEQCurve.Length - 1);
                     for (int curX = 0; curX < samples; curX++)
                     {
                         int dist = Math.Abs(curX - fob * 2);
                         if (dist < 108)
-                            mCalcY[curX] += -(mcGEQCurve[fobT][dist] * gain);
+                            mCalcY[curX] += -(mcGEQCurve[curveRow][dist] * gain);
                     }
                     continue;
                 }

@@ -218,7 +218,7 @@ namespace PelbeBex
                             // Picks a curve table by gain size: |gain| 1..2 gives 0, 3..4 gives 1,
                             // and 24 gives 11. Gain is non-zero here, so the index is never
                             // negative.
-                            int fobT = ( Math.Abs( gain ) + 1 ) / 2 - 1;
+                            int curveRow = ( Math.Abs( gain ) + 1 ) / 2 - 1;
                             // measPt reaches 108 at sample pos*2. The 108 samples to the left read
                             // the table backwards and the 108 to the right read it forwards,
                             // giving a symmetric shape centred on the band.
@@ -230,11 +230,11 @@ namespace PelbeBex
                                 {
                                     if( measPt < 108 )
                                     {
-                                        mCalcY[curX] += -( EqControlClass.mcGEQCurve[fobT][ 108 - measPt - 1] * gain );
+                                        mCalcY[curX] += -( EqControlClass.mcGEQCurve[curveRow][ 108 - measPt - 1] * gain );
                                     }
                                     else if( measPt < ( 108 * 2 ) )
                                     {
-                                        mCalcY[curX] += -( EqControlClass.mcGEQCurve[fobT][measPt - 108] * gain );
+                                        mCalcY[curX] += -( EqControlClass.mcGEQCurve[curveRow][measPt - 108] * gain );
                                     }
                                 }
                                 measPt++;
@@ -274,7 +274,7 @@ namespace PelbeBex
 
             Graphics g;
 
-            g = Graphics.FromImage( (Image)bmp );
+            g = Graphics.FromImage( bmp );
             g.DrawLines( dpen , mDispP);
 
             // Markers need the switch to equal exactly 1, while the colour test above only checks
@@ -301,7 +301,7 @@ namespace PelbeBex
             g.Dispose();
 
             Image oldBack = this.BackgroundImage;
-            this.BackgroundImage = (Image)bmp;
+            this.BackgroundImage = bmp;
             oldBack.Dispose();
         }
 
@@ -373,7 +373,7 @@ namespace PelbeBex
 
                 // This inverts the marker X of fob*7: theX 423 gives fob 60. The result is clamped
                 // to 0..120.
-                int newFob = ( theX < 3 ) ? 0 : ( theX - 3 ) / 7;
+                int newFob = ( theX < 3 ) ? 0 : ( theX - 3 ) / DISP_VS_FREQ;
 
                 newFob = ( newFob < 0 ) ? 0 : ( newFob > 120 ) ? 120 : newFob;
 

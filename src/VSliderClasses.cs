@@ -120,16 +120,16 @@ namespace PelbeBex
                     valLabelWidth, valueLabel.Height);
 
                 //スライダーのタイトルを表示するか否か
-                int valLabelHeight;
+                int knobTop;
                 if (mfTitle)
                 {//スライダー表示部縦幅の半分
                     titleLabel.SetBounds(0, 0, this.Width, titleLabel.Height);
-                    valLabelHeight = (this.Height) / 2;
+                    knobTop = (this.Height) / 2;
                 }
                 else
                 {//タイトルラベルを表示しない場合
                     titleLabel.Visible = false;
-                    valLabelHeight = (this.Height - valueLabel.Height) / 2;
+                    knobTop = (this.Height - valueLabel.Height) / 2;
                 }
 
                 //スライダー左側の余白の有無で位置とサイズを調整
@@ -148,9 +148,9 @@ namespace PelbeBex
                     mPosMax = this.Width - mPosMin - knob.Width;
                 }
                 //ノブの縦位置をスライダ中央に配置
-                valLabelHeight = valLabelHeight - knob.Height / 2;
+                knobTop = knobTop - knob.Height / 2;
                 //ノブ位置調整
-                knob.SetBounds(mPosMin, valLabelHeight, knob.Width, knob.Height);
+                knob.SetBounds(mPosMin, knobTop, knob.Width, knob.Height);
                 }
             else
             {
@@ -161,7 +161,7 @@ namespace PelbeBex
                 //タイトルラベルを表示しない
                 titleLabel.Visible = false;
                 //ラベルのサイズ
-                int valLabelHeight = this.Height / 2 - knob.Height / 2;
+                int knobTop = this.Height / 2 - knob.Height / 2;
                 //スライダー部横幅
                 sliderWidth = valLabelLeft - 1;
                 //ツマミの左右移動スケール設定
@@ -171,7 +171,7 @@ namespace PelbeBex
                 mPosMax = sliderWidth - knob.Width;
 
                 //ノブの縦位置をスライダ中央に配置
-                knob.SetBounds(mPosMin, valLabelHeight, knob.Width, knob.Height);
+                knob.SetBounds(mPosMin, knobTop, knob.Width, knob.Height);
             }
             if (mType == KNOBTYPE.SELECT)
             {
@@ -192,8 +192,8 @@ namespace PelbeBex
                 for (int i = 8; i < gridBoxImage_sel.Width - 8; i++)
                     plusCls.CopyPixel(i, 0, plusOrg, 8, 0, 1, SelectBitmap.Height);
                 plusCls.CopyPixel(gridBoxImage_sel.Width - 8, 0, plusOrg, SelectBitmap.Width - 8, 0, 8, SelectBitmap.Height);
-                Bitmap virtualImage = new Bitmap(gridBoxImage_sel.Width, gridBoxImage_sel.Height);
-                BitmapPlus plus = new BitmapPlus(virtualImage);
+                Bitmap newGray = new Bitmap(gridBoxImage_sel.Width, gridBoxImage_sel.Height);
+                BitmapPlus plus = new BitmapPlus(newGray);
                 plus.BeginAccess();
                 plus.CopyPixel(0, 0, plusCls, 0, 0, gridBoxImage_sel.Width, gridBoxImage_sel.Height, true);
                 plus.EndAccess();
@@ -202,14 +202,14 @@ namespace PelbeBex
                 SelectBitmap.Dispose();
                 // The top-left pixel's colour becomes transparent.
                 gridBoxImage_sel.MakeTransparent(gridBoxImage_sel.GetPixel(0, 0));
-                virtualImage.MakeTransparent(virtualImage.GetPixel(0, 0));
+                newGray.MakeTransparent(newGray.GetPixel(0, 0));
 
                 Image oldGray = gridBox.ErrorImage;
                 oldBack = gridBox.BackgroundImage;
                 gridBox.BackgroundImage = gridBoxImage_sel;
                 gridBox.Width = gridBoxImage_sel.Width;
                 gridBox.Height = gridBoxImage_sel.Height;
-                gridBox.ErrorImage = virtualImage;
+                gridBox.ErrorImage = newGray;
                 // The old gray image is kept while a disabled control still shows it in gridBox.Image.
                 oldBack.Dispose();
                 if ((oldGray != null) && (oldGray != gridBox.Image)) oldGray.Dispose();
