@@ -212,7 +212,7 @@ namespace PelbeBex
             ResetButtons();
 			FilterNumSlider.SetMIDIOutDisable();
 			FilterNumSlider.UpdateValue(false);
-			PrmDataBass.SetCurVal(28930, 1);
+			PrmDataBass.SetCurVal(MidiAdrs.AF_PILOT_TONE, 1);
 			PilotToneSlider.UpdateValue(true);
 			Form1.gcForm1Instance.AddMIDIRxForm(this);
         }
@@ -223,12 +223,12 @@ namespace PelbeBex
             {
                 // If setup is still running when the dialog closes, sends a stop, then pumps
                 // messages so the stop goes out before the form is torn down.
-                Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(28928, (byte)0));
+                Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.AF_AUTO_START, (byte)0));
                 StatusCheckTimer.Enabled = false;
                 Application.DoEvents();
             }
 			Form1.gcForm1Instance.RemoveMIDIRxForm(this);
-			Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(28930, (byte)0));
+			Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.AF_PILOT_TONE, (byte)0));
         }
 
         private void ResetButtons()
@@ -247,11 +247,11 @@ namespace PelbeBex
 
                 // Resends the current value at 25088 before the start command so the device works
                 // with the setting shown on screen.
-                byte val = (byte)PrmDataBass.GetCurVal(25088);
-                MIDIOut.SendSysEx(25088, val);
+                byte val = (byte)PrmDataBass.GetCurVal(MidiAdrs.STATIC_AF_FILTER_NUM);
+                MIDIOut.SendSysEx(MidiAdrs.STATIC_AF_FILTER_NUM, val);
                 val = (byte)1;
-                Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(28928, val));
-                PrmDataBass.SetCurVal(25089, 1);
+                Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.AF_AUTO_START, val));
+                PrmDataBass.SetCurVal(MidiAdrs.STATIC_AF_FILTER_SW, 1);
                 UpdateAll(false);
                 StatusCheckTimer.Enabled = true;
             }
@@ -261,7 +261,7 @@ namespace PelbeBex
                 // MIDI open, the run ends when the device reports status 1.
                 if (MIDIOut.IsOpen())
                 {
-                    Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(28928, (byte)0));
+                    Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.AF_AUTO_START, (byte)0));
                 }
                 else
                 {
@@ -277,9 +277,9 @@ namespace PelbeBex
         /// </summary>
         public override void RxSysEx(int adrs, byte[] dat)
         {
-            String[] TextTbl = PrmDataBass.GetValueTextTable(25104);
+            String[] TextTbl = PrmDataBass.GetValueTextTable(MidiAdrs.STATIC_AF_FILTER_TOP);
             int index;
-			if(adrs == 25104)
+			if(adrs == MidiAdrs.STATIC_AF_FILTER_TOP)
             {
                 index = 10;
 				for (int i = 0; i < 12; i++)
@@ -300,7 +300,7 @@ namespace PelbeBex
 					index += 2;
                 }
             }
-            else if(adrs == 28929)
+            else if(adrs == MidiAdrs.AF_AUTO_STATUS)
             {
                 // Status byte 0..2 picks None, Done or Working; a larger value would run past
                 // mStatusText.
@@ -309,7 +309,7 @@ namespace PelbeBex
                 {
                     StatusCheckTimer.Enabled = false;
                     ResetButtons();
-                    Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(0x7001, (byte)0));
+                    Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.WRITE_SYSTEM_CMD, (byte)0));
                 }
             }
         }
@@ -323,11 +323,11 @@ namespace PelbeBex
             bool res;
             if (mfReqestStat)
             {
-                res = MIDIOut.SendRQ1(28929, 1);
+                res = MIDIOut.SendRQ1(MidiAdrs.AF_AUTO_STATUS, 1);
             }
             else
             {
-                res = MIDIOut.SendRQ1(25104, 24);
+                res = MIDIOut.SendRQ1(MidiAdrs.STATIC_AF_FILTER_TOP, 24);
             }
             if (res)
             {
