@@ -32,7 +32,7 @@ namespace PelbeBex
                 mGroup = PrmDataBass.BLOCK_GROUP.ECHO;
                 mNameOfst = 0x5000;
                 mNameLen = 8;
-                mCurNumAdrs = 24577;
+                mCurNumAdrs = MidiAdrs.ECHO_TYPE;
                 Text = Properties.Resources.StrLoadEcho;
             }
             else
@@ -40,13 +40,13 @@ namespace PelbeBex
                 mGroup = PrmDataBass.BLOCK_GROUP.SCENE;
                 mNameOfst = 0;
                 mNameLen = 12;
-                mCurNumAdrs = 24576;
+                mCurNumAdrs = MidiAdrs.SCENE_NUMBER;
                 Text = Properties.Resources.StrLoadScene;
             }
 
             for (int i = 0; i < 9; ++i)
             {
-                SlotListBox.Items.Add("U" + (i + 1).ToString() + ": " + PrmDataBass.GetName(0x02000000 + i * 0x10000 + mNameOfst, mNameLen));
+                SlotListBox.Items.Add("U" + (i + 1).ToString() + ": " + PrmDataBass.GetName(MidiAdrs.USER1_AREA + i * MidiAdrs.MEM_AREA_OFST + mNameOfst, mNameLen));
             }
             SlotListBox.SelectedIndex = 0;
             OKButton.Enabled = false;
@@ -77,7 +77,7 @@ namespace PelbeBex
         private void OKButton_Click(object sender, EventArgs e)
         {
             int n = SlotListBox.SelectedIndex;
-            int blockAdrs = 0x02000000 + n * 0x10000;
+            int blockAdrs = MidiAdrs.USER1_AREA + n * MidiAdrs.MEM_AREA_OFST;
 
             // The file's block goes straight into the slot, then to the slot's address on the
             // unit, followed by the write command.
@@ -86,7 +86,7 @@ namespace PelbeBex
                 return;
             }
             PrmDataBass.PutMidiByBlock(mGroup, blockAdrs, false);
-            MIDIOut.SendSysEx((mGroup == PrmDataBass.BLOCK_GROUP.ECHO) ? 0x7002 : 0x7000, 0);
+            MIDIOut.SendSysEx((mGroup == PrmDataBass.BLOCK_GROUP.ECHO) ? MidiAdrs.WRITE_ECHO_CMD : MidiAdrs.WRITE_SCENE_CMD, 0);
 
             PrmDataBass.SetCurVal(mCurNumAdrs, n + 9);
 
