@@ -53,11 +53,11 @@ namespace PelbeBex
         /// Pairs of start address and size passed to FormRQ1Dialog when the form closes.
         /// </summary>
         readonly int[] mTableForRQ1 = {
-            0x6300, 0x0002, 0x6340, 0x000f
-            ,0x6400, 0x0002, 0x6440, 0x000f
-            ,0x6500, 0x0002, 0x6540, 0x000f
-            ,0x6600, 0x0002, 0x6640, 0x000f
-            ,0x6700, 0x0002, 0x6740, 0x000f
+            MidiAdrs.FL_EQ_SWITCH, 0x0002, MidiAdrs.FL_GEQ, 0x000f
+            ,MidiAdrs.FR_EQ_SWITCH, 0x0002, MidiAdrs.FR_GEQ, 0x000f
+            ,MidiAdrs.SL_EQ_SWITCH, 0x0002, MidiAdrs.SL_GEQ, 0x000f
+            ,MidiAdrs.SR_EQ_SWITCH, 0x0002, MidiAdrs.SR_GEQ, 0x000f
+            ,MidiAdrs.CT_EQ_SWITCH, 0x0002, MidiAdrs.CT_GEQ, 0x000f
         };
 
         // コンストラクタ
@@ -76,7 +76,7 @@ namespace PelbeBex
         {
             int basey = 130;
             int x = 100;
-            const int ADS = 0x7220;
+            const int ADS = MidiAdrs.RAC_TARGET;
 
             // Builds the 15 band meters bound to parameters 0x7220..0x722E. Titles and value
             // labels alternate between two rows so the 30-pixel-wide columns do not overlap.
@@ -249,7 +249,7 @@ namespace PelbeBex
 
         private void LowLimitChange(object sender, EventArgs e)
         {
-            int val = PrmDataBass.GetCurVal(0x7201);
+            int val = PrmDataBass.GetCurVal(MidiAdrs.RAC_LOW_LMT);
 
             // Low limit 0 keeps both lowest bands, 1 drops 40Hz, and any higher value drops 40Hz
             // and 63Hz.
@@ -272,7 +272,7 @@ namespace PelbeBex
 
         private void HighLimitChange(object sender, EventArgs e)
         {
-            int val = PrmDataBass.GetCurVal(0x7202);
+            int val = PrmDataBass.GetCurVal(MidiAdrs.RAC_HIGH_LMT);
 
             // High limit 13 excludes the top band (20kHz).
             if (val == 13)
@@ -300,21 +300,21 @@ namespace PelbeBex
                     _RM.Lock();
                 }
                 mfFrontAnalyze = FrontSw.Checked; val = (FrontSw.Checked) ? 1 : 0;
-                Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(0x7208, (byte)val));
+                Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.RAC_FRONT_SW, (byte)val));
                 FrontSw.Enabled = false;
 
                 mfSurroundAnalyze = SurroundSw.Checked; val = (SurroundSw.Checked) ? 1 : 0;
-                Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(0x7209, (byte)val));
+                Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.RAC_SUR_SW, (byte)val));
                 SurroundSw.Enabled = false;
 
                 mfCenterAnalyze = CenterSw.Checked; val = (CenterSw.Checked) ? 1 : 0;
-                Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(0x720A, (byte)val));
+                Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.RAC_CENTER_SW, (byte)val));
                 CenterSw.Enabled = false;
 
                 StatusLabel.Text = "";
                 StepLabel.Text = "";
 
-                Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(0x7200, (byte)0x01));
+                Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.RAC_START, (byte)0x01));
 
                 StartButton.Text = Properties.Resources.StrStop;
                 RequestTimer.Enabled = true;
@@ -322,7 +322,7 @@ namespace PelbeBex
             }
             else
             {
-                Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(0x7200, (byte)0x00));
+                Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.RAC_START, (byte)0x00));
             }
         }
 
@@ -359,18 +359,18 @@ namespace PelbeBex
             // succeeded, so a failed request is retried on the next tick instead of being skipped.
             if (reqPhase)
             {
-                fSent = MIDIOut.SendRQ1(0x7210, 0x10); // 送信レベル値
+                fSent = MIDIOut.SendRQ1(MidiAdrs.RAC_CURRENT, 0x10); // 送信レベル値
             }
             else
             {
-                fSent = MIDIOut.SendRQ1(0x7203, 0x02);           // 画面表示用
+                fSent = MIDIOut.SendRQ1(MidiAdrs.RAC_STATUS, 0x02);           // 画面表示用
             }
             if (fSent) reqPhase = !reqPhase;            // 交互に送信
         }
 
         public override void RxSysEx(int adrs, byte[] dat)
         {
-            if (adrs == 0x7210)    // 送信レベル値
+            if (adrs == MidiAdrs.RAC_CURRENT)    // 送信レベル値
             {
                 int i, j;
 
@@ -384,7 +384,7 @@ namespace PelbeBex
                     if (i == 15) break;
                 }
             }
-            else if (adrs == 0x7203)   // 画面表示更新
+            else if (adrs == MidiAdrs.RAC_STATUS)   // 画面表示更新
             {
                 // dat[10] is the status code (index into mStatStr) and dat[11] the step code
                 // (index into mStepStr). Status 0 with a nonzero step shows an empty white status
