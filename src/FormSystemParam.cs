@@ -63,18 +63,18 @@ namespace PelbeBex
         {
             // A stored value of zero means the static filter is off. Auto setup is only offered
             // while it is on.
-            bool fenable = (PrmDataBass.GetCurVal(0x6201) == 0) ? false : true;
+            bool fenable = (PrmDataBass.GetCurVal(MidiAdrs.STATIC_AF_FILTER_SW) == 0) ? false : true;
             AutoSetButton.Enabled = fenable;
 			AutoSetButton.BackgroundImage = fenable ? Properties.Resources.latchButtonOff: null;
             // Asks for the 24 bytes of static filter data. The reply at 0x6210 redraws the curve.
-            MIDIOut.SendRQ1(0x6210, 24);    //AF波形データリクエスト
+            MIDIOut.SendRQ1(MidiAdrs.STATIC_AF_FILTER_TOP, 24);    //AF波形データリクエスト
         }
 
         //UserControlBaseでハンドルすると1つ目のコントロールが初期化時に無効に
         //なってしまうため、明示的にハンドルするdefault.spcのNo1は表示しない
         private void DynamicAfSwitch_ValueUpdated(object sender, EventArgs e)
         {
-            bool fenable = (PrmDataBass.GetCurVal(0x6202) == 0) ? false : true;
+            bool fenable = (PrmDataBass.GetCurVal(MidiAdrs.DYNAMIC_AF_FITER_SW) == 0) ? false : true;
             ReleaseSlider.Enabled = fenable;
             StrengthSlider.Enabled = fenable;
             // Polling for dynamic data runs only while the dynamic filter is on. When it is turned
@@ -107,10 +107,10 @@ namespace PelbeBex
                 int dummyval = 0;
                 // These labels show the stored start-up defaults, not the live levels. Only the
                 // text is needed, so the value returned through ref is thrown away.
-                defMasterLabel.Text = GetValueText(0x6124, ref dummyval);
-                defMicLabel.Text = GetValueText(0x6126, ref dummyval);
-                defEchoLabel.Text = GetValueText(0x6127, ref dummyval);
-                defMusicLabel.Text = GetValueText(0x6125, ref dummyval);
+                defMasterLabel.Text = GetValueText(MidiAdrs.SYSTEM_DEF_MASTER_LVL, ref dummyval);
+                defMicLabel.Text = GetValueText(MidiAdrs.SYSTEM_DEF_MIC_LVL, ref dummyval);
+                defEchoLabel.Text = GetValueText(MidiAdrs.SYSTEM_DEF_ECHO_LVL, ref dummyval);
+                defMusicLabel.Text = GetValueText(MidiAdrs.SYSTEM_DEF_MUSIC_LVL, ref dummyval);
             }
         }
 
@@ -140,12 +140,12 @@ namespace PelbeBex
         private void AutoSetButton_Click(object sender, System.EventArgs e)
         {
 			// Keeps the current music level so it can be put back after the mute below.
-			int tmpVal = PrmDataBass.GetCurVal(0x6003);
+			int tmpVal = PrmDataBass.GetCurVal(MidiAdrs.MUSIC_MASTER_LEVEL);
 			//オートAFは音を変更するので最初に、ミュージックをmuteにしておく
 			Form1.gcForm1Instance.SetMusicLevel(0);
 
             //AutoスタティックAFの設定
-            int tmpAfSw = PrmDataBass.GetCurVal(0x6202);
+            int tmpAfSw = PrmDataBass.GetCurVal(MidiAdrs.DYNAMIC_AF_FITER_SW);
             // Polling stops while the modal dialog runs, so dynamic replies do not redraw the
             // curve during auto setup.
             ReqestTimer.Enabled = false;
@@ -181,7 +181,7 @@ namespace PelbeBex
 
             // Polling is skipped while another MDI child is active, so hidden screens send no
             // requests.
-            MIDIOut.SendRQ1(0x7110, 16);    //ダイナミックAF周波数リクエスト
+            MIDIOut.SendRQ1(MidiAdrs.DYNAMIC_AF_FILTER_TOP, 16);    //ダイナミックAF周波数リクエスト
         }
 
         //----------------------------------------------
@@ -192,13 +192,13 @@ namespace PelbeBex
         //----------------------------------------------
         public override void RxSysEx(int adrs, byte[] dat)
         {
-            if (adrs == 0x7110)
+            if (adrs == MidiAdrs.DYNAMIC_AF_FILTER_TOP)
             {
 				//画面表示
                 mGraph.SetDynaBuf(dat, 10);
                 mGraph.Redraw(pictureBox1);
             }
-            else if (adrs == 0x6210)     //フィルタON/OFF
+            else if (adrs == MidiAdrs.STATIC_AF_FILTER_TOP)     //フィルタON/OFF
             {
                 mGraph.Redraw(pictureBox1);
             }
@@ -213,21 +213,21 @@ namespace PelbeBex
             // Copies the live master level (0x6002) to its start-up default (0x6124). The value is
             // narrowed to a byte for SysEx. Mic, echo and music below follow the same pattern: mic
             // 0x6004 to 0x6126, echo 0x6005 to 0x6127, music 0x6003 to 0x6125.
-            defMasterLabel.Text = GetValueText(0x6002, ref curVal);
-            PrmDataBass.SetCurVal(0x6124, curVal);
-            Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(0x6124, (byte)curVal));
+            defMasterLabel.Text = GetValueText(MidiAdrs.MASTER_LEVEL, ref curVal);
+            PrmDataBass.SetCurVal(MidiAdrs.SYSTEM_DEF_MASTER_LVL, curVal);
+            Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.SYSTEM_DEF_MASTER_LVL, (byte)curVal));
 
-            defMicLabel.Text = GetValueText(0x6004, ref curVal);
-            PrmDataBass.SetCurVal(0x6126, curVal);
-            Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(0x6126, (byte)curVal));
+            defMicLabel.Text = GetValueText(MidiAdrs.MIC_MASTER_LEVEL, ref curVal);
+            PrmDataBass.SetCurVal(MidiAdrs.SYSTEM_DEF_MIC_LVL, curVal);
+            Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.SYSTEM_DEF_MIC_LVL, (byte)curVal));
 
-            defEchoLabel.Text = GetValueText(0x6005, ref curVal);
-            PrmDataBass.SetCurVal(0x6127, curVal);
-            Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(0x6127, (byte)curVal));
+            defEchoLabel.Text = GetValueText(MidiAdrs.ECHO_LEVEL, ref curVal);
+            PrmDataBass.SetCurVal(MidiAdrs.SYSTEM_DEF_ECHO_LVL, curVal);
+            Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.SYSTEM_DEF_ECHO_LVL, (byte)curVal));
 
-            defMusicLabel.Text = GetValueText(0x6003, ref curVal);
-            PrmDataBass.SetCurVal(0x6125, curVal);
-            Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(0x6125, (byte)curVal));
+            defMusicLabel.Text = GetValueText(MidiAdrs.MUSIC_MASTER_LEVEL, ref curVal);
+            PrmDataBass.SetCurVal(MidiAdrs.SYSTEM_DEF_MUSIC_LVL, curVal);
+            Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.SYSTEM_DEF_MUSIC_LVL, (byte)curVal));
 		}
 
         //-------------------------------------------------
@@ -331,7 +331,7 @@ namespace PelbeBex
                     // Two static filters are drawn per step of the 0x6200 setting. For example, a
                     // setting of 3 gives 8 filters, read from address pairs 0x6210+2i and
                     // 0x6211+2i.
-                    int tmpNfNum = (PrmDataBass.GetCurVal(0x6200) + 1) * 2;
+                    int tmpNfNum = (PrmDataBass.GetCurVal(MidiAdrs.STATIC_AF_FILTER_NUM) + 1) * 2;
 
                     FilterCalc(false, tmpNfNum);   //Static
                     Pen pen = new Pen(Color.Yellow, 2);
@@ -380,13 +380,13 @@ namespace PelbeBex
                     }
                     else
                     {
-                        mfOn = PrmDataBass.GetCurVal(0x6202);
+                        mfOn = PrmDataBass.GetCurVal(MidiAdrs.DYNAMIC_AF_FITER_SW);
                     }
                 }
                 else
                 {
                     //Staticの場合
-                    mfOn = PrmDataBass.GetCurVal(0x6201);
+                    mfOn = PrmDataBass.GetCurVal(MidiAdrs.STATIC_AF_FILTER_SW);
                 }
 
                 if (mfOn != 0)
@@ -402,8 +402,8 @@ namespace PelbeBex
                         }
                         else
                         {
-                            soct = PrmDataBass.GetCurVal(0x6210 + (i * 2) + 0);
-                            level = PrmDataBass.GetCurVal(0x6210 + (i * 2) + 1);
+                            soct = PrmDataBass.GetCurVal(MidiAdrs.STATIC_AF_FILTER_TOP + (i * 2) + 0);
+                            level = PrmDataBass.GetCurVal(MidiAdrs.STATIC_AF_FILTER_TOP + (i * 2) + 1);
                         }
 
                         // level must be below 10 because it indexes the 10-entry level tables.
