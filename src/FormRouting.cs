@@ -94,7 +94,7 @@ namespace PelbeBex
             //main function reflection
             {
                 int value;
-                value = PrmDataBass.GetCurVal(0x6006);
+                value = PrmDataBass.GetCurVal(MidiAdrs.INPUT_SELECT);
                 // A stored value outside 0 to 3 leaves every input button drawn as off.
                 for (int i = 0; i < 4; i++)
                 {
@@ -108,7 +108,7 @@ namespace PelbeBex
                     }
                 }
 
-                value = PrmDataBass.GetCurVal(0x6113);
+                value = PrmDataBass.GetCurVal(MidiAdrs.SYSTEM_MIC34_BYPASS);
                 // Zero shows the mix path. Any other value shows both bypass paths.
                 if (value == 0)
                 {
@@ -122,7 +122,7 @@ namespace PelbeBex
                     MICBypassLine1.Visible = true;
                     MICBypassLine2.Visible = true;
                 }
-                value = PrmDataBass.GetCurVal(0x610F);
+                value = PrmDataBass.GetCurVal(MidiAdrs.SYSTEM_AUX1_TYPE);
                 // Only the value 2 routes AUX1 into the MIC path. Every other value, including
                 // unknown ones, shows AUX1 feeding Music.
                 if (value == 2)
@@ -135,7 +135,7 @@ namespace PelbeBex
                     Aux1MICLine.Visible = false;
                     Aux1MusicLine.Visible = true;
                 }
-                value = PrmDataBass.GetCurVal(0x6110);
+                value = PrmDataBass.GetCurVal(MidiAdrs.SYSTEM_AUX2_TYPE);
                 if (value == 2)
                 {
                     Aux2MICLine.Visible = true;
@@ -178,7 +178,7 @@ namespace PelbeBex
         /// </summary>
         private void HanamichiSwitch_ValueUpdated(object sender, System.EventArgs e)
         {
-            int Value = PrmDataBass.GetCurVal(0x3000);
+            int Value = PrmDataBass.GetCurVal(MidiAdrs.HANAMICHI_SW);
             if (Value == 0)
             {
                 MusicLevelBox.Enabled = true;
@@ -277,7 +277,7 @@ namespace PelbeBex
         }
         public override void RxSysEx(int adrs, Byte[] dat)
         {
-            if (0x7010 == adrs)
+            if (MidiAdrs.INPUT_LEVEL == adrs)
             {
                 int j = 0;
                 int i = 10;
@@ -301,7 +301,7 @@ namespace PelbeBex
             {
                 // The request asks for 0x000E bytes, one for each of the 14 meters. If the send
                 // succeeds, the next poll waits 500 ms. If it fails, polling retries after 10 ms.
-                if (MIDIOut.SendRQ1(0x7010, 0x000E))
+                if (MIDIOut.SendRQ1(MidiAdrs.INPUT_LEVEL, 0x000E))
                 {
                     RequestTimer.Interval = 500;
                 }
@@ -329,8 +329,8 @@ namespace PelbeBex
             }
             // The value is stored locally before sending, so a later UpdateAll shows this
             // selection.
-            PrmDataBass.SetCurVal(0x6006, InputSelVal);
-            Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(0x6006, (byte)InputSelVal));
+            PrmDataBass.SetCurVal(MidiAdrs.INPUT_SELECT, InputSelVal);
+            Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.INPUT_SELECT, (byte)InputSelVal));
         }
 
         private void ButtonMicEfct_Click(object sender, EventArgs e)
