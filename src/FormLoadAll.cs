@@ -466,7 +466,7 @@ namespace PelbeBex
 
             // User slot n (n = 0..8) starts at 0x2000000 + n*0x10000. The scene name is 12
             // characters at the block start, and the echo name is 8 characters at +0x5000.
-            int iBlockAdrs = 0x2000000;
+            int iBlockAdrs = MidiAdrs.USER1_AREA;
 
             for (i = 0; i < 9; i++)
             {
@@ -474,7 +474,7 @@ namespace PelbeBex
                 mSceneBox[i].Text = "U" + (i + 1).ToString() + ":" + iName;
                 iName = PrmDataBass.GetName(iBlockAdrs + 0x5000, 8);
                 mEchoBox[i].Text = "U" + (i + 1).ToString() + ":" + iName;
-                iBlockAdrs += 0x10000;
+                iBlockAdrs += MidiAdrs.MEM_AREA_OFST;
             }
         }
 
@@ -519,7 +519,7 @@ namespace PelbeBex
                 if (mNum < 10)
                 {
                     ind = mNum - 1;
-                    int BlockAdrs = 0x2000000 + ind * 0x10000;
+                    int BlockAdrs = MidiAdrs.USER1_AREA + ind * MidiAdrs.MEM_AREA_OFST;
                     PrmDataBass.PutMidiByBlock(PrmDataBass.BLOCK_GROUP.SCENE, BlockAdrs, false);
                     iName = PrmDataBass.GetName(BlockAdrs, 12);
                     mSceneBox[ind].Text = "U" + (ind + 1).ToString() + ":" + iName;
@@ -530,7 +530,7 @@ namespace PelbeBex
                     // mNum runs 10..18 here, so ind runs 0..8. The echo shares the scene's 0x10000
                     // block, and its name is read at offset 0x5000 within that block.
                     ind = mNum - 10;
-                    int BlockAdrs = 0x2000000 + ind * 0x10000;
+                    int BlockAdrs = MidiAdrs.USER1_AREA + ind * MidiAdrs.MEM_AREA_OFST;
                     PrmDataBass.PutMidiByBlock(PrmDataBass.BLOCK_GROUP.ECHO, BlockAdrs, false);
                     iName = PrmDataBass.GetName(BlockAdrs + 0x5000, 8);
                     mEchoBox[ind].Text = "U" + (ind + 1).ToString() + ":" + iName;
@@ -538,9 +538,9 @@ namespace PelbeBex
                 }
                 else if (mNum == 19)
                 {
-                    MIDIOut.SendSysEx(0x7000, 0);
-                    MIDIOut.SendSysEx(0x7002, 0);
-                    MIDIOut.SendSysEx(0x7001, 0);
+                    MIDIOut.SendSysEx(MidiAdrs.WRITE_SCENE_CMD, 0);
+                    MIDIOut.SendSysEx(MidiAdrs.WRITE_ECHO_CMD, 0);
+                    MIDIOut.SendSysEx(MidiAdrs.WRITE_SYSTEM_CMD, 0);
                 }
                 else
                 {
@@ -582,7 +582,7 @@ namespace PelbeBex
                 {
                     mNum = i;
                     string iName;
-                    iName = PrmDataBass.GetName(0x2000000 + i * 0x10000, 12);
+                    iName = PrmDataBass.GetName(MidiAdrs.USER1_AREA + i * MidiAdrs.MEM_AREA_OFST, 12);
                     // A scene whose name reads "-EMPTY-" cannot be erased, so the button stays
                     // disabled. Echo labels get no such check.
                     if (iName != "-EMPTY-")
@@ -629,14 +629,14 @@ namespace PelbeBex
             {
                 // The SysEx data carries a 1-based slot number. Scene mNum 0..8 becomes 1..9, and
                 // echo mNum 9..17 becomes 1..9 through mNum - 8.
-                MIDIOut.SendSysEx(0x7008, ((byte)(mNum + 1)));
+                MIDIOut.SendSysEx(MidiAdrs.ERASE_SCENE_CMD, ((byte)(mNum + 1)));
                 // b is passed to FormRQ1Dialog. For a scene it is mNum + 9, so 0..8 becomes 9..17.
                 // For an echo it is mNum - 9 + 9, which is the same value as mNum.
                 b = mNum + 9;
             }
             else
             {
-                MIDIOut.SendSysEx(0x700a, ((byte)(mNum - 8)));
+                MIDIOut.SendSysEx(MidiAdrs.ERASE_ECHO_CMD, ((byte)(mNum - 8)));
                 b = mNum - 9 + 9;
             }
             // One bit is set per erased selection, with bit mNum covering 0..17. This fits in an
