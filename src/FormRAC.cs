@@ -92,21 +92,21 @@ namespace PelbeBex
                     SetTitle(mFreqTbl[i], x - 10, basey - 30, 50, 15);
                     mValueLabel.Add(SetValueLabel(x - 10, basey + 220, 50, 15));
                 }
-                var _RM = new RacMeterSlider(x, basey, 30, 200);
-                _RM.InitParam(PrmDataBass.SearchPrm(ADS + i), mValueLabel[i]);
-                _RM.RxLevelVal(0x00);
-                this.Controls.Add(_RM);
-                mBar.Add(_RM);
+                var meter = new RacMeterSlider(x, basey, 30, 200);
+                meter.InitParam(PrmDataBass.SearchPrm(ADS + i), mValueLabel[i]);
+                meter.RxLevelVal(0x00);
+                this.Controls.Add(meter);
+                mBar.Add(meter);
                 x += 30;
             }
 
             // 入力レベルメーター
             x = 50;
-            var _RM_2 = new RacMeterSlider(x, basey, 30, 200);
-            _RM_2.SetAsInputMeter(0x30);
-            _RM_2.RxLevelVal(0x00);
-            this.Controls.Add(_RM_2);
-            mBar.Add(_RM_2);
+            var inputMeter = new RacMeterSlider(x, basey, 30, 200);
+            inputMeter.SetAsInputMeter(0x30);
+            inputMeter.RxLevelVal(0x00);
+            this.Controls.Add(inputMeter);
+            mBar.Add(inputMeter);
             SetTitle("Input Level", x - 20, basey - 30, 70, 15);
 
             // Collects controls into mCtrl, so it has to run after all meters are added.
@@ -175,33 +175,33 @@ namespace PelbeBex
 
         private void SetTitle(string txt, int x, int y, int w, int h)
         {
-            var _lbl = new System.Windows.Forms.Label();
+            var lbl = new System.Windows.Forms.Label();
 
-            _lbl.TextAlign = ContentAlignment.MiddleCenter;
-            _lbl.AutoSize = false;
-            _lbl.BackColor = Color.Transparent;
-            _lbl.ForeColor = Color.Black;
-            _lbl.SetBounds(x, y, w, h);
-            _lbl.Text = txt;
+            lbl.TextAlign = ContentAlignment.MiddleCenter;
+            lbl.AutoSize = false;
+            lbl.BackColor = Color.Transparent;
+            lbl.ForeColor = Color.Black;
+            lbl.SetBounds(x, y, w, h);
+            lbl.Text = txt;
 
-            this.Controls.Add(_lbl);
+            this.Controls.Add(lbl);
         }
 
         private Label SetValueLabel(int x, int y, int w, int h)
         {
-            var _lbl = new System.Windows.Forms.Label();
+            var lbl = new System.Windows.Forms.Label();
 
-            _lbl.TextAlign = ContentAlignment.MiddleCenter;
-            _lbl.AutoSize = false;
-            _lbl.BorderStyle = BorderStyle.Fixed3D;
-            _lbl.BackColor = Color.Navy;
-            _lbl.ForeColor = Color.White;
-            _lbl.SetBounds(x, y, w, h);
-            _lbl.Text = "";
+            lbl.TextAlign = ContentAlignment.MiddleCenter;
+            lbl.AutoSize = false;
+            lbl.BorderStyle = BorderStyle.Fixed3D;
+            lbl.BackColor = Color.Navy;
+            lbl.ForeColor = Color.White;
+            lbl.SetBounds(x, y, w, h);
+            lbl.Text = "";
 
-            this.Controls.Add(_lbl);
+            this.Controls.Add(lbl);
 
-            return _lbl;
+            return lbl;
         }
 
         private void FormRAC_FormClosing(object sender, FormClosingEventArgs e)
@@ -295,9 +295,9 @@ namespace PelbeBex
             int val;
             if (!mfNowAdjusting)
             {
-                foreach (var _RM in mBar)
+                foreach (var meter in mBar)
                 {
-                    _RM.Lock();
+                    meter.Lock();
                 }
                 mfFrontAnalyze = FrontSw.Checked; val = (FrontSw.Checked) ? 1 : 0;
                 Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.RAC_FRONT_SW, (byte)val));
@@ -339,9 +339,9 @@ namespace PelbeBex
                 RequestTimer.Enabled = false;
                 StartButton.Text = Properties.Resources.StrStart;
 
-                foreach (var _RM in mBar)
+                foreach (var meter in mBar)
                 {
-                    _RM.Unlock();
+                    meter.Unlock();
                 }
                 FrontSw.Enabled = true;
                 SurroundSw.Enabled = mfSurroundEnable;
