@@ -359,7 +359,7 @@ namespace PelbeBex
                 mfDrawing = false;
             }
 
-            private void FilterCalc(bool mfDyna, int numofFilter)
+            private void FilterCalc(bool fDyna, int numofFilter)
             {
                 //Notch処理
                 for (int x = 0; x <= 300; x++)
@@ -368,34 +368,34 @@ namespace PelbeBex
                     tmpP[x] = 0.0;
                 }
 
-                int mfOn;	//AF ON flag
-                if (mfDyna)
+                int fOn;	//AF ON flag
+                if (fDyna)
                 {
                     //Dynamicの場合
                     if (mfAutoSetting)
                     {
                         // During auto setup the dynamic curve is drawn flat, whatever the switch
                         // says.
-                        mfOn = 0;
+                        fOn = 0;
                     }
                     else
                     {
-                        mfOn = PrmDataBass.GetCurVal(MidiAdrs.DYNAMIC_AF_FITER_SW);
+                        fOn = PrmDataBass.GetCurVal(MidiAdrs.DYNAMIC_AF_FITER_SW);
                     }
                 }
                 else
                 {
                     //Staticの場合
-                    mfOn = PrmDataBass.GetCurVal(MidiAdrs.STATIC_AF_FILTER_SW);
+                    fOn = PrmDataBass.GetCurVal(MidiAdrs.STATIC_AF_FILTER_SW);
                 }
 
-                if (mfOn != 0)
+                if (fOn != 0)
                 {
                     for (int i = 0; i < numofFilter; i++)
                     {
                         int soct = 127;
                         int level = 127;
-                        if (mfDyna)
+                        if (fDyna)
                         {
                             soct = mDynaBuf[(i * 2) + 0];
                             level = mDynaBuf[(i * 2) + 1];
@@ -412,7 +412,7 @@ namespace PelbeBex
                         {
                             //10oct幅の場合
                             double[] notch = Notch10oct;
-                            if (mfDyna == false && (35 <= soct && soct <= 65))
+                            if (fDyna == false && (35 <= soct && soct <= 65))
                             {
                                 //Staticかつ35~65の時はwを片側に広げる
                                 notch = Notch20oct;
@@ -421,7 +421,7 @@ namespace PelbeBex
                             // A dynamic notch is scaled by up to 1.0. A static notch is capped at
                             // 0.5.
                             double reduction = DynaLevel[level];
-                            if (mfDyna == false)
+                            if (fDyna == false)
                             {
                                 //staticの場合は優先度高いので0.5が最大
                                 reduction = AutoLevel[level];
