@@ -296,15 +296,15 @@ namespace PelbeBex
 
             public void SetDynaBuf(byte[] sysEx, int topIdx)
             {
-                int ysIdx = topIdx;
+                int sysExIdx = topIdx;
 
                 for (int i = 0; i < NUMOF_DYNAMIC * 2; i++)
                 {
                     // Copies NUMOF_DYNAMIC * 2 bytes starting at topIdx. These are position and
                     // level pairs for each filter.
-                    mDynaBuf[i] = sysEx[ysIdx];
+                    mDynaBuf[i] = sysEx[sysExIdx];
 
-                    ysIdx++;
+                    sysExIdx++;
                 }
             }
 
@@ -454,12 +454,12 @@ namespace PelbeBex
                             // For example, at column 46 it runs over columns 46 to 112 with table
                             // indexes 66 down to 0. The end is clipped at 300.
                             tmpy = notch.Length - 2;
-                            int tmpCo = notch.Length + soct - 1;
-                            if (tmpCo > 300)
+                            int tmpEnd = notch.Length + soct - 1;
+                            if (tmpEnd > 300)
                             {
-                                tmpCo = 300;
+                                tmpEnd = 300;
                             }
-                            for (tmpx = soct; tmpx < tmpCo; tmpx++)
+                            for (tmpx = soct; tmpx < tmpEnd; tmpx++)
                             {
                                 tmpP[tmpx] += notch[tmpy] * reduction;
                                 tmpy--;
