@@ -624,25 +624,25 @@ namespace PelbeBex
             {
                 return;
             }
-            int b;
+            int slot;
             if (mNum < 9)
             {
                 // The SysEx data carries a 1-based slot number. Scene mNum 0..8 becomes 1..9, and
                 // echo mNum 9..17 becomes 1..9 through mNum - 8.
                 MIDIOut.SendSysEx(MidiAdrs.ERASE_SCENE_CMD, ((byte)(mNum + 1)));
-                // b is passed to FormRQ1Dialog. For a scene it is mNum + 9, so 0..8 becomes 9..17.
+                // slot is passed to FormRQ1Dialog. For a scene it is mNum + 9, so 0..8 becomes 9..17.
                 // For an echo it is mNum - 9 + 9, which is the same value as mNum.
-                b = mNum + 9;
+                slot = mNum + 9;
             }
             else
             {
                 MIDIOut.SendSysEx(MidiAdrs.ERASE_ECHO_CMD, ((byte)(mNum - 8)));
-                b = mNum - 9 + 9;
+                slot = mNum - 9 + 9;
             }
             // One bit is set per erased selection, with bit mNum covering 0..17. This fits in an
             // int, and IsErased reads these bits.
             mErasedFlag |= (1 << mNum);
-            FormRQ1Dialog f = new FormRQ1Dialog(b);
+            FormRQ1Dialog f = new FormRQ1Dialog(slot);
             f.ShowDialog();
             f.Dispose();
             // After the dialog closes, all names are read again so the erased slot shows its new
