@@ -337,8 +337,7 @@ namespace PelbeBex
 
         protected override void OnPaintBackground(PaintEventArgs e)
         {
-            Rectangle rect = this.ClientRectangle;
-            if (rect.Height == 0 || this.ClientRectangle.Width == 0) return;
+            if (this.ClientRectangle.Height == 0 || this.ClientRectangle.Width == 0) return;
             Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(this.ClientRectangle, Color.LightGray, Color.Gray, 10);
             e.Graphics.FillRectangle(b, this.ClientRectangle);
             b.Dispose();
