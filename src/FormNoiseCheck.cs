@@ -117,7 +117,7 @@ namespace PelbeBex
 
             for (int i = 0; i < 256; i++)
             {
-                mWavBuf[i] = new byte[4096];
+                mWavBuf[i] = new byte[WaveIn.SIZEOF_BUFFER];
             }
 
             for (int i = 0; i < WaveIn.GetNumDevs(); i++)
@@ -583,7 +583,7 @@ namespace PelbeBex
                     IntPtr pBuf = mWaveIn.ChangeBuf(m.LParam);
                     if (pBuf != IntPtr.Zero)
                     {
-                        Marshal.Copy(pBuf, mWavBuf[mWrPtr], 0, 4096);
+                        Marshal.Copy(pBuf, mWavBuf[mWrPtr], 0, WaveIn.SIZEOF_BUFFER);
                         mWrPtr++;
                     }
                 }
