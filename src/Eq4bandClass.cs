@@ -208,7 +208,7 @@ namespace PelbeBex
 
         protected override void CalcCutFilter(int freq, bool fHighCut = false)
         {
-            // A high-pass at 0, or a low-pass at or above parameter 20995's maximum, adds nothing
+            // A high-pass at 0, or a low-pass at or above ECHO_DELAY_LPF's maximum, adds nothing
             // to the curve.
             if(((freq <= 0) && (fHighCut == false)) || //HPF
                 ((fHighCut == true) && (freq >= PrmDataBass.SearchPrm(MidiAdrs.ECHO_DELAY_LPF).max)))

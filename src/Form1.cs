@@ -88,7 +88,7 @@ namespace PelbeBex
         //------------------------------------------------------------------
         private bool mfInitialized = false;
         /// <summary>
-        /// Mirrors parameter 24583, where 0 means not muted. Form1_Activated resyncs it from
+        /// Mirrors MUTE_SWITCH, where 0 means not muted. Form1_Activated resyncs it from
         /// PrmDataBass and MuteButton_Click toggles it.
         /// </summary>
         private bool mfMute = false;
@@ -398,7 +398,7 @@ namespace PelbeBex
             MusicMasterLevel.UpdateValue();
             EchoLevel.UpdateValue();
 
-            // Parameter 24583 is the mute flag. Zero means not muted and keeps the master slider
+            // MUTE_SWITCH is the mute flag. Zero means not muted and keeps the master slider
             // enabled.
             if (PrmDataBass.GetCurVal(MidiAdrs.MUTE_SWITCH) == 0)
             {

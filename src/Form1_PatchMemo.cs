@@ -75,7 +75,7 @@ namespace PelbeBex
         {
             //--- シーン番号の処理 ---
             SceneNameComboBox.Items.Clear();
-            // Parameter 24576 holds the current scene index, 0 to 17.
+            // SCENE_NUMBER holds the current scene index, 0 to 17.
             mCurSceneNum = PrmDataBass.GetCurVal(MidiAdrs.SCENE_NUMBER);
 
             //--- プリセットシーン ---
@@ -368,7 +368,7 @@ namespace PelbeBex
          */
 		private void SaveSystemButton_Click(object sender, EventArgs e)
         {
-            // A write of 0 to address 28673 is sent as the system save.
+            // A write of 0 to WRITE_SYSTEM_CMD is sent as the system save.
             PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.WRITE_SYSTEM_CMD, 0));
             SystemModified(false);
         }

@@ -245,7 +245,7 @@ namespace PelbeBex
                 mWorkingBtnText = obj.Text;
                 obj.Text = Properties.Resources.StrStop;
 
-                // Resends the current value at 25088 before the start command so the device works
+                // Resends the current value of STATIC_AF_FILTER_NUM before the start command so the device works
                 // with the setting shown on screen.
                 byte val = (byte)PrmDataBass.GetCurVal(MidiAdrs.STATIC_AF_FILTER_NUM);
                 MIDIOut.SendSysEx(MidiAdrs.STATIC_AF_FILTER_NUM, val);
@@ -272,7 +272,7 @@ namespace PelbeBex
         }
 
         /// <summary>
-        /// The payload starts at byte 10 of dat; for 25104 it holds 12 pairs of frequency index and
+        /// The payload starts at byte 10 of dat; for STATIC_AF_FILTER_TOP it holds 12 pairs of frequency index and
         /// level.
         /// </summary>
         public override void RxSysEx(int adrs, byte[] dat)

@@ -7,7 +7,7 @@ namespace PelbeBex
     /// <summary>
     /// 設定ファイルのシーンまたはエコーをユーザーの番号に読み込むダイアログ
     /// On OK the file's scene or echo stands in the chosen user slot, locally and on the unit, and
-    /// 24576 or 24577 selects it (slot + 9). The caller then refreshes the list and resends it.
+    /// SCENE_NUMBER or ECHO_TYPE selects it (slot + 9). The caller then refreshes the list and resends it.
     /// </summary>
     public partial class FormLoadTarget : Form
     {

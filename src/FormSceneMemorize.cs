@@ -5,8 +5,8 @@ namespace PelbeBex
 {
     /// <summary>
     /// 現在のシーン(エコー)をユーザースロットに名前を付けて保存するダイアログ
-    /// On OK the live scene stands in the chosen user slot, locally and on the unit, and 24576
-    /// selects it (slot + 9). The caller then refreshes the list and resends 24576.
+    /// On OK the live scene stands in the chosen user slot, locally and on the unit, and SCENE_NUMBER
+    /// selects it (slot + 9). The caller then refreshes the list and resends SCENE_NUMBER.
     /// FormEchoMemorize does the same for the echo.
     /// </summary>
     public partial class FormSceneMemorize : Form
