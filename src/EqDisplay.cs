@@ -16,7 +16,7 @@ namespace PelbeBex
         private const int DISP_Y_MAGNI = 2;
         private const int DISP_VS_FREQ = 7;       //7dot1/1octave
 
-        int mBands = 15;  //15‚Ü‚½‚Í7band
+        int mBands = 15;  //15または7band
 
         int mActiveBand = -1;
         int mTopAdrs;
@@ -63,7 +63,7 @@ namespace PelbeBex
             if( fDesign )
                 return;
 
-            //‰ðÍsurface‚ðì‚é
+            //解析surfaceを作る
             int prmAdrs;
             {
                 int curX;
@@ -99,7 +99,7 @@ namespace PelbeBex
                         int gain;
                         int Qval;
 
-                        fob_line = 1;  //ƒfƒtƒHƒ‹ƒg‚Í‚P
+                        fob_line = 1;  //デフォルトは１
 
                         //1,2‚ÍŠðù‚è‚ ‚è
                         if( bandNum == 0 || bandNum == mBands - 1 )

@@ -17,7 +17,7 @@ namespace PelbeBex
         /// <summary>
         /// ’l‚Ì‰Šú‰» +‘‚sØ’†‚Ì‰æ–Ê‚ÉƒLƒƒƒ‰ƒNƒ^‚ð‚¢‚ê‚é
         /// </summary>
-        /// <param name="prm">prmStr.cs‚Ìdefine‚³‚ê‚½PARAMETER</param>
+        /// <param name="prm">prmStr.csのdefineされたPARAMETER</param>
         public override void InitParam( PrmDataBass.PARAMETER prm )
         {
             mfPrmSet = true;
