@@ -472,7 +472,7 @@ namespace PelbeBex
             {
                 iName = PrmDataBass.GetName(iBlockAdrs, 12);
                 mSceneBox[i].Text = "U" + (i + 1).ToString() + ":" + iName;
-                iName = PrmDataBass.GetName(iBlockAdrs + 0x5000, 8);
+                iName = PrmDataBass.GetName(iBlockAdrs + MidiAdrs.ECHO_PARAM_TOP, 8);
                 mEchoBox[i].Text = "U" + (i + 1).ToString() + ":" + iName;
                 iBlockAdrs += MidiAdrs.MEM_AREA_OFST;
             }
@@ -532,7 +532,7 @@ namespace PelbeBex
                     ind = mNum - 10;
                     int BlockAdrs = MidiAdrs.USER1_AREA + ind * MidiAdrs.MEM_AREA_OFST;
                     PrmDataBass.PutMidiByBlock(PrmDataBass.BLOCK_GROUP.ECHO, BlockAdrs, false);
-                    iName = PrmDataBass.GetName(BlockAdrs + 0x5000, 8);
+                    iName = PrmDataBass.GetName(BlockAdrs + MidiAdrs.ECHO_PARAM_TOP, 8);
                     mEchoBox[ind].Text = "U" + (ind + 1).ToString() + ":" + iName;
                     mEchoBox[ind].BackColor = Color.Blue;
                 }

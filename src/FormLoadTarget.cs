@@ -30,7 +30,7 @@ namespace PelbeBex
             if (t == TARGET_TYPE.ECHO)
             {
                 mGroup = PrmDataBass.BLOCK_GROUP.ECHO;
-                mNameOfst = 0x5000;
+                mNameOfst = MidiAdrs.ECHO_PARAM_TOP;
                 mNameLen = 8;
                 mCurNumAdrs = MidiAdrs.ECHO_TYPE;
                 Text = Properties.Resources.StrLoadEcho;

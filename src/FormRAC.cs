@@ -118,7 +118,7 @@ namespace PelbeBex
             // The value of 0x3001 decides which speaker pairs may be calibrated: 0 allows front
             // only, 1 adds center, 2 adds surround, anything else allows all. A pair that is not
             // allowed is also cleared from its saved analyze choice.
-            switch (PrmDataBass.GetCurVal(0x3001))
+            switch (PrmDataBass.GetCurVal(MidiAdrs.HANAMICHI_MODE))
             {
                 case (0):
                     mfSurroundAnalyze = false;

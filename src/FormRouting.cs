@@ -149,7 +149,7 @@ namespace PelbeBex
 
 
 
-                value = PrmDataBass.GetCurVal(0x3001);
+                value = PrmDataBass.GetCurVal(MidiAdrs.HANAMICHI_MODE);
                 // A value outside 0 to 3 leaves all channel buttons off. OutputChannelChange then
                 // falls to its default and enables every channel.
                 for (int i = 0; i < 4; i++)
@@ -439,8 +439,8 @@ namespace PelbeBex
             // The controls are enabled first, then the value is stored and sent, so the screen
             // matches the new layout even before the device answers.
             OutputChannelChange(ChSel);
-            PrmDataBass.SetCurVal(0x3001, ChSel);
-            Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(0x3001, (byte)ChSel)); 
+            PrmDataBass.SetCurVal(MidiAdrs.HANAMICHI_MODE, ChSel);
+            Form1.gcForm1Instance.PutMidiOutMsg(MIDIOut.SendSysEx(MidiAdrs.HANAMICHI_MODE, (byte)ChSel)); 
         }
 
         private void KeyConButton_Click(object sender, EventArgs e)
