@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using PrmBass = PelbeBex.PrmDataBass.PARAMETER;
-
 namespace PelbeBex
 {
 	/// <summary>
@@ -17,7 +15,7 @@ namespace PelbeBex
 		private const int   BTM_MARGIN = 4;
 
 
-		private PrmBass   mPrm;
+		private PrmDataBass.PARAMETER   mPrm;
 		private string[]  mpValTextTbl;
 
 		private Label   mValueLabel;
@@ -58,7 +56,7 @@ namespace PelbeBex
 			this.MouseWheel += new MouseEventHandler(Class_MouseWheel);
 		}
 
-		public void InitParam(PrmBass prm, Label valLabel)
+		public void InitParam(PrmDataBass.PARAMETER prm, Label valLabel)
 		{
 			mPrm = prm;
 			mpValTextTbl = PrmDataBass.GetValueTextTable(prm.prmTblName);
