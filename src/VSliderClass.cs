@@ -327,17 +327,7 @@ namespace PelbeBex
 				srcImage.EndAccess();
 				selectBack.Dispose();
 					
-				newBack.MakeTransparent(newBack.GetPixel(0, 0));
-				newGray.MakeTransparent(newGray.GetPixel(0, 0));
-
-				Image oldBack = gridBox.BackgroundImage, oldGray = gridBox.ErrorImage;
-				gridBox.BackgroundImage = newBack;
-				gridBox.Width = newBack.Width;
-				gridBox.Height = newBack.Height;
-				gridBox.ErrorImage = newGray;
-				// The old gray image is kept while a disabled control still shows it in gridBox.Image.
-				oldBack.Dispose();
-				if ((oldGray != null) && (oldGray != gridBox.Image)) oldGray.Dispose();
+				SetGridBoxImages(newBack, newGray);
 
 				knob.Parent = gridBox;
 				knob.SetBounds(2, mPosMax, knob.Width, knob.Height);
@@ -433,6 +423,15 @@ namespace PelbeBex
 			srcImage.EndAccess();
 			mixerBack.Dispose();
 
+			SetGridBoxImages(newBack, newGray);
+		}
+
+		/// <summary>
+		/// The track's new background and its gray copy for the disabled state go into gridBox,
+		/// which takes their size. The top-left pixel's colour becomes transparent in both.
+		/// </summary>
+		protected void SetGridBoxImages(Bitmap newBack, Bitmap newGray)
+		{
 			newBack.MakeTransparent(newBack.GetPixel(0, 0));
 			newGray.MakeTransparent(newGray.GetPixel(0, 0));
 

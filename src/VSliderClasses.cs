@@ -200,19 +200,7 @@ namespace PelbeBex
                 plusCls.EndAccess();
                 plusOrg.EndAccess();
                 SelectBitmap.Dispose();
-                // The top-left pixel's colour becomes transparent.
-                gridBoxImage_sel.MakeTransparent(gridBoxImage_sel.GetPixel(0, 0));
-                newGray.MakeTransparent(newGray.GetPixel(0, 0));
-
-                Image oldGray = gridBox.ErrorImage;
-                oldBack = gridBox.BackgroundImage;
-                gridBox.BackgroundImage = gridBoxImage_sel;
-                gridBox.Width = gridBoxImage_sel.Width;
-                gridBox.Height = gridBoxImage_sel.Height;
-                gridBox.ErrorImage = newGray;
-                // The old gray image is kept while a disabled control still shows it in gridBox.Image.
-                oldBack.Dispose();
-                if ((oldGray != null) && (oldGray != gridBox.Image)) oldGray.Dispose();
+                SetGridBoxImages(gridBoxImage_sel, newGray);
                 // From here on, knob coordinates are relative to gridBox, not to this control.
                 knob.Parent = gridBox;
                 knob.SetBounds(2, 2, knob.Width, knob.Height);
